@@ -1,0 +1,187 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using SmartKeyTool.Help;
+using SmartKeyTool.ProtocolHandle;
+using SmartKeyCore.Common;
+
+
+
+namespace SmartKeyTool
+{
+    public partial class DaliDeviceInfoPanel : DeviceInfoPanelControl
+    {
+        /// <summary>
+        /// Validate CLO Hour0-CLO Hour15
+        /// </summary>
+        public bool ValidateCLOHour(bool isAllLoop)
+        {
+            // 累计时间0～1000000小时
+            int min = 0;
+            int max = 1000000;
+            bool isPass = true;
+            // Checks fields txtCLOHour1 through txtCLOHour16; each one is compared against the
+            // field numbered one below it, so txtCLOHour1 is checked against txtCLOHour0.
+            for (int i = 1; i <= 16; i++)
+            {
+                Control[] temCtrl = Controls.Find("txtCLOHour" + (i - 1), true);
+                // txtCLOHour0 may be absent, in which case the lower bound passed on is null
+                // instead of a text box.
+                TextBox txtBaseMin = temCtrl.Count() > 0 ? temCtrl[0] as TextBox : null;
+                // Indexing [0] throws if txtCLOHour{i} does not exist, so all sixteen fields must
+                // be present on the panel.
+                TextBox txtBaseCurret = (TextBox)Controls.Find("txtCLOHour" + i, true)[0];
+
+                if (txtBaseCurret != null)
+                {
+                    // Resets the colour before each check so that a field which now passes does
+                    // not keep the colour of an earlier failure.
+                    txtBaseCurret.ForeColor = Color.Black;
+                }
+
+                // Allowed range is 0 to 1000000 hours, and each value must be >= the value of the
+                // field before it.
+                bool isLed = DaliCpCommon.ValidateNumber(true, true, min, max, txtBaseCurret, txtBaseMin, ">=", 0, 500);
+
+                if (!isLed)
+                {
+                    isPass = false;
+                    // With isAllLoop set, every field is still checked after a failure; otherwise
+                    // the loop stops at the first failing field.
+                    if (!isAllLoop)//isAllLoop全部验证 ？ 循环验证所有Loop
+                    {
+                        break;
+                    }
+                }
+            }
+
+            return isPass;
+        }
+
+        #region Save CLO and EnergyMeter parameters
+
+        /// <summary>
+        /// Saves CLO hour.
+        /// </summary>
+        /// <param name="daliDeviceParameter">The dali device parameter.</param>
+        private void SaveCLOAndEnergyMeter(DaliDeviceParameter daliDeviceParameter)
+        {
+            bool isValidate = ValidateCLO();
+
+            if (!isValidate)
+            {
+                return;
+            }
+        }
+
+        #endregion
+        /// <summary>
+        /// Saves all parameter.
+        /// </summary>
+        public override void SaveAllParameter()
+        {
+            if (daliDeviceParameter == null)
+            {
+                return;
+            }
+
+            bool isCLOSuccess = ValidateCLO();
+
+            if (!isCLOSuccess)
+            {
+                return;
+            }
+            // Collects the values to send before the background save begins.
+            GetMemoryBank19();
+            ProgressForm form1 = new ProgressForm("Update CLO and EnergyMeter");
+            Action<DaliDeviceParameter> act1 = daliProtocolImplement.SaveCLOAndEnergyMeter;
+            // The save runs on a thread-pool thread while the modal progress dialog blocks the
+            // panel; UpdateParameterCallback receives form1 so it can close the dialog.
+            act1.BeginInvoke(daliDeviceParameter, UpdateParameterCallback, form1);
+            form1.ShowDialog();
+            Application.DoEvents();
+
+        }
+        private void btnRead_Click(object sender, EventArgs e)
+        {
+            List<byte> ivalue = null;
+            if (Parent.Parent is MainForm)
+            {
+                MainForm form = Parent.Parent as MainForm;
+                ivalue = form.GetAddressList();
+                ReadAllDeviceVersion(ivalue);
+            }
+            // The dialog opens even when the panel is not hosted in MainForm; ivalue is then null
+            // and no versions are read.
+            InfoReadForm iform = new InfoReadForm(ivalue, ListVersion);
+            iform.ShowDialog();
+        }
+        public void ReadAllDeviceVersion(List<byte> ListShortAddress)
+        {
+            if (daliDeviceParameter == null)
+            {
+                return;
+            }
+            ProgressForm progressForm = new ProgressForm("Read All Device Version");
+            Action<List<byte>, List<string>> act2 = daliProtocolImplement.ReadDaliDeviceVersion;
+            // ListVersion is passed in for the background read to fill, and InfoReadForm later
+            // displays it.
+            act2.BeginInvoke(ListShortAddress, ListVersion, ReadAllVersionCallback, progressForm);
+            progressForm.ShowDialog();
+            Application.DoEvents();
+        }      
+        private void ReadAllVersionCallback(IAsyncResult ir)
+        {
+            try
+            {
+                var result = (System.Runtime.Remoting.Messaging.AsyncResult)ir;
+                var action = (Action<List<byte>, List<string>>)result.AsyncDelegate;
+                // EndInvoke raises any exception from the read, and the catch block absorbs it, so
+                // the dialog shows whatever ListVersion holds.
+                action.EndInvoke(ir);
+
+                var form = (ProgressForm)ir.AsyncState;
+                Invoke(new Action(() =>
+                {
+                }));
+            }
+            catch (Exception)
+            {
+                var form = (ProgressForm)ir.AsyncState;
+                Invoke(new Action(() =>
+                {
+                }));
+            }
+            finally
+            {
+                var form = (ProgressForm)ir.AsyncState;
+                if (form != null)
+                {
+                    // The callback runs on a worker thread, so the progress form must be closed
+                    // through Invoke on the UI thread.
+                    Invoke(new Action<Form>(frm =>
+                    {
+                        if (frm != null)
+                        {
+                            frm.Close();
+                        }
+                    }), new object[] { form });
+                }
+            }
+        }
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

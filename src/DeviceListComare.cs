@@ -1,0 +1,48 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+using SmartKeyTool.ProtocolHandle;
+
+namespace SmartKeyTool
+{
+    class DeviceListComare : IComparer<KeyValuePair<string, object>>
+    {
+        public int Compare(KeyValuePair<string, object> x, KeyValuePair<string, object> y)
+        {
+            // Both values must be DmxRdmDeviceParameter; any other type or null makes the "as"
+            // yield null and DmxStartAddress throws.
+            DmxRdmDeviceParameter r1 = x.Value as DmxRdmDeviceParameter;
+            DmxRdmDeviceParameter r2 = y.Value as DmxRdmDeviceParameter;
+            int i_result_tmp = r1.DmxStartAddress;
+            int i_other_tmp = r2.DmxStartAddress;
+
+            if (i_result_tmp > i_other_tmp)
+            {
+                // A gap over 256 reverses the order: start 300 goes before start 10, but 200 goes
+                // after 10 because 266 is not below 200.
+                if (i_other_tmp + 256 < i_result_tmp)
+                {
+                    return -1;
+                }
+                else
+                {
+                    return 1;
+                }
+            }
+            if (i_result_tmp < i_other_tmp)
+            {
+                if (i_result_tmp + 256 < i_other_tmp)
+                {
+                    return 1;
+                }
+                else
+                {
+                    return -1;
+                }
+            }
+
+            return 0;
+        }
+    }
+}
