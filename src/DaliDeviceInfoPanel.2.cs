@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using SmartKeyTool.Help;
 using SmartKeyTool.ProtocolHandle;
-using SmartKeyCore.Common;
 
 
 

@@ -10,7 +10,6 @@ using System.Runtime.Remoting.Messaging;
 using System.Timers;
 using SmartKeyTool.Dimming;
 using SmartKeyTool.Help;
-using SmartKeyTool.BLEModule;
 #endregion 
 
 #region

@@ -2,12 +2,10 @@ using SmartKeyTool.ProtocolHandle;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Device;
 using SmartKeyTool.Help;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.Remoting.Messaging;
-using SmartKeyTool.UpgradeProcess;
 
 namespace SmartKeyTool
 {

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SmartKeyTool.Help;
-using SmartKeyTool.Main_Project;
 
 namespace SmartKeyTool.Controls
 {

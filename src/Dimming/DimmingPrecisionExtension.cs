@@ -1,8 +1,5 @@
 using System.Windows.Forms;
-using SmartKeyTool.Enum;
 using SmartKeyTool.Help;
-using SmartKeyTool.Models;
-using SmartKeyTool.Dimming.Enum;
 using System;
 
 namespace SmartKeyTool.Dimming

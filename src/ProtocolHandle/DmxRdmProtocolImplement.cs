@@ -3267,6 +3267,14 @@ namespace SmartKeyTool.ProtocolHandle
             ReceiveAppPackage receivePackage = SendOrReceivePackage(TimeContent, NORMAL_COMMAND_TIMEOUT, MacProtocolFrameImplement.MacFrameType.LEDCodeCmd, 1);
         }
 
+        /// <summary>
+        /// RDM has no version of its own without a target device
+        /// </summary>
+        public override string GetDeviceVersion()
+        {
+            return null;
+        }
+
 #endregion
     }
 }

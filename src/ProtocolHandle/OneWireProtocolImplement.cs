@@ -949,6 +949,23 @@ namespace SmartKeyTool.ProtocolHandle
         }
 
         /// <summary>
+        /// read the driver's version through ReadVersion; null when the driver does not answer
+        /// </summary>
+        public override string GetDeviceVersion()
+        {
+            OneWireDeviceParameter oneWireDeviceParameter = new OneWireDeviceParameter();
+            try
+            {
+                ReadVersion(oneWireDeviceParameter);
+            }
+            catch (CommunicationException)
+            {
+                return null;
+            }
+            return oneWireDeviceParameter.FirmwareVersionString;
+        }
+
+        /// <summary>
         /// read driver address
         /// </summary>
         /// <param name="oneWireDeviceParameter">device parameters, used to communicate with hardware parameter storage</param>
