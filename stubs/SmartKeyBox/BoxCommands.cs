@@ -1,0 +1,70 @@
+// Stand-in for the Smart Key adapter box: the box's own commands. Version 0xF1, the box's
+// firmware download 0x01-0x04 (the image lands in STATE_DIR/smartkey-firmware.bin once it is
+// whole), and the bus settings: 0xF2 DALI download baud, 0xF3 one-wire baud, 0xF4 RDM reply wait
+// (no reply), 0xF5 power output.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+
+namespace SmartKeyBox
+{
+    public partial class Box
+    {
+        private int firmwareSize = -1;
+        private readonly SortedDictionary<int, byte[]> firmwareFrames = new SortedDictionary<int, byte[]>();
+
+        public int DaliDownloadBaud { get; private set; }
+        public int OneWireBaud { get; private set; }
+        public int RdmReplyWait { get; private set; }
+        public bool PowerOutput { get; private set; }
+
+        private bool HandleBoxCommand(byte command, byte[] data)
+        {
+            switch (command)
+            {
+                case 0xF1:
+                    string version = Setting("version", "2.19");
+                    if (version.Length > 0)
+                    {
+                        string[] parts = version.Split('.');
+                        Reply(command, byte.Parse(parts[0]), byte.Parse(parts[1]));
+                    }
+                    return true;
+                case 0x01:
+                    firmwareSize = -1;
+                    firmwareFrames.Clear();
+                    break;
+                case 0x02:
+                    firmwareSize = (data[0] << 24) | (data[1] << 16) | (data[2] << 8) | data[3];
+                    break;
+                case 0x03:
+                    firmwareFrames[(data[0] << 8) | data[1]] = data.Skip(2).ToArray();
+                    break;
+                case 0x04:
+                    byte[] image = firmwareFrames.Values.SelectMany(frame => frame).ToArray();
+                    if (image.Length == firmwareSize)
+                    {
+                        File.WriteAllBytes(StatePath("smartkey-firmware.bin"), image);
+                    }
+                    break;
+                case 0xF2:
+                    DaliDownloadBaud = (data[0] << 8) | data[1];
+                    break;
+                case 0xF3:
+                    OneWireBaud = (data[0] << 8) | data[1];
+                    break;
+                case 0xF4:
+                    RdmReplyWait = (data[0] << 8) | data[1];
+                    return true;
+                case 0xF5:
+                    PowerOutput = data[0] != 0;
+                    break;
+                default:
+                    return false;
+            }
+            Reply(command, 0x00);
+            return true;
+        }
+    }
+}
