@@ -59,7 +59,7 @@ namespace SmartKeyTool.Tests
         [InlineData("5502f102135d", "0213")]
         [InlineData("00aa5502f102135d", "0213")]
         [InlineData("5502f102135e", null)]
-        public void ReplyIsTakenOnlyWithItsChecksum(string reply, string expectedPackage)
+        public async Task ReplyIsTakenOnlyWithItsChecksum(string reply, string expectedPackage)
         {
             using (StandInBox box = new StandInBox(true))
             {
@@ -69,14 +69,14 @@ namespace SmartKeyTool.Tests
                 Assert.Equal(Hex("aa0000f19b"), box.ReadBoxEnd(5));
                 box.WriteBoxEnd(Hex(reply));
 
-                ReceiveAppPackage package = answer.Result;
+                ReceiveAppPackage package = await answer;
                 Assert.Equal(expectedPackage == null ? ReceiveAppPackage.PackageAck.PackageNull : ReceiveAppPackage.PackageAck.PackageValid, package.AckCode);
                 Assert.Equal(expectedPackage == null ? null : Hex(expectedPackage), package.Package);
             }
         }
 
         [Fact]
-        public void EmptyAcknowledgementIsValid()
+        public async Task EmptyAcknowledgementIsValid()
         {
             using (StandInBox box = new StandInBox(true))
             {
@@ -86,7 +86,7 @@ namespace SmartKeyTool.Tests
                 Assert.Equal(Hex("aa0004020000009646"), box.ReadBoxEnd(9));
                 box.WriteBoxEnd(Hex("55000257"));
 
-                download.Wait();
+                await download;
             }
         }
 
