@@ -2,6 +2,7 @@
 
 using System;
 using System.Collections;
+using System.Linq;
 using System.Threading;
 
 #endregion
@@ -821,8 +822,8 @@ namespace SmartKeyTool.ProtocolHandle
         }
 
         /// <summary>
-        /// Returns true if at least one device answers. A collision of several answers shows up as
-        /// ConflictError and also means "present". Only a clean timeout means no device has a
+        /// Returns true if at least one device answers. A collision of several answers comes back
+        /// as PackageConflict and also means "present". Only a clean timeout means no device has a
         /// random address at or below the search address.
         /// </summary>
         public bool CompareRandomNumber(byte address)
@@ -833,7 +834,8 @@ namespace SmartKeyTool.ProtocolHandle
             {
                 var receivePackage = SendOrReceivePackage(sendFrame, BACKWARD_FRAME_TIME_INTERVAL,
                     MacProtocolFrameImplement.MacFrameType.DaliNormalCmd, 0);
-                if ((receivePackage != null) && (receivePackage.Package != null))
+                if ((receivePackage != null) && ((receivePackage.Package != null) ||
+                    (receivePackage.AckCode == ReceiveAppPackage.PackageAck.PackageConflict)))
                 {
                     result = true;
                 }
@@ -2168,17 +2170,16 @@ namespace SmartKeyTool.ProtocolHandle
         }
 
         /// <summary>
-        /// Picks the next short address from the list, programs it into the selected device and
-        /// withdraws that device from the search. It returns null once 64 addresses are used. The
-        /// new device is read in full before it is added to the list.
+        /// Picks the lowest short address that no device in the list has, programs it into the
+        /// selected device and withdraws that device from the search. It returns null once 64
+        /// addresses are used. The new device is read in full before it is added to the list.
         /// </summary>
         private DaliDeviceParameter AllocShortAddress()
         {
             byte shortAddress = 0;
-            var shortAddressCount = shortAddressList.Count;
-            for (shortAddress = 0; shortAddress < shortAddressCount; shortAddress++)
+            for (shortAddress = 0; shortAddress < 64; shortAddress++)
             {
-                if (shortAddressList[shortAddress] == null)
+                if (!shortAddressList.Cast<DaliDeviceParameter>().Any(p => p.ShortAddress == shortAddress))
                 {
                     break;
                 }

@@ -1,10 +1,18 @@
-// Stand-in for the Smart Key adapter box: the buses behind it. Nothing answers on them yet.
+// Stand-in for the Smart Key adapter box: hands the requests for its buses on.
 namespace SmartKeyBox
 {
     public partial class Box
     {
         private void HandleBusRequest(byte address, byte command, byte[] data)
         {
+            if (command == SEND_DALI_CMD && data.Length == 4)
+            {
+                HandleDaliFrame(data[2], data[3]);
+            }
+            else if (System.Array.IndexOf(DaliUpgradeCommands, command) >= 0)
+            {
+                HandleDaliUpgradeRequest(address, command, data);
+            }
         }
 
         private void HandleDmxRdmFrame(byte address, byte breakLength, byte[] content)
