@@ -63,6 +63,24 @@ namespace SmartKeyTool.Tests
         }
 
         [Fact]
+        public void AddressDialogFillsTheDeviceDictionary()
+        {
+            using (StandInBox box = new StandInBox("dali=6@1,6,8"))
+            {
+                DaliProtocolImplement dali = new DaliProtocolImplement(box.Connect());
+                Dictionary<string, object> deviceDictionary = new Dictionary<string, object>();
+
+                List<string> messages = FormRunner.Run(() => new DaliAddressDialog(dali, deviceDictionary, null),
+                    dialog => dialog.Find<System.Windows.Forms.Button>("searchButton").PerformClick(),
+                    (dialog, shown) => shown.Count > 0);
+
+                Assert.Equal(new[] { "Find 3 Devices" }, messages);
+                Assert.Equal(new[] { "Broadcast", "Led Device A0", "Led Device A1", "Led Device A2" }, deviceDictionary.Keys.OrderBy(key => key));
+                Assert.Single(deviceDictionary.Values.Cast<DaliDeviceParameter>(), device => device.DeviceType == 8);
+            }
+        }
+
+        [Fact]
         public void DeviceReadFillsEveryParameter()
         {
             using (StandInBox box = new StandInBox("dali=6@0,8@1", "daliVersion=2.07"))

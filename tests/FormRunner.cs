@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace SmartKeyTool.Tests
+{
+    /// <summary>
+    /// Runs a form on a UI thread of its own (under Xvfb in the tests), as a user would have it
+    /// open: start runs once it is shown, every message box it opens is answered with OK and its
+    /// text kept, and the form is closed once done says so.
+    /// </summary>
+    internal static class FormRunner
+    {
+        public static List<string> Run(Func<Form> create, Action<Form> start, Func<Form, List<string>, bool> done, int timeoutSeconds = 120)
+        {
+            List<string> messages = new List<string>();
+            Exception failure = null;
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    Form form = create();
+                    System.Windows.Forms.Timer poll = new System.Windows.Forms.Timer { Interval = 100 };
+                    poll.Tick += (sender, e) =>
+                    {
+                        List<Form> boxes = Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList();
+                        foreach (Form open in boxes)
+                        {
+                            messages.Add((string)open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open));
+                            open.Close();
+                        }
+                        if (boxes.Count == 0 && done(form, messages))
+                        {
+                            poll.Stop();
+                            form.Close();
+                        }
+                    };
+                    form.Shown += (sender, e) =>
+                    {
+                        start(form);
+                        poll.Start();
+                    };
+                    Application.Run(form);
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            if (!thread.Join(TimeSpan.FromSeconds(timeoutSeconds)))
+            {
+                throw new TimeoutException("the form did not finish; messages: " + string.Join(" | ", messages));
+            }
+            if (failure != null)
+            {
+                throw failure;
+            }
+            return messages;
+        }
+
+        public static T Find<T>(this Control control, string name) where T : Control
+        {
+            return (T)control.Controls.Find(name, true).Single();
+        }
+    }
+}
