@@ -18,6 +18,350 @@ namespace SmartKeyTool
 {
     public partial class DaliDeviceInfoPanel : DeviceInfoPanelControl 
     {
+        #region Fields and constructor
+
+        private const int CloPMin = 0;
+        private const int CloPMax = 130;
+        private const string PreTxtLevel = "txtCLOLev";
+        private const string PreTxtHour = "txtCLOHour";
+
+        private DaliProtocolImplement daliProtocolImplement;
+        private Action<string> updateStatusFunc;
+        private DaliDeviceParameter daliDeviceParameter;
+        private DaliDeviceParameter deviceTreeSelectDeviceParameter;
+        private Dictionary<CheckBox, ComboBox> sceneDictionary = new Dictionary<CheckBox, ComboBox>();
+        private Dictionary<int, TextBox> currentDictionary = new Dictionary<int, TextBox>();
+        private CheckBox[] groupCheckBoxArray = new CheckBox[16];
+        private List<string> ListVersion = new List<string>();
+
+        /// <summary>
+        /// Slider values wait here, written on the UI thread, until dimmingTimer sends them one at
+        /// a time: levels in dimmimgQueue, Tc in mirek in cdAdjustQueue. dimmingFinish is set
+        /// while a send is on the bus; startDimming lets levels go out once the user has used the
+        /// level slider, and DisablePanelFunction clears it.
+        /// </summary>
+        private System.Collections.Concurrent.ConcurrentQueue<byte> dimmimgQueue = new System.Collections.Concurrent.ConcurrentQueue<byte>();
+        private System.Collections.Concurrent.ConcurrentQueue<int> cdAdjustQueue = new System.Collections.Concurrent.ConcurrentQueue<int>();
+        private volatile bool dimmingFinish;
+        private volatile bool startDimming;
+        private byte lastPushLevel = 255;
+        private int lastDimmingLevel = 255;
+        private int lastMirek = -1;
+        private System.Timers.Timer dimmingTimer;
+
+        public DaliDeviceInfoPanel(DaliProtocolImplement daliProtocolImplement, Action<string> updateStatusFunc = null)
+        {
+            InitializeComponent();
+            this.daliProtocolImplement = daliProtocolImplement;
+            this.updateStatusFunc = updateStatusFunc;
+
+            for (int level = 0; level <= 255; level++)
+            {
+                maxLevelcomboBox.Items.Add(level.ToString());
+                minLevelComboBox.Items.Add(level.ToString());
+                powerOnComboBox.Items.Add(level.ToString());
+                systemFailLevelcomboBox.Items.Add(level.ToString());
+            }
+            for (int i = 0; i < 16; i++)
+            {
+                fadeTImecomboBox.Items.Add(i.ToString());
+                CheckBox sceneCheckBox = (CheckBox)Controls.Find("sceneCheckBox" + i, true)[0];
+                ComboBox sceneComboBox = (ComboBox)Controls.Find("sceneComboBox" + i, true)[0];
+                sceneComboBox.Items.AddRange(maxLevelcomboBox.Items.Cast<object>().ToArray());
+                sceneComboBox.Enabled = false;
+                sceneDictionary.Add(sceneCheckBox, sceneComboBox);
+                groupCheckBoxArray[i] = (CheckBox)Controls.Find("groupCheckBox" + i, true)[0];
+            }
+            for (int rate = 1; rate <= 15; rate++)
+            {
+                fadeRatecomboBox.Items.Add(rate.ToString());
+            }
+            dimmingCurveComboBox.Items.AddRange(new object[] { "Logarithmic", "Linear" });
+            for (int fastFadeTime = 0; fastFadeTime <= 27; fastFadeTime++)
+            {
+                cbFastFadeTime.Items.Add(fastFadeTime.ToString());
+            }
+            cmb_DaliBusPowerSupplyState.Items.AddRange(new object[] { "Disable", "Enable" });
+            currentDictionary.Add(0, currentTextBox1);
+            currentDictionary.Add(1, currentTextBox2);
+            currentDictionary.Add(2, currentTextBox3);
+            currentDictionary.Add(3, currentTextBox4);
+            UpdateTCContentEditStatus();
+            // The CLO tab is shown only once a device has answered its CheckAll bank.
+            DaliParameterTabControl.TabPages.Remove(tp_Clo);
+
+            dimmingTimer = new System.Timers.Timer(20);
+            dimmingTimer.AutoReset = false;
+            dimmingTimer.Elapsed += SendQueuedDimming;
+            dimmingTimer.Start();
+        }
+
+        #endregion
+
+        #region Queued slider values
+
+        /// <summary>
+        /// Sends the newest queued level, else the newest queued Tc, unless it is the value sent
+        /// last. Runs on a pool thread; the timer starts again when it is done.
+        /// </summary>
+        private void SendQueuedDimming(object sender, ElapsedEventArgs e)
+        {
+            try
+            {
+                if (dimmingFinish || daliDeviceParameter == null)
+                {
+                    return;
+                }
+                byte level;
+                int mirek;
+                Func<DaliDeviceParameter, int, int> send = null;
+                int value = 0;
+                if (startDimming && TakeNewest(dimmimgQueue, out level) && level != lastDimmingLevel)
+                {
+                    lastDimmingLevel = level;
+                    send = daliProtocolImplement.SendDimmingCommand;
+                    value = level;
+                }
+                else if (TakeNewest(cdAdjustQueue, out mirek) && mirek != lastMirek)
+                {
+                    lastMirek = mirek;
+                    send = daliProtocolImplement.SendCTCommand;
+                    value = mirek;
+                }
+                if (send != null)
+                {
+                    dimmingFinish = true;
+                    send.BeginInvoke(daliDeviceParameter, value, DirectDimmingCommandCallback, null);
+                }
+            }
+            finally
+            {
+                dimmingTimer.Start();
+            }
+        }
+
+        private static bool TakeNewest<T>(System.Collections.Concurrent.ConcurrentQueue<T> queue, out T newest)
+        {
+            bool taken = false;
+            newest = default(T);
+            T item;
+            while (queue.TryDequeue(out item))
+            {
+                newest = item;
+                taken = true;
+            }
+            return taken;
+        }
+
+        #endregion
+
+        #region Panel content
+
+        /// <summary>
+        /// Loads the selected device. It is read when it is not the device shown, or when refresh
+        /// asks for it; the Broadcast entry is only shown.
+        /// </summary>
+        public override void SetPanelParameter(object DeviceParameter, bool refresh)
+        {
+            DaliDeviceParameter parameter = (DaliDeviceParameter)DeviceParameter;
+            bool changed = parameter != daliDeviceParameter;
+            daliDeviceParameter = parameter;
+            if (parameter.ShortAddress != 0xFF && (changed || refresh))
+            {
+                ReadParameter();
+            }
+            else
+            {
+                UpdatePanelContent();
+            }
+        }
+
+        public override void ReadParameter()
+        {
+            ProgressForm _frm = new ProgressForm("Read Parameter");
+            Action<DaliDeviceParameter> actionHandle = daliProtocolImplement.InitDaliDevicesParameter;
+            actionHandle.BeginInvoke(daliDeviceParameter, UpdateParameterCallback, _frm);
+            _frm.ShowDialog();
+            Application.DoEvents();
+        }
+
+        public override void UpdateFirmware()
+        {
+            DisablePanelFunction();
+            DaliDeviceParameter downloadDevice = daliDeviceParameter ?? new DaliDeviceParameter(0xFF, DaliDeviceParameter.DaliDeviceParameterType.broadcastType);
+            FirmwareDownloadDialog dialog = new FirmwareDownloadDialog(daliProtocolImplement, downloadDevice);
+            dialog.ShowDialog(this);
+        }
+
+        /// <summary>
+        /// Stops the queued slider sends until the level slider is used again.
+        /// </summary>
+        public override void DisablePanelFunction()
+        {
+            startDimming = false;
+            byte level;
+            int mirek;
+            TakeNewest(dimmimgQueue, out level);
+            TakeNewest(cdAdjustQueue, out mirek);
+        }
+
+        /// <summary>
+        /// Fills every control from daliDeviceParameter. Runs on the UI thread.
+        /// </summary>
+        private void UpdatePanelContent()
+        {
+            DaliDeviceParameter parameter = daliDeviceParameter;
+            maxLevelcomboBox.SelectedIndex = parameter.MaxLevel;
+            minLevelComboBox.SelectedIndex = parameter.MinLevel;
+            powerOnComboBox.SelectedIndex = parameter.PowerOnLevel;
+            systemFailLevelcomboBox.SelectedIndex = parameter.SystemFailLevel;
+            fadeTImecomboBox.SelectedIndex = parameter.FadeTime < fadeTImecomboBox.Items.Count ? parameter.FadeTime : -1;
+            // The fade rate is stored as SelectedIndex + 1.
+            fadeRatecomboBox.SelectedIndex = parameter.FadeRate >= 1 && parameter.FadeRate <= fadeRatecomboBox.Items.Count ? parameter.FadeRate - 1 : -1;
+            dimmingCurveComboBox.SelectedIndex = parameter.DimmingCurve < dimmingCurveComboBox.Items.Count ? parameter.DimmingCurve : -1;
+            cbFastFadeTime.Visible = fastFadeTimeLabel.Visible = parameter.FastFadeTime != 0xFF;
+            if (cbFastFadeTime.Visible)
+            {
+                cbFastFadeTime.SelectedIndex = parameter.FastFadeTime;
+            }
+
+            int scene = 0;
+            foreach (KeyValuePair<CheckBox, ComboBox> dicSceneGroup in sceneDictionary)
+            {
+                byte sceneLevel = parameter.GetScene(scene++);
+                dicSceneGroup.Key.Checked = sceneLevel != 0xFF;
+                dicSceneGroup.Value.Enabled = dicSceneGroup.Key.Checked;
+                dicSceneGroup.Value.SelectedIndex = sceneLevel;
+            }
+            int groupMask = parameter.GroupH << 8 | parameter.GroupL;
+            for (int i = 0; i < 16; i++)
+            {
+                groupCheckBoxArray[i].Checked = ((groupMask >> i) & 0x01) != 0;
+            }
+
+            foreach (KeyValuePair<int, TextBox> dicCurrent in currentDictionary)
+            {
+                bool hasChannel = parameter.Current != null && dicCurrent.Key < parameter.ChannelNum;
+                dicCurrent.Value.Enabled = hasChannel;
+                dicCurrent.Value.Text = hasChannel ? parameter.Current[dicCurrent.Key] : "";
+            }
+            cmb_DaliBusPowerSupplyState.Enabled = parameter.DaliBusPowerSupplyState < cmb_DaliBusPowerSupplyState.Items.Count;
+            cmb_DaliBusPowerSupplyState.SelectedIndex = cmb_DaliBusPowerSupplyState.Enabled ? parameter.DaliBusPowerSupplyState : -1;
+
+            bool tcDevice = parameter.DeviceType == 0x08 && parameter.ColorType == 0x02;
+            tcGroupBox.Enabled = tcDevice;
+            ctAdjustSlider.Enabled = tcDevice;
+            if (tcDevice)
+            {
+                PhysicalWarmTextBox.Text = KelvinText(parameter.TCPhysicalWarmValue);
+                PhysicalCoolTextBox.Text = KelvinText(parameter.TCPhysicalCoolValue);
+                warmestTextBox.Text = KelvinText(parameter.TCWarmValue);
+                coolestTextBox.Text = KelvinText(parameter.TCCoolValue);
+                powerONTCTextBox.Text = KelvinText(parameter.TCPowerOnValue);
+                systemFailTCTextBox.Text = KelvinText(parameter.TCSystemFailValue);
+                if (parameter.TCPhysicalWarmValue > 0 && parameter.TCPhysicalCoolValue > 0)
+                {
+                    ctAdjustSlider.Minimum = CalculateMirekValue(parameter.TCPhysicalWarmValue);
+                    ctAdjustSlider.Maximum = CalculateMirekValue(parameter.TCPhysicalCoolValue);
+                }
+                if (parameter.TCValue > 0)
+                {
+                    ctAdjustSlider.Value = CalculateMirekValue(parameter.TCValue);
+                }
+                CTDispaly();
+            }
+            UpdateTCContentEditStatus();
+            deviceInfoLabel.Text = "Device Type " + parameter.DeviceType + "   Version " + parameter.DeviceVerion;
+            SetDimmingValue();
+            UpdateTabClo();
+        }
+
+        private string KelvinText(int mirek)
+        {
+            return mirek > 0 ? CalculateMirekValue(mirek).ToString() : "";
+        }
+
+        /// <summary>
+        /// Each Tc text box can be edited while its check box is ticked.
+        /// </summary>
+        private void UpdateTCContentEditStatus()
+        {
+            PhysicalWarmTextBox.Enabled = physicalWarmCheckBox.Checked;
+            PhysicalCoolTextBox.Enabled = physicalCoolCheckBox.Checked;
+            warmestTextBox.Enabled = warmestCheckBox.Checked;
+            coolestTextBox.Enabled = coolesetCheckBox.Checked;
+            powerONTCTextBox.Enabled = powerOnTCCheckBox.Checked;
+            systemFailTCTextBox.Enabled = systemTCFailCheckBox.Checked;
+        }
+
+        /// <summary>
+        /// Completion of a read or write of daliDeviceParameter: the panel shows the device, the
+        /// status tells the result, and the progress form in AsyncState closes.
+        /// </summary>
+        private void UpdateParameterCallback(IAsyncResult ir)
+        {
+            ProgressForm form = (ProgressForm)ir.AsyncState;
+            try
+            {
+                AsyncResult result = (AsyncResult)ir;
+                Action<DaliDeviceParameter> actionHandle = (Action<DaliDeviceParameter>)result.AsyncDelegate;
+                actionHandle.EndInvoke(ir);
+                this.Invoke(new Action(() =>
+                {
+                    UpdatePanelContent();
+                    if (updateStatusFunc != null)
+                    {
+                        updateStatusFunc(form.LabelText + " Success");
+                    }
+                }));
+            }
+            catch (Exception)
+            {
+                this.Invoke(new Action(() =>
+                {
+                    if (updateStatusFunc != null)
+                    {
+                        updateStatusFunc(form.LabelText + " Error");
+                    }
+                    MessageBox.Show(form.LabelText + " Error", "Error");
+                }));
+            }
+            finally
+            {
+                if (form != null)
+                {
+                    this.Invoke(new Action<Form>(frm => frm.Close()), form);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Completion of Off, Min, Up and Down.
+        /// </summary>
+        private void FinishHandleControlCommand(IAsyncResult ir)
+        {
+            string status = "Control Success";
+            try
+            {
+                AsyncResult result = (AsyncResult)ir;
+                Action<DaliDeviceParameter> actionHandle = (Action<DaliDeviceParameter>)result.AsyncDelegate;
+                actionHandle.EndInvoke(ir);
+            }
+            catch (Exception)
+            {
+                status = "Control Error";
+            }
+            this.Invoke(new Action(() =>
+            {
+                if (updateStatusFunc != null)
+                {
+                    updateStatusFunc(status);
+                }
+            }));
+        }
+
+        #endregion
+
         private void offButton_Click(object sender, EventArgs e)
         {
             Action<DaliDeviceParameter> actionHandle = daliProtocolImplement.OffCommand;
