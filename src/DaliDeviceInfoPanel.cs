@@ -91,6 +91,7 @@ namespace SmartKeyTool
             DaliParameterTabControl.TabPages.Remove(tp_Clo);
 
             dimmingTimer = new System.Timers.Timer(20);
+            components.Add(dimmingTimer);
             dimmingTimer.AutoReset = false;
             dimmingTimer.Elapsed += SendQueuedDimming;
             dimmingTimer.Start();
@@ -245,8 +246,9 @@ namespace SmartKeyTool
                 dicCurrent.Value.Enabled = hasChannel;
                 dicCurrent.Value.Text = hasChannel ? parameter.Current[dicCurrent.Key] : "";
             }
-            cmb_DaliBusPowerSupplyState.Enabled = parameter.DaliBusPowerSupplyState < cmb_DaliBusPowerSupplyState.Items.Count;
-            cmb_DaliBusPowerSupplyState.SelectedIndex = cmb_DaliBusPowerSupplyState.Enabled ? parameter.DaliBusPowerSupplyState : -1;
+            bool hasBusPowerSupply = parameter.DaliBusPowerSupplyState < cmb_DaliBusPowerSupplyState.Items.Count;
+            cmb_DaliBusPowerSupplyState.Enabled = hasBusPowerSupply;
+            cmb_DaliBusPowerSupplyState.SelectedIndex = hasBusPowerSupply ? parameter.DaliBusPowerSupplyState : -1;
 
             bool tcDevice = parameter.DeviceType == 0x08 && parameter.ColorType == 0x02;
             tcGroupBox.Enabled = tcDevice;

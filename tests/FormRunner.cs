@@ -9,8 +9,8 @@ namespace SmartKeyTool.Tests
 {
     /// <summary>
     /// Runs a form on a UI thread of its own (under Xvfb in the tests), as a user would have it
-    /// open: start runs once it is shown, every message box it opens is answered with OK and its
-    /// text kept, and the form is closed once done says so.
+    /// open: start runs once it is shown, every message box or dialog it opens (but the progress
+    /// form) is closed and its text kept, and the form is closed once done says so.
     /// </summary>
     internal static class FormRunner
     {
@@ -26,10 +26,11 @@ namespace SmartKeyTool.Tests
                     System.Windows.Forms.Timer poll = new System.Windows.Forms.Timer { Interval = 100 };
                     poll.Tick += (sender, e) =>
                     {
-                        List<Form> boxes = Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList();
+                        List<Form> boxes = Application.OpenForms.Cast<Form>().Where(f => f != form && !(f is ProgressForm)).ToList();
                         foreach (Form open in boxes)
                         {
-                            messages.Add((string)open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open));
+                            FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                            messages.Add(text != null ? (string)text.GetValue(open) : open.GetType().Name + ": " + open.Text);
                             open.Close();
                         }
                         if (boxes.Count == 0 && done(form, messages))
@@ -40,8 +41,17 @@ namespace SmartKeyTool.Tests
                     };
                     form.Shown += (sender, e) =>
                     {
-                        start(form);
                         poll.Start();
+                        try
+                        {
+                            start(form);
+                        }
+                        catch (Exception exception)
+                        {
+                            failure = exception;
+                            poll.Stop();
+                            form.Close();
+                        }
                     };
                     Application.Run(form);
                 }
@@ -67,6 +77,23 @@ namespace SmartKeyTool.Tests
         public static T Find<T>(this Control control, string name) where T : Control
         {
             return (T)control.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Keeps the UI thread's messages flowing until the condition holds.
+        /// </summary>
+        public static void WaitUntil(Func<bool> condition, int timeoutSeconds = 30)
+        {
+            DateTime end = DateTime.Now.AddSeconds(timeoutSeconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                {
+                    throw new TimeoutException();
+                }
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
         }
     }
 }

@@ -40,6 +40,10 @@ namespace SmartKeyBox
                 int split = arg.IndexOf('=');
                 settings[arg.Substring(0, split)] = arg.Substring(split + 1);
             }
+            // A throwaway box takes a version request and a DALI query first, so that their code
+            // is compiled before the program's first frames, which it must answer within 30 ms.
+            byte[] warmUp = { 0xAA, 0x00, 0x00, 0xF1, 0x9B, 0xAA, 0x01, 0x04, 0x72, 0x00, 0x00, 0x01, 0xA0, 0xC2 };
+            new Box(settings, args[1]).Run(new MemoryStream(warmUp), Stream.Null);
             Box box = new Box(settings, args[1]);
             using (Stream input = new FileStream(args[0], FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1))
             using (Stream output = new FileStream(args[0], FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))

@@ -1,0 +1,234 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SmartKeyTool.ProtocolHandle;
+using Xunit;
+
+namespace SmartKeyTool.Tests
+{
+    /// <summary>
+    /// The DALI panel in a window, driven as a user drives it, against the stand-in's DALI bus.
+    /// </summary>
+    public class DaliPanelTests
+    {
+        private static List<string> RunPanel(string gear, Action<DaliDeviceInfoPanel, DaliProtocolImplement, List<string>> script)
+        {
+            using (StandInBox box = new StandInBox("dali=" + gear))
+            {
+                DaliProtocolImplement dali = new DaliProtocolImplement(box.Connect());
+                List<string> statuses = new List<string>();
+                bool finished = false;
+                return FormRunner.Run(() =>
+                {
+                    Form form = new Form { ClientSize = new Size(730, 565) };
+                    form.Controls.Add(new DaliDeviceInfoPanel(dali, statuses.Add));
+                    return form;
+                }, form =>
+                {
+                    script((DaliDeviceInfoPanel)form.Controls[0], dali, statuses);
+                    finished = true;
+                }, (form, shown) => finished);
+            }
+        }
+
+        private static DaliDeviceParameter Device(byte shortAddress)
+        {
+            return new DaliDeviceParameter(shortAddress, DaliDeviceParameter.DaliDeviceParameterType.unicastType);
+        }
+
+        /// <summary>
+        /// Opens the button's tab, as a user must, and clicks the button.
+        /// </summary>
+        private static void Click(Control panel, string name)
+        {
+            Button button = panel.Find<Button>(name);
+            panel.Find<TabControl>("DaliParameterTabControl").SelectedTab = (TabPage)button.Parent;
+            button.PerformClick();
+        }
+
+        private static void ReleaseMouse(Control control)
+        {
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+        }
+
+        [Fact]
+        public void SelectedDeviceIsReadIntoTheControls()
+        {
+            RunPanel("6@0,8@1", (panel, dali, statuses) =>
+            {
+                panel.SetPanelParameter(new DaliDeviceParameter(0xFF, DaliDeviceParameter.DaliDeviceParameterType.broadcastType), false);
+                Assert.Empty(statuses);
+
+                panel.SetPanelParameter(Device(1), false);
+
+                Assert.Equal(new[] { "Read Parameter Success" }, statuses);
+                Assert.Equal(254, panel.Find<ComboBox>("maxLevelcomboBox").SelectedIndex);
+                Assert.Equal("7", panel.Find<ComboBox>("fadeRatecomboBox").Text);
+                Assert.False(panel.Find<CheckBox>("sceneCheckBox3").Checked);
+                Assert.Equal(new[] { "700", "700", "" }, new[] { "currentTextBox1", "currentTextBox2", "currentTextBox3" }.Select(name => panel.Find<TextBox>(name).Text));
+                Assert.Equal("2702", panel.Find<TextBox>("PhysicalWarmTextBox").Text);
+                Assert.Equal("Enable", panel.Find<ComboBox>("cmb_DaliBusPowerSupplyState").Text);
+                Assert.Equal("100", panel.Find<TextBox>("txtCLOLev1").Text);
+                Assert.Equal("4000", panel.Find<TextBox>("txtCLOHour2").Text);
+                Assert.Equal("1.00", panel.Find<TextBox>("txtSetModule").Text);
+            });
+        }
+
+        [Fact]
+        public void ButtonsAndSlidersReachTheGear()
+        {
+            RunPanel("8@2", (panel, dali, statuses) =>
+            {
+                DaliDeviceParameter gear = Device(2);
+                panel.SetPanelParameter(Device(2), false);
+
+                Click(panel, "offButton");
+                FormRunner.WaitUntil(() => statuses.Contains("Control Success"));
+                dali.QueryActualLevel(gear);
+                Assert.Equal(0, gear.ActualLevel);
+
+                CustomSilderAt(panel, "daliDimmingSilder", 128);
+                FormRunner.WaitUntil(() => statuses.Contains("Dimming Success"));
+                dali.QueryActualLevel(gear);
+                Assert.Equal(128, gear.ActualLevel);
+
+                statuses.Clear();
+                CustomSilderAt(panel, "ctAdjustSlider", 3333);
+                FormRunner.WaitUntil(() => statuses.Contains("Dimming Success"));
+                Assert.Equal(300, dali.QueryTCValue(gear));
+            });
+        }
+
+        private static void CustomSilderAt(Control panel, string name, int value)
+        {
+            ElriMex.Controls.CustomSilder slider = panel.Find<ElriMex.Controls.CustomSilder>(name);
+            slider.Value = value;
+            ReleaseMouse(slider);
+        }
+
+        [Fact]
+        public void SceneSaveWritesOnlyTheTickedScenes()
+        {
+            RunPanel("6@0", (panel, dali, statuses) =>
+            {
+                DaliDeviceParameter gear = Device(0);
+                dali.SetDaliScene(gear, 5, 50);
+                panel.SetPanelParameter(Device(0), false);
+                Assert.Equal("50", panel.Find<ComboBox>("sceneComboBox5").Text);
+
+                panel.Find<CheckBox>("sceneCheckBox5").Checked = false;
+                panel.Find<CheckBox>("sceneCheckBox2").Checked = true;
+                panel.Find<ComboBox>("sceneComboBox2").SelectedIndex = 77;
+                Click(panel, "sceneSaveButton");
+
+                dali.ReadDeviceScene(gear);
+                Assert.Equal(new byte[] { 77, 50, 0xFF }, new[] { gear.GetScene(2), gear.GetScene(5), gear.GetScene(6) });
+            });
+        }
+
+        [Fact]
+        public void GroupSaveWritesTheTickedGroups()
+        {
+            RunPanel("6@0", (panel, dali, statuses) =>
+            {
+                DaliDeviceParameter gear = Device(0);
+                panel.SetPanelParameter(Device(0), false);
+
+                panel.Find<CheckBox>("groupCheckBox3").Checked = true;
+                panel.Find<CheckBox>("groupCheckBox12").Checked = true;
+                Click(panel, "groupSaveButton");
+
+                dali.ReadDaliDeviceGroup(gear);
+                Assert.Equal(new byte[] { 0x10, 0x08 }, new[] { gear.GroupH, gear.GroupL });
+            });
+        }
+
+        [Fact]
+        public void ParameterSaveWritesLevelsAndTcLimits()
+        {
+            RunPanel("8@1", (panel, dali, statuses) =>
+            {
+                DaliDeviceParameter gear = Device(1);
+                panel.SetPanelParameter(Device(1), false);
+
+                panel.Find<ComboBox>("maxLevelcomboBox").SelectedIndex = 200;
+                panel.Find<ComboBox>("fadeRatecomboBox").SelectedIndex = 4;
+                panel.Find<CheckBox>("warmestCheckBox").Checked = true;
+                panel.Find<TextBox>("warmestTextBox").Text = "3000";
+                Click(panel, "parameterSaveButton");
+
+                dali.InitDaliDevicesParameter(gear);
+                Assert.Equal(new byte[] { 200, 5 }, new[] { gear.MaxLevel, gear.FadeRate });
+                Assert.Equal(new[] { 333, 153 }, new[] { gear.TCWarmValue, gear.TCCoolValue });
+            });
+        }
+
+        [Fact]
+        public void CurrentSaveWritesCurrentsAndBusPower()
+        {
+            RunPanel("8@1", (panel, dali, statuses) =>
+            {
+                DaliDeviceParameter gear = Device(1);
+                panel.SetPanelParameter(Device(1), false);
+
+                panel.Find<TextBox>("currentTextBox1").Text = "500";
+                panel.Find<TextBox>("currentTextBox2").Text = "650";
+                panel.Find<ComboBox>("cmb_DaliBusPowerSupplyState").SelectedIndex = 0;
+                Click(panel, "saveCurrentButton");
+
+                dali.InitDaliDevicesParameter(gear);
+                Assert.Equal(new[] { "500", "650" }, gear.Current);
+                Assert.Equal(0, gear.DaliBusPowerSupplyState);
+            });
+        }
+
+        [Fact]
+        public void ResetWithDeleteClearsTheShortAddress()
+        {
+            RunPanel("6@4", (panel, dali, statuses) =>
+            {
+                panel.SetPanelParameter(Device(4), false);
+
+                panel.Find<CheckBox>("deleteCheckBox").Checked = true;
+                Click(panel, "resetButton");
+
+                Assert.Contains("Reset Success", statuses);
+                Assert.Equal(ReceiveAppPackage.PackageAck.PackageNull, dali.QueryBallast(4).AckCode);
+            });
+        }
+
+        [Fact]
+        public void ToolbarSaveWritesCloAndCheckAll()
+        {
+            RunPanel("6@0", (panel, dali, statuses) =>
+            {
+                DaliDeviceParameter gear = Device(0);
+                panel.SetPanelParameter(Device(0), false);
+
+                panel.Find<TextBox>("txtCLOLev16").Text = "120";
+                panel.Find<TextBox>("txtSetModule").Text = "2,5";
+                panel.SaveAllParameter();
+
+                dali.InitDaliDevicesParameter(gear);
+                Assert.Equal(120, gear.DaliCpClo.CLOLevelList[15]);
+                Assert.Equal(150u, gear.DaliCpCheckAll.MSB);
+            });
+        }
+
+        [Fact]
+        public void FirmwareUpdateOpensTheDownloadForTheDevice()
+        {
+            List<string> messages = RunPanel("6@3", (panel, dali, statuses) =>
+            {
+                panel.SetPanelParameter(Device(3), false);
+                Click(panel, "firmwareUpdateButton");
+            });
+
+            Assert.Equal(new[] { "FirmwareDownloadDialog: Dali Device Firmware Download" }, messages);
+        }
+    }
+}
