@@ -190,6 +190,24 @@ namespace SmartKeyTool
             this.txtCLOHour16 = new System.Windows.Forms.TextBox();
             this.pbCLO = new ElriMex.Controls.CLOLine();
             this.DriverInfoTabPanel = new System.Windows.Forms.TabPage();
+            this.lblDesignVersion = new System.Windows.Forms.Label();
+            this.txtDesignVersion = new System.Windows.Forms.TextBox();
+            this.lblDriverTypeNum = new System.Windows.Forms.Label();
+            this.txtDriverTypeNum = new System.Windows.Forms.TextBox();
+            this.lblFirmwareSerialNum = new System.Windows.Forms.Label();
+            this.txtFirmwareSerialNum = new System.Windows.Forms.TextBox();
+            this.lblDriverVersion = new System.Windows.Forms.Label();
+            this.txtDriverVersion = new System.Windows.Forms.TextBox();
+            this.lblMaxPower = new System.Windows.Forms.Label();
+            this.txtMaxPower = new System.Windows.Forms.TextBox();
+            this.lblMaxCurrent = new System.Windows.Forms.Label();
+            this.txtMaxCurrent = new System.Windows.Forms.TextBox();
+            this.lblOutputChannelNum = new System.Windows.Forms.Label();
+            this.txtOutputChannelNum = new System.Windows.Forms.TextBox();
+            this.lblMinOutputCurrentRate = new System.Windows.Forms.Label();
+            this.txtMinOutputCurrentRate = new System.Windows.Forms.TextBox();
+            this.btnReadDriverInfo = new System.Windows.Forms.Button();
+            this.btnWriteDriverInfo = new System.Windows.Forms.Button();
             this.deviceContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.deleteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.DaliParameterTabControl.SuspendLayout();
@@ -2076,6 +2094,24 @@ namespace SmartKeyTool
             // 
             // DriverInfoTabPanel
             // 
+            this.DriverInfoTabPanel.Controls.Add(this.btnWriteDriverInfo);
+            this.DriverInfoTabPanel.Controls.Add(this.btnReadDriverInfo);
+            this.DriverInfoTabPanel.Controls.Add(this.txtMinOutputCurrentRate);
+            this.DriverInfoTabPanel.Controls.Add(this.lblMinOutputCurrentRate);
+            this.DriverInfoTabPanel.Controls.Add(this.txtOutputChannelNum);
+            this.DriverInfoTabPanel.Controls.Add(this.lblOutputChannelNum);
+            this.DriverInfoTabPanel.Controls.Add(this.txtMaxCurrent);
+            this.DriverInfoTabPanel.Controls.Add(this.lblMaxCurrent);
+            this.DriverInfoTabPanel.Controls.Add(this.txtMaxPower);
+            this.DriverInfoTabPanel.Controls.Add(this.lblMaxPower);
+            this.DriverInfoTabPanel.Controls.Add(this.txtDriverVersion);
+            this.DriverInfoTabPanel.Controls.Add(this.lblDriverVersion);
+            this.DriverInfoTabPanel.Controls.Add(this.txtFirmwareSerialNum);
+            this.DriverInfoTabPanel.Controls.Add(this.lblFirmwareSerialNum);
+            this.DriverInfoTabPanel.Controls.Add(this.txtDriverTypeNum);
+            this.DriverInfoTabPanel.Controls.Add(this.lblDriverTypeNum);
+            this.DriverInfoTabPanel.Controls.Add(this.txtDesignVersion);
+            this.DriverInfoTabPanel.Controls.Add(this.lblDesignVersion);
             this.DriverInfoTabPanel.Location = new System.Drawing.Point(4, 22);
             this.DriverInfoTabPanel.Name = "DriverInfoTabPanel";
             this.DriverInfoTabPanel.Padding = new System.Windows.Forms.Padding(3);
@@ -2083,6 +2119,154 @@ namespace SmartKeyTool
             this.DriverInfoTabPanel.TabIndex = 173;
             this.DriverInfoTabPanel.Text = "Driver Info";
             this.DriverInfoTabPanel.UseVisualStyleBackColor = true;
+            // 
+            // lblDesignVersion
+            // 
+            this.lblDesignVersion.AutoSize = true;
+            this.lblDesignVersion.Location = new System.Drawing.Point(20, 23);
+            this.lblDesignVersion.Name = "lblDesignVersion";
+            this.lblDesignVersion.Size = new System.Drawing.Size(128, 12);
+            this.lblDesignVersion.TabIndex = 174;
+            this.lblDesignVersion.Text = "Hardware Version";
+            // 
+            // txtDesignVersion
+            // 
+            this.txtDesignVersion.Location = new System.Drawing.Point(180, 20);
+            this.txtDesignVersion.Name = "txtDesignVersion";
+            this.txtDesignVersion.Size = new System.Drawing.Size(120, 21);
+            this.txtDesignVersion.TabIndex = 175;
+            // 
+            // lblDriverTypeNum
+            // 
+            this.lblDriverTypeNum.AutoSize = true;
+            this.lblDriverTypeNum.Location = new System.Drawing.Point(20, 58);
+            this.lblDriverTypeNum.Name = "lblDriverTypeNum";
+            this.lblDriverTypeNum.Size = new System.Drawing.Size(104, 12);
+            this.lblDriverTypeNum.TabIndex = 176;
+            this.lblDriverTypeNum.Text = "Firmware Type";
+            // 
+            // txtDriverTypeNum
+            // 
+            this.txtDriverTypeNum.Location = new System.Drawing.Point(180, 55);
+            this.txtDriverTypeNum.Name = "txtDriverTypeNum";
+            this.txtDriverTypeNum.Size = new System.Drawing.Size(120, 21);
+            this.txtDriverTypeNum.TabIndex = 177;
+            // 
+            // lblFirmwareSerialNum
+            // 
+            this.lblFirmwareSerialNum.AutoSize = true;
+            this.lblFirmwareSerialNum.Location = new System.Drawing.Point(20, 93);
+            this.lblFirmwareSerialNum.Name = "lblFirmwareSerialNum";
+            this.lblFirmwareSerialNum.Size = new System.Drawing.Size(104, 12);
+            this.lblFirmwareSerialNum.TabIndex = 178;
+            this.lblFirmwareSerialNum.Text = "Serial Number";
+            // 
+            // txtFirmwareSerialNum
+            // 
+            this.txtFirmwareSerialNum.Location = new System.Drawing.Point(180, 90);
+            this.txtFirmwareSerialNum.Name = "txtFirmwareSerialNum";
+            this.txtFirmwareSerialNum.Size = new System.Drawing.Size(120, 21);
+            this.txtFirmwareSerialNum.TabIndex = 179;
+            // 
+            // lblDriverVersion
+            // 
+            this.lblDriverVersion.AutoSize = true;
+            this.lblDriverVersion.Location = new System.Drawing.Point(20, 128);
+            this.lblDriverVersion.Name = "lblDriverVersion";
+            this.lblDriverVersion.Size = new System.Drawing.Size(128, 12);
+            this.lblDriverVersion.TabIndex = 180;
+            this.lblDriverVersion.Text = "Firmware Version";
+            // 
+            // txtDriverVersion
+            // 
+            this.txtDriverVersion.Location = new System.Drawing.Point(180, 125);
+            this.txtDriverVersion.Name = "txtDriverVersion";
+            this.txtDriverVersion.Size = new System.Drawing.Size(120, 21);
+            this.txtDriverVersion.TabIndex = 181;
+            // 
+            // lblMaxPower
+            // 
+            this.lblMaxPower.AutoSize = true;
+            this.lblMaxPower.Location = new System.Drawing.Point(20, 163);
+            this.lblMaxPower.Name = "lblMaxPower";
+            this.lblMaxPower.Size = new System.Drawing.Size(104, 12);
+            this.lblMaxPower.TabIndex = 182;
+            this.lblMaxPower.Text = "Max Power (W)";
+            // 
+            // txtMaxPower
+            // 
+            this.txtMaxPower.Location = new System.Drawing.Point(180, 160);
+            this.txtMaxPower.Name = "txtMaxPower";
+            this.txtMaxPower.Size = new System.Drawing.Size(120, 21);
+            this.txtMaxPower.TabIndex = 183;
+            // 
+            // lblMaxCurrent
+            // 
+            this.lblMaxCurrent.AutoSize = true;
+            this.lblMaxCurrent.Location = new System.Drawing.Point(20, 198);
+            this.lblMaxCurrent.Name = "lblMaxCurrent";
+            this.lblMaxCurrent.Size = new System.Drawing.Size(128, 12);
+            this.lblMaxCurrent.TabIndex = 184;
+            this.lblMaxCurrent.Text = "Max Current (mA)";
+            // 
+            // txtMaxCurrent
+            // 
+            this.txtMaxCurrent.Location = new System.Drawing.Point(180, 195);
+            this.txtMaxCurrent.Name = "txtMaxCurrent";
+            this.txtMaxCurrent.Size = new System.Drawing.Size(120, 21);
+            this.txtMaxCurrent.TabIndex = 185;
+            // 
+            // lblOutputChannelNum
+            // 
+            this.lblOutputChannelNum.AutoSize = true;
+            this.lblOutputChannelNum.Location = new System.Drawing.Point(20, 233);
+            this.lblOutputChannelNum.Name = "lblOutputChannelNum";
+            this.lblOutputChannelNum.Size = new System.Drawing.Size(64, 12);
+            this.lblOutputChannelNum.TabIndex = 186;
+            this.lblOutputChannelNum.Text = "Channels";
+            // 
+            // txtOutputChannelNum
+            // 
+            this.txtOutputChannelNum.Location = new System.Drawing.Point(180, 230);
+            this.txtOutputChannelNum.Name = "txtOutputChannelNum";
+            this.txtOutputChannelNum.Size = new System.Drawing.Size(120, 21);
+            this.txtOutputChannelNum.TabIndex = 187;
+            // 
+            // lblMinOutputCurrentRate
+            // 
+            this.lblMinOutputCurrentRate.AutoSize = true;
+            this.lblMinOutputCurrentRate.Location = new System.Drawing.Point(20, 268);
+            this.lblMinOutputCurrentRate.Name = "lblMinOutputCurrentRate";
+            this.lblMinOutputCurrentRate.Size = new System.Drawing.Size(160, 12);
+            this.lblMinOutputCurrentRate.TabIndex = 188;
+            this.lblMinOutputCurrentRate.Text = "Min Current Rate (%)";
+            // 
+            // txtMinOutputCurrentRate
+            // 
+            this.txtMinOutputCurrentRate.Location = new System.Drawing.Point(180, 265);
+            this.txtMinOutputCurrentRate.Name = "txtMinOutputCurrentRate";
+            this.txtMinOutputCurrentRate.Size = new System.Drawing.Size(120, 21);
+            this.txtMinOutputCurrentRate.TabIndex = 189;
+            // 
+            // btnReadDriverInfo
+            // 
+            this.btnReadDriverInfo.Location = new System.Drawing.Point(20, 320);
+            this.btnReadDriverInfo.Name = "btnReadDriverInfo";
+            this.btnReadDriverInfo.Size = new System.Drawing.Size(100, 28);
+            this.btnReadDriverInfo.TabIndex = 190;
+            this.btnReadDriverInfo.Text = "Read";
+            this.btnReadDriverInfo.UseVisualStyleBackColor = true;
+            this.btnReadDriverInfo.Click += new System.EventHandler(this.ReadDriverInfo);
+            // 
+            // btnWriteDriverInfo
+            // 
+            this.btnWriteDriverInfo.Location = new System.Drawing.Point(130, 320);
+            this.btnWriteDriverInfo.Name = "btnWriteDriverInfo";
+            this.btnWriteDriverInfo.Size = new System.Drawing.Size(100, 28);
+            this.btnWriteDriverInfo.TabIndex = 191;
+            this.btnWriteDriverInfo.Text = "Write";
+            this.btnWriteDriverInfo.UseVisualStyleBackColor = true;
+            this.btnWriteDriverInfo.Click += new System.EventHandler(this.WriteDriverInfo);
             // 
             // deviceContextMenuStrip
             // 
@@ -2303,6 +2487,24 @@ namespace SmartKeyTool
         private System.Windows.Forms.TextBox txtCLOHour16;
         private ElriMex.Controls.CLOLine pbCLO;
         private System.Windows.Forms.TabPage DriverInfoTabPanel;
+        private System.Windows.Forms.Label lblDesignVersion;
+        private System.Windows.Forms.TextBox txtDesignVersion;
+        private System.Windows.Forms.Label lblDriverTypeNum;
+        private System.Windows.Forms.TextBox txtDriverTypeNum;
+        private System.Windows.Forms.Label lblFirmwareSerialNum;
+        private System.Windows.Forms.TextBox txtFirmwareSerialNum;
+        private System.Windows.Forms.Label lblDriverVersion;
+        private System.Windows.Forms.TextBox txtDriverVersion;
+        private System.Windows.Forms.Label lblMaxPower;
+        private System.Windows.Forms.TextBox txtMaxPower;
+        private System.Windows.Forms.Label lblMaxCurrent;
+        private System.Windows.Forms.TextBox txtMaxCurrent;
+        private System.Windows.Forms.Label lblOutputChannelNum;
+        private System.Windows.Forms.TextBox txtOutputChannelNum;
+        private System.Windows.Forms.Label lblMinOutputCurrentRate;
+        private System.Windows.Forms.TextBox txtMinOutputCurrentRate;
+        private System.Windows.Forms.Button btnReadDriverInfo;
+        private System.Windows.Forms.Button btnWriteDriverInfo;
         private System.Windows.Forms.ContextMenuStrip deviceContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem deleteToolStripMenuItem;
     }

@@ -29,6 +29,7 @@ namespace SmartKeyTool
         private Action<string> updateStatusFunc;
         private DaliDeviceParameter daliDeviceParameter;
         private DaliDeviceParameter deviceTreeSelectDeviceParameter;
+        private DaliProtocolDeviceHandle daliProtocolDeviceHandle;
         private Dictionary<CheckBox, ComboBox> sceneDictionary = new Dictionary<CheckBox, ComboBox>();
         private Dictionary<int, TextBox> currentDictionary = new Dictionary<int, TextBox>();
         private CheckBox[] groupCheckBoxArray = new CheckBox[16];
@@ -54,6 +55,7 @@ namespace SmartKeyTool
             InitializeComponent();
             this.daliProtocolImplement = daliProtocolImplement;
             this.updateStatusFunc = updateStatusFunc;
+            daliProtocolDeviceHandle = new DaliProtocolDeviceHandle(daliProtocolImplement, () => daliDeviceParameter);
 
             for (int level = 0; level <= 255; level++)
             {
@@ -212,6 +214,10 @@ namespace SmartKeyTool
         private void UpdatePanelContent()
         {
             DaliDeviceParameter parameter = daliDeviceParameter;
+            if (parameter == null)
+            {
+                return;
+            }
             maxLevelcomboBox.SelectedIndex = parameter.MaxLevel;
             minLevelComboBox.SelectedIndex = parameter.MinLevel;
             powerOnComboBox.SelectedIndex = parameter.PowerOnLevel;
@@ -276,6 +282,14 @@ namespace SmartKeyTool
             deviceInfoLabel.Text = "Device Type " + parameter.DeviceType + "   Version " + parameter.DeviceVerion;
             SetDimmingValue();
             UpdateTabClo();
+        }
+
+        /// <summary>
+        /// The panel can be used while the serial port is open.
+        /// </summary>
+        private void RefreshDeviceState()
+        {
+            Enabled = daliProtocolDeviceHandle.IsOpenedSerialPort();
         }
 
         private string KelvinText(int mirek)
@@ -840,13 +854,20 @@ namespace SmartKeyTool
             if (deviceTreeSelectDeviceParameter.DaliParameterType == DaliDeviceParameter.DaliDeviceParameterType.unicastType)
             {
                 Point point = new Point(treeNode.Bounds.X + treeNode.Bounds.Width / 2, treeNode.Bounds.Y + treeNode.Bounds.Height);
- 
+                deviceContextMenuStrip.Show(control, point);
             }
         }
 
+        /// <summary>
+        /// Deletes the short address of the device right-clicked in the tree.
+        /// </summary>
         private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            ProgressForm _frm = new ProgressForm("Delete Short Address");
+            Action<DaliDeviceParameter> actionHandle = device => daliProtocolImplement.ChangeDaliShortAddress(device, 0xFF);
+            actionHandle.BeginInvoke(deviceTreeSelectDeviceParameter, UpdateParameterCallback, _frm);
+            _frm.ShowDialog();
+            Application.DoEvents();
         }
 
         /// <summary>

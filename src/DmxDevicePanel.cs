@@ -262,6 +262,7 @@ namespace SmartKeyTool
                     // built or sent, so the bus is left to the firmware dialog.
                     if (this.disableSend)
                     {
+                        Thread.Sleep(20);
                         continue;
                     }
 
@@ -269,6 +270,7 @@ namespace SmartKeyTool
                     // then nothing is sent from this loop.
                     if (!this.Enabled)
                     {
+                        Thread.Sleep(20);
                         continue;
                     }
 
@@ -328,6 +330,8 @@ namespace SmartKeyTool
                 }
                 catch (Exception)
                 {
+                    // Without a window (another bus's panel is shown) Invoke throws here.
+                    Thread.Sleep(20);
                 }
             }
         }

@@ -9,6 +9,9 @@ namespace SmartKeyTool
     {
         private Label progressLabel;
         private PictureBox progressPictureBox;
+        private Button cancelButton;
+        private bool isMarquee = true;
+        private bool disableButton = true;
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
@@ -21,12 +24,64 @@ namespace SmartKeyTool
             progressLabel.Text = text;
         }
 
+        /// <summary>
+        /// A progress form shown over the control it waits for.
+        /// </summary>
+        public ProgressForm(Control owner)
+            : this(string.Empty)
+        {
+            StartPosition = FormStartPosition.Manual;
+            Rectangle area = owner.RectangleToScreen(owner.ClientRectangle);
+            Location = new Point(area.Left + (area.Width - Width) / 2, area.Top + (area.Height - Height) / 2);
+        }
+
         public string LabelText
         {
             get
             {
                 return this.progressLabel.Text;
             }
+            set
+            {
+                this.progressLabel.Text = value;
+            }
+        }
+
+        /// <summary>
+        /// The running animation shows while the length of the wait is unknown.
+        /// </summary>
+        public bool IsMarquee
+        {
+            get { return isMarquee; }
+            set
+            {
+                isMarquee = value;
+                progressPictureBox.Visible = value;
+            }
+        }
+
+        /// <summary>
+        /// Without its Cancel button the form waits until it is closed.
+        /// </summary>
+        public bool DisableButton
+        {
+            get { return disableButton; }
+            set
+            {
+                disableButton = value;
+                cancelButton.Visible = !value;
+            }
+        }
+
+        /// <summary>
+        /// Set when the wait is over, by the Cancel button or by the caller.
+        /// </summary>
+        public bool Stop { get; set; }
+
+        private void cancelButton_Click(object sender, EventArgs e)
+        {
+            Stop = true;
+            Close();
         }
 
 
@@ -43,6 +98,7 @@ namespace SmartKeyTool
         {
             this.progressLabel = new System.Windows.Forms.Label();
             this.progressPictureBox = new System.Windows.Forms.PictureBox();
+            this.cancelButton = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.progressPictureBox)).BeginInit();
             this.SuspendLayout();
             // 
@@ -65,12 +121,24 @@ namespace SmartKeyTool
             this.progressPictureBox.TabIndex = 1;
             this.progressPictureBox.TabStop = false;
             // 
+            // cancelButton
+            // 
+            this.cancelButton.Location = new System.Drawing.Point(307, 8);
+            this.cancelButton.Name = "cancelButton";
+            this.cancelButton.Size = new System.Drawing.Size(75, 25);
+            this.cancelButton.TabIndex = 2;
+            this.cancelButton.Text = "Cancel";
+            this.cancelButton.UseVisualStyleBackColor = true;
+            this.cancelButton.Visible = false;
+            this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
+            // 
             // ProgressForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.SystemColors.ActiveBorder;
             this.ClientSize = new System.Drawing.Size(394, 68);
+            this.Controls.Add(this.cancelButton);
             this.Controls.Add(this.progressPictureBox);
             this.Controls.Add(this.progressLabel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using SmartKeyTool.Help;
 using SmartKeyTool.ProtocolHandle;
 using Xunit;
 
@@ -217,6 +218,81 @@ namespace SmartKeyTool.Tests
                 Assert.Equal(120, gear.DaliCpClo.CLOLevelList[15]);
                 Assert.Equal(150u, gear.DaliCpCheckAll.MSB);
             });
+        }
+
+        [Fact]
+        public void DriverInfoIsReadAndWritten()
+        {
+            RunPanel("6@0", (panel, dali, statuses) =>
+            {
+                panel.SetPanelParameter(Device(0), false);
+
+                Click(panel, "btnReadDriverInfo");
+                string[] boxes = { "txtDesignVersion", "txtDriverTypeNum", "txtFirmwareSerialNum", "txtDriverVersion", "txtMaxPower", "txtMaxCurrent", "txtOutputChannelNum", "txtMinOutputCurrentRate" };
+                Assert.Equal(new[] { "1.02", "258", "12345678", "1.05", "40", "1050", "1", "10" }, boxes.Select(name => panel.Find<TextBox>(name).Text));
+                panel.Find<TextBox>("txtMaxPower").Text = "75";
+                panel.Find<TextBox>("txtMinOutputCurrentRate").Text = "20";
+                Click(panel, "btnWriteDriverInfo");
+
+                Assert.Equal(new[] { "Read Driver Info Success", "Write Driver Info Success" }, statuses.Where(status => status.Contains("Driver Info")));
+                Assert.Equal(75, dali.ReadMemoryBank(0, 0x10)[14]);
+                Assert.Equal(20, dali.ReadMemoryBank(0, 0x11)[10]);
+            });
+        }
+
+        [Fact]
+        public void DeleteFromTheTreeMenuRemovesTheShortAddress()
+        {
+            RunPanel("6@2,6@5", (panel, dali, statuses) =>
+            {
+                TreeView tree = new TreeView { Dock = DockStyle.Left };
+                panel.Parent.Controls.Add(tree);
+                TreeNode node = tree.Nodes.Add("Led Device A5");
+
+                panel.ShowTreeNodeContextMenu(tree, node, Device(5));
+                ContextMenuStrip menu = (ContextMenuStrip)panel.GetType().GetField("deviceContextMenuStrip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
+                Assert.True(menu.Visible);
+                menu.Items[0].PerformClick();
+
+                Assert.Equal(ReceiveAppPackage.PackageAck.PackageNull, dali.QueryBallast(5).AckCode);
+                Assert.Equal(ReceiveAppPackage.PackageAck.PackageValid, dali.QueryBallast(2).AckCode);
+            });
+        }
+
+        [Fact]
+        public void AllDeviceVersionsAreShown()
+        {
+            bool scanning = false;
+            using (StandInBox box = new StandInBox("dali=6@0,8@1", "daliVersion=4.02"))
+            {
+                List<string> shown = MainWindow.Run(box, Configure.CommunicationProtocol.DaliProtocol, window =>
+                {
+                    MainWindow.Click(window, "toolScanButton");
+                    TreeView tree = MainWindow.Field<TreeView>(window, "devicesTree");
+                    tree.SelectedNode = tree.Nodes[1];
+                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { EventArgs.Empty });
+                    window.Find<Button>("btnRead").PerformClick();
+                }, (dialog, messages) =>
+                {
+                    if (dialog is DaliAddressDialog)
+                    {
+                        Button search = dialog.Find<Button>("searchButton");
+                        if (!scanning)
+                        {
+                            scanning = true;
+                            search.PerformClick();
+                        }
+                        return messages.Count > 0 && search.Text == "Search";
+                    }
+                    if (dialog is InfoReadForm)
+                    {
+                        messages.AddRange(dialog.Find<ListView>("lvVersion").Items.Cast<ListViewItem>().Select(item => item.Text + " " + item.SubItems[1].Text));
+                    }
+                    return true;
+                });
+
+                Assert.Equal(new[] { "Find 2 Devices", "DaliAddressDialog: DALI Addressing", "0 4.02", "1 4.02", "InfoReadForm: DeviceVersion" }, shown);
+            }
         }
 
         [Fact]

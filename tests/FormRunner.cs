@@ -10,11 +10,12 @@ namespace SmartKeyTool.Tests
     /// <summary>
     /// Runs a form on a UI thread of its own (under Xvfb in the tests), as a user would have it
     /// open: start runs once it is shown, every message box or dialog it opens (but the progress
-    /// form) is closed and its text kept, and the form is closed once done says so.
+    /// form) is closed and its text kept, unless answer, which may work the dialog, keeps it open
+    /// for now; the form is closed once done says so.
     /// </summary>
     internal static class FormRunner
     {
-        public static List<string> Run(Func<Form> create, Action<Form> start, Func<Form, List<string>, bool> done, int timeoutSeconds = 120)
+        public static List<string> Run(Func<Form> create, Action<Form> start, Func<Form, List<string>, bool> done, Func<Form, List<string>, bool> answer = null, int timeoutSeconds = 120)
         {
             List<string> messages = new List<string>();
             Exception failure = null;
@@ -26,7 +27,8 @@ namespace SmartKeyTool.Tests
                     System.Windows.Forms.Timer poll = new System.Windows.Forms.Timer { Interval = 100 };
                     poll.Tick += (sender, e) =>
                     {
-                        List<Form> boxes = Application.OpenForms.Cast<Form>().Where(f => f != form && !(f is ProgressForm)).ToList();
+                        List<Form> boxes = Application.OpenForms.Cast<Form>().Where(f => f != form && !(f is ProgressForm) && f.Visible).ToList();
+                        boxes.RemoveAll(open => answer != null && !answer(open, messages));
                         foreach (Form open in boxes)
                         {
                             FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);

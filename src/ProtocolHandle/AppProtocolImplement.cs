@@ -26,10 +26,10 @@ namespace SmartKeyTool.ProtocolHandle
         /// <summary>
         /// MAC协议帧处理实现对象
         /// </summary>
-        protected MacProtocolFrameImplement MacProtocolFrameHandler
+        public MacProtocolFrameImplement MacProtocolFrameHandler
         {
             get { return macProtocolFrameHandler; }
-            set { macProtocolFrameHandler = value; }
+            protected set { macProtocolFrameHandler = value; }
         }
 
         #region AppProtocolImplement接口定义

@@ -47,7 +47,8 @@ namespace SmartKeyBox
             string[] parts = version.Split('.');
             byte channels = (byte)(deviceType == 8 ? 2 : 1);
             MemoryBanks[0x00] = Bank(0x1A, 9, byte.Parse(parts[0]), byte.Parse(parts[1]));
-            MemoryBanks[0x11] = Bank(9, 5, 0x04, 0x1A, channels, 0x00, 0x96);
+            MemoryBanks[0x10] = Bank(14, 3, 1, 2, 0x01, 0x02, 0x00, 0xBC, 0x61, 0x4E, byte.Parse(parts[0]), byte.Parse(parts[1]), 0x00, 40);
+            MemoryBanks[0x11] = Bank(10, 5, 0x04, 0x1A, channels, 0x00, 0x96, 10);
             MemoryBanks[0x12] = Bank(2 + 2 * channels, 3, Enumerable.Repeat(new byte[] { 0x02, 0xBC }, channels).SelectMany(b => b).ToArray());
             MemoryBanks[0x13] = Bank(10, 3, 0x1F, 10, 20, 30, 0, 0, 0, 60);
             MemoryBanks[0x14] = Bank(34, 3, Enumerable.Range(0, 32).Select(i => (byte)(i < 16 ? 100 + i : (i - 16) * 8)).ToArray());

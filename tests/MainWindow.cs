@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using SmartKeyTool.Help;
+
+namespace SmartKeyTool.Tests
+{
+    /// <summary>
+    /// The main window as the start command runs it: the working folder is the stand-in box's, so
+    /// the FTD2XX stand-in finds its port there, and the chosen bus is kept in Configure.dat.
+    /// The script starts once the window has found the box.
+    /// </summary>
+    internal static class MainWindow
+    {
+        public static List<string> Run(StandInBox box, Configure.CommunicationProtocol protocol, Action<MainForm> script, Func<Form, List<string>, bool> answer = null)
+        {
+            string folder = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = box.Dir;
+            try
+            {
+                new Configure().SaveCommunicationProtocol(protocol);
+                bool finished = false;
+                return FormRunner.Run(() => new MainForm(), form =>
+                {
+                    FormRunner.WaitUntil(() => Field<bool>(form, "findSmartKey"));
+                    script((MainForm)form);
+                    finished = true;
+                }, (form, messages) => finished, answer);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = folder;
+            }
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        public static void Click(MainForm window, string toolButton)
+        {
+            Field<ToolStripButton>(window, toolButton).PerformClick();
+        }
+    }
+}
