@@ -1625,6 +1625,13 @@ namespace SmartKeyTool
         #region IDeviceInfoPanel成员
 
         /// <summary>
+        /// DMX devices have no tree menu; the base would throw on every right-click.
+        /// </summary>
+        public override void ShowTreeNodeContextMenu(Control control, TreeNode treeNode, object DeviceParameter)
+        {
+        }
+
+        /// <summary>
         /// 禁用面板功能
         /// </summary>
         public override void DisablePanelFunction()

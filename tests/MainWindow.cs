@@ -16,12 +16,13 @@ namespace SmartKeyTool.Tests
         public static List<string> Run(StandInBox box, Configure.CommunicationProtocol protocol, Action<MainForm> script, Func<Form, List<string>, bool> answer = null)
         {
             string folder = Environment.CurrentDirectory;
+            MainForm window = null;
             Environment.CurrentDirectory = box.Dir;
             try
             {
                 new Configure().SaveCommunicationProtocol(protocol);
                 bool finished = false;
-                return FormRunner.Run(() => new MainForm(), form =>
+                return FormRunner.Run(() => window = new MainForm(), form =>
                 {
                     FormRunner.WaitUntil(() => Field<bool>(form, "findSmartKey"));
                     script((MainForm)form);
@@ -31,6 +32,11 @@ namespace SmartKeyTool.Tests
             finally
             {
                 Environment.CurrentDirectory = folder;
+                // The port closes as it does when the program ends.
+                if (window != null)
+                {
+                    Field<System.IO.Ports.SerialPort>(window, "serialPort").Close();
+                }
             }
         }
 

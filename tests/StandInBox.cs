@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
+using System.Linq;
 using SmartKeyTool.ProtocolHandle;
 
 namespace SmartKeyTool.Tests
@@ -25,7 +26,7 @@ namespace SmartKeyTool.Tests
         /// </summary>
         public StandInBox(params string[] settings)
         {
-            Script("start " + Dir + " " + string.Join(" ", settings));
+            Script("start " + Dir + string.Concat(settings.Select(setting => " \"" + setting + "\"")));
         }
 
         /// <summary>

@@ -14,9 +14,5 @@ namespace SmartKeyBox
                 HandleDaliUpgradeRequest(address, command, data);
             }
         }
-
-        private void HandleDmxRdmFrame(byte address, byte breakLength, byte[] content)
-        {
-        }
     }
 }
