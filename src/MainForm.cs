@@ -223,6 +223,8 @@ namespace SmartKeyTool
                 macProtocolFrameImplement.Connect(serialPort);
 
                 Configure configure = new Configure();
+                // Send Command (OneWireCommandDlg) talks to the one-wire driver.
+                toolStripButton1.Visible = configure.GetCommunicationProtocol() == Configure.CommunicationProtocol.OneWireProtocol;
                 if (configure.GetCommunicationProtocol() == Configure.CommunicationProtocol.OneWireProtocol)
                 {
                     dmxDevicePanel.Enabled = false;

@@ -13,6 +13,10 @@ namespace SmartKeyBox
             {
                 HandleDaliUpgradeRequest(address, command, data);
             }
+            else
+            {
+                HandleOneWireRequest(address, command, data);
+            }
         }
     }
 }
