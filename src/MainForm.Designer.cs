@@ -64,6 +64,7 @@ namespace SmartKeyTool
             this.devicesTree.TabIndex = 0;
             this.devicesTree.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.devicesTree_NodeMouseClick);
             this.devicesTree.DoubleClick += new System.EventHandler(this.SelectDeviceTreeNode);
+            this.devicesTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.SelectDeviceTreeNode);
             // 
             // toolStrip2
             // 

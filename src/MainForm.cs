@@ -339,7 +339,7 @@ namespace SmartKeyTool
                                     String fileName = ToolName + "Firmware.bin";
                                     // The firmware image is expected next to the executable and is
                                     // named after the tool, for example "Smart KeyFirmware.bin".
-                                    String path = Application.StartupPath + "\\" + fileName;
+                                    String path = System.IO.Path.Combine(Application.StartupPath, fileName);
 
                                     FirmwareDownloadDialog downloadDialog = new FirmwareDownloadDialog(
                                         smartKeyProtocolImplement, new SmartKeyDeviceParameter(), path);

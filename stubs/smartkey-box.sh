@@ -1,10 +1,14 @@
 #!/bin/bash
-# Builds the stand-ins of stubs/ and starts or stops the stand-in Smart Key box.
+# Builds the stand-ins of stubs/ and starts or stops the stand-in Smart Key box, or runs the
+# program against it.
 #   stubs/smartkey-box.sh build
 #   stubs/smartkey-box.sh start DIR [key=value ...]   the box's port becomes the link DIR/COM<n>
 #   stubs/smartkey-box.sh stop DIR
+#   stubs/smartkey-box.sh program DIR [key=value ...] [test]
+#       builds src/ and the stand-ins, starts the box and runs SmartKeyTool.exe in DIR (the bench
+#       test with "test"), under Xvfb when there is no display; the box stops with the program.
 # n is FTD2XX_COM_PORT (default 9), the number the FTD2XX stand-in reports. The box keeps what
-# it stores for the tests in DIR. Settings: see the top of SmartKeyBox/Box.cs.
+# it stores for the tests in DIR. Settings: see the top of the files in SmartKeyBox/.
 set -e
 stubs=$(cd "$(dirname "$0")" && pwd)
 port="COM${FTD2XX_COM_PORT:-9}"
@@ -38,7 +42,7 @@ start()
     wait_for "$dir/box"
     mono "$stubs/bin/SmartKeyBox.exe" "$dir/box" "$dir" "$@" &
     echo $! > "$dir/box.pid"
-    wait_for "$dir/ready"
+    wait_for "$dir/ready" || { stop "$dir"; return 1; }
 }
 
 stop()
@@ -52,9 +56,30 @@ stop()
     done
 }
 
+program()
+{
+    local dir=$1 settings=() arguments=()
+    shift
+    for argument in "$@"; do
+        case "$argument" in
+            *=*) settings+=("$argument") ;;
+            *) arguments+=("$argument") ;;
+        esac
+    done
+    build
+    dotnet build "$stubs/../src/SmartKeyTool.csproj" -nologo -v q
+    start "$dir" "${settings[@]}"
+    trap 'stop "$dir"' EXIT
+    local display=()
+    [ -n "$DISPLAY" ] || display=(xvfb-run -a -s "-screen 0 1280x1024x24")
+    (cd "$dir" && LD_PRELOAD="$stubs/bin/libserialshim.so" LD_LIBRARY_PATH="$stubs/bin" \
+        "${display[@]}" mono "$stubs/../src/bin/Debug/net48/SmartKeyTool.exe" "${arguments[@]}")
+}
+
 case "$1" in
     build) build ;;
     start) shift; start "$@" ;;
     stop) stop "$2" ;;
-    *) echo "usage: $0 build | start DIR [key=value ...] | stop DIR" >&2; exit 2 ;;
+    program) shift; program "$@" ;;
+    *) echo "usage: $0 build | start DIR [key=value ...] | stop DIR | program DIR [key=value ...] [test]" >&2; exit 2 ;;
 esac

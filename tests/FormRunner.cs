@@ -35,7 +35,7 @@ namespace SmartKeyTool.Tests
                             messages.Add(text != null ? (string)text.GetValue(open) : open.GetType().Name + ": " + open.Text);
                             open.Close();
                         }
-                        if (boxes.Count == 0 && done(form, messages))
+                        if (boxes.Count == 0 && !Application.OpenForms.OfType<ProgressForm>().Any() && done(form, messages))
                         {
                             poll.Stop();
                             form.Close();

@@ -1,0 +1,242 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SmartKeyTool.Help;
+using Xunit;
+
+namespace SmartKeyTool.Tests
+{
+    /// <summary>
+    /// The main window's own jobs, worked from its tool strip against the stand-in box.
+    /// </summary>
+    public class MainWindowTests
+    {
+        private static string Status(MainForm window, string label)
+        {
+            return MainWindow.Field<ToolStripStatusLabel>(window, label).Text;
+        }
+
+        /// <summary>
+        /// Closes a dialog after keeping its title, or the file a firmware download dialog was given.
+        /// </summary>
+        private static bool Note(Form dialog, List<string> messages)
+        {
+            if (dialog is FirmwareDownloadDialog)
+            {
+                messages.Add(dialog.Text + ": " + MainWindow.Field<TextBox>(dialog, "donwloadFileTextBox").Text);
+                dialog.Close();
+                return false;
+            }
+            return true;
+        }
+
+        [Fact]
+        public void BoxIsFoundAndItsVersionShown()
+        {
+            using (StandInBox box = new StandInBox("version=2.31"))
+            {
+                string[] labels = null;
+                MainWindow.Run(box, Configure.CommunicationProtocol.DaliProtocol, window =>
+                {
+                    labels = new[] { Status(window, "ComStatusLabel"), Status(window, "smartKeyStatusLabel") };
+                });
+
+                Assert.Equal(new[] { "COM9 Active", "Smart Key: 2.31" }, labels);
+            }
+        }
+
+        [Fact]
+        public void OldBoxBringsTheUpdatePromptWithTheFirmwareBesideTheProgram()
+        {
+            using (StandInBox box = new StandInBox("version=1.05"))
+            {
+                List<string> shown = MainWindow.Run(box, Configure.CommunicationProtocol.DaliProtocol, window => { }, (dialog, messages) =>
+                {
+                    if (dialog.GetType().Name == "MessageBoxForm" && !messages.Any())
+                    {
+                        messages.Add(dialog.Text);
+                        dialog.Controls.OfType<Button>().First(button => button.Text == "OK").PerformClick();
+                        return false;
+                    }
+                    return Note(dialog, messages);
+                });
+
+                Assert.Equal(new[] { "Warning", "Tool Firmware Download: " + Path.Combine(Application.StartupPath, "Smart KeyFirmware.bin") }, shown);
+            }
+        }
+
+        [Fact]
+        public void AboutShowsTheVersionsAndStartsTheBoxUpdate()
+        {
+            using (StandInBox box = new StandInBox("version=2.19"))
+            {
+                List<string> shown = MainWindow.Run(box, Configure.CommunicationProtocol.DaliProtocol, window => MainWindow.Click(window, "about"), (dialog, messages) =>
+                {
+                    if (dialog is About)
+                    {
+                        messages.AddRange(dialog.Controls.OfType<Label>().Select(label => label.Text).OrderBy(text => text));
+                        dialog.Find<Button>("firmwareUpdateButton").PerformClick();
+                        return false;
+                    }
+                    return Note(dialog, messages);
+                });
+
+                Assert.Equal(new[] { "Smart Key", "Smart Key Firmware Version: 2.19", "Tool Version: V2.19.7.7", "Tool Firmware Download: " }, shown);
+            }
+        }
+
+        [Fact]
+        public void SettingChangesTheBusAndThePanelAndTreeFollow()
+        {
+            using (StandInBox box = new StandInBox())
+            {
+                object panel = null;
+                string[] tree = null;
+                MainWindow.Run(box, Configure.CommunicationProtocol.DaliProtocol, window =>
+                {
+                    MainWindow.Click(window, "toolStripSettingButton");
+                    panel = MainWindow.Field<DeviceInfoPanelControl>(window, "deviceInfoPanelControl");
+                    tree = MainWindow.Field<TreeView>(window, "devicesTree").Nodes.Cast<TreeNode>().Select(node => node.Text).ToArray();
+                }, (dialog, messages) =>
+                {
+                    if (dialog is SettingForm)
+                    {
+                        MainWindow.Field<RadioButton>(dialog, "DmxRadioButton").Checked = true;
+                        MainWindow.Field<Button>(dialog, "confirmbutton").PerformClick();
+                        return false;
+                    }
+                    return true;
+                });
+
+                Assert.IsType<DmxDevicePanel>(panel);
+                Assert.Equal(new[] { "Broadcast" }, tree);
+                Assert.Equal(Configure.CommunicationProtocol.DMXProtocol, new Configure().GetCommunicationProtocol());
+            }
+        }
+
+        [Fact]
+        public void DaliToolbarScansReadsSavesAndUpdates()
+        {
+            bool scanning = false;
+            using (StandInBox box = new StandInBox("dali=6@0,8@1"))
+            {
+                List<string> statuses = new List<string>();
+                List<string> shown = MainWindow.Run(box, Configure.CommunicationProtocol.DaliProtocol, window =>
+                {
+                    MainWindow.Click(window, "toolScanButton");
+                    TreeView tree = MainWindow.Field<TreeView>(window, "devicesTree");
+                    Assert.Equal(new[] { "Broadcast", "Led Device A0", "Led Device A1" }, tree.Nodes.Cast<TreeNode>().Select(node => node.Text));
+                    tree.SelectedNode = tree.Nodes[2];
+                    statuses.Add(Status(window, "HandleStatusLabel"));
+                    MainWindow.Click(window, "saveParemeter");
+                    statuses.Add(Status(window, "HandleStatusLabel"));
+                    MainWindow.Click(window, "firmwareUpgrade");
+                }, (dialog, messages) =>
+                {
+                    if (dialog is DaliAddressDialog)
+                    {
+                        Button search = dialog.Find<Button>("searchButton");
+                        if (!scanning)
+                        {
+                            scanning = true;
+                            search.PerformClick();
+                        }
+                        return messages.Count > 0 && search.Text == "Search";
+                    }
+                    return Note(dialog, messages);
+                });
+
+                Assert.Equal(new[] { "Read Parameter Success", "Update CLO and EnergyMeter Success" }, statuses);
+                Assert.Equal("Dali Device Firmware Download: ", shown.Last());
+            }
+        }
+
+        [Fact]
+        public void DmxToolbarScansReadsSavesAndUpdates()
+        {
+            bool searching = false;
+            using (StandInBox box = new StandInBox("rdm=454C00000001@9"))
+            {
+                List<string> statuses = new List<string>();
+                List<string> shown = MainWindow.Run(box, Configure.CommunicationProtocol.DMXProtocol, window =>
+                {
+                    MainWindow.Click(window, "toolScanButton");
+                    TreeView tree = MainWindow.Field<TreeView>(window, "devicesTree");
+                    tree.SelectedNode = tree.Nodes[1];
+                    MainWindow.Click(window, "ReadParameter");
+                    statuses.Add(Status(window, "HandleStatusLabel"));
+                    MainWindow.Click(window, "saveParemeter");
+                    MainWindow.Click(window, "firmwareUpgrade");
+                }, (dialog, messages) =>
+                {
+                    if (dialog is DmxRdmDeivceAddressScanDialog)
+                    {
+                        Button search = dialog.Find<Button>("searchButton");
+                        if (!searching)
+                        {
+                            searching = true;
+                            search.PerformClick();
+                        }
+                        return messages.Count > 0 && search.Text == "Search";
+                    }
+                    return Note(dialog, messages);
+                });
+
+                Assert.Equal(new[] { "Read All Paramters Success" }, statuses);
+                Assert.True(File.Exists(Path.Combine(box.Dir, "rdm-454C00000001-eeprom.txt")));
+                Assert.Equal(new[] { "Find 1 Devices", "DmxRdmDeivceAddressScanDialog: RDM Device Scan", "DMX Driver Firmware Download: " }, shown);
+            }
+        }
+
+        [Fact]
+        public void OneWireToolbarReadsSavesAndUpdates()
+        {
+            using (StandInBox box = new StandInBox("oneWire=21"))
+            {
+                List<string> statuses = new List<string>();
+                List<string> shown = MainWindow.Run(box, Configure.CommunicationProtocol.OneWireProtocol, window =>
+                {
+                    TreeView tree = MainWindow.Field<TreeView>(window, "devicesTree");
+                    tree.SelectedNode = tree.Nodes[0];
+                    statuses.Add(Status(window, "HandleStatusLabel"));
+                    MainWindow.Click(window, "ReadParameter");
+                    statuses.Add(Status(window, "HandleStatusLabel"));
+                    MainWindow.Click(window, "saveParemeter");
+                    statuses.Add(Status(window, "HandleStatusLabel"));
+                    MainWindow.Click(window, "firmwareUpgrade");
+                }, Note);
+
+                Assert.Equal(new[] { "Read All Paramters Success", "Read All Paramters Success", "Write All Paramters Success" }, statuses);
+                Assert.Equal(new[] { "0-10 V Driver Firmware Download: " }, shown);
+            }
+        }
+
+        [Fact]
+        public void BenchTestPassesItsFourChecks()
+        {
+            using (StandInBox box = new StandInBox("dali=6", "rdm=454C00000001", "oneWire=21"))
+            {
+                string folder = Environment.CurrentDirectory;
+                Environment.CurrentDirectory = box.Dir;
+                try
+                {
+                    string result = null;
+                    List<string> shown = FormRunner.Run(() => new TestForm(), form =>
+                    {
+                        MainWindow.Field<Button>(form, "testButton").PerformClick();
+                        result = MainWindow.Field<TextBox>(form, "resultTextBox").Text;
+                    }, (form, messages) => result != null);
+
+                    Assert.Equal(new[] { "Test:Pass" }, shown);
+                    Assert.Equal(4, result.Split('\n').Count(line => line.Contains("Pass") || line.Contains("Version: 2.19")));
+                }
+                finally
+                {
+                    Environment.CurrentDirectory = folder;
+                }
+            }
+        }
+    }
+}
