@@ -262,7 +262,6 @@ namespace SmartKeyTool.Tests
         [Fact]
         public void AllDeviceVersionsAreShown()
         {
-            bool scanning = false;
             using (StandInBox box = new StandInBox("dali=6@0,8@1", "daliVersion=4.02"))
             {
                 List<string> shown = MainWindow.Run(box, Configure.CommunicationProtocol.DaliProtocol, window =>
@@ -274,15 +273,10 @@ namespace SmartKeyTool.Tests
                     window.Find<Button>("btnRead").PerformClick();
                 }, (dialog, messages) =>
                 {
-                    if (dialog is DaliAddressDialog)
+                    bool? scan = MainWindow.AnswerScan(dialog, messages);
+                    if (scan.HasValue)
                     {
-                        Button search = dialog.Find<Button>("searchButton");
-                        if (!scanning)
-                        {
-                            scanning = true;
-                            search.PerformClick();
-                        }
-                        return messages.Count > 0 && search.Text == "Search";
+                        return scan.Value;
                     }
                     if (dialog is InfoReadForm)
                     {

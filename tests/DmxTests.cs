@@ -54,7 +54,6 @@ namespace SmartKeyTool.Tests
         [Fact]
         public void ScanListsBroadcastFirstThenByDmxAddress()
         {
-            bool searching = false;
             using (StandInBox box = new StandInBox("rdm=454C00000001@20,454C00000002@5,454C00000003@9"))
             {
                 List<string> tree = null;
@@ -62,29 +61,11 @@ namespace SmartKeyTool.Tests
                 {
                     MainWindow.Click(window, "toolScanButton");
                     tree = MainWindow.Field<TreeView>(window, "devicesTree").Nodes.Cast<TreeNode>().Select(node => node.Text).ToList();
-                }, (dialog, messages) => AnswerScan(dialog, messages, ref searching));
+                }, (dialog, messages) => MainWindow.AnswerScan(dialog, messages) ?? true);
 
                 Assert.Equal(new[] { "Broadcast", "454C00000002", "454C00000003", "454C00000001" }, tree);
                 Assert.Equal("Find 3 Devices", shown[0]);
             }
-        }
-
-        /// <summary>
-        /// Starts the scan dialog's search and closes it once the search has ended.
-        /// </summary>
-        private static bool AnswerScan(Form dialog, List<string> messages, ref bool searching)
-        {
-            if (dialog is DmxRdmDeivceAddressScanDialog)
-            {
-                Button search = dialog.Find<Button>("searchButton");
-                if (!searching)
-                {
-                    searching = true;
-                    search.PerformClick();
-                }
-                return messages.Count > 0 && search.Text == "Search";
-            }
-            return true;
         }
 
         [Fact]

@@ -49,5 +49,24 @@ namespace SmartKeyTool.Tests
         {
             Field<ToolStripButton>(window, toolButton).PerformClick();
         }
+
+        /// <summary>
+        /// For the DALI and RDM scan dialogs: starts the search once, and says to close the dialog
+        /// when the search has ended with its message. Null for any other dialog.
+        /// </summary>
+        public static bool? AnswerScan(Form dialog, List<string> messages)
+        {
+            if (!(dialog is DaliAddressDialog) && !(dialog is DmxRdmDeivceAddressScanDialog))
+            {
+                return null;
+            }
+            Button search = dialog.Find<Button>("searchButton");
+            if (dialog.Tag == null)
+            {
+                dialog.Tag = search;
+                search.PerformClick();
+            }
+            return messages.Count > 0 && search.Text == "Search";
+        }
     }
 }

@@ -119,7 +119,6 @@ namespace SmartKeyTool.Tests
         [Fact]
         public void DaliToolbarScansReadsSavesAndUpdates()
         {
-            bool scanning = false;
             using (StandInBox box = new StandInBox("dali=6@0,8@1"))
             {
                 List<string> statuses = new List<string>();
@@ -133,20 +132,7 @@ namespace SmartKeyTool.Tests
                     MainWindow.Click(window, "saveParemeter");
                     statuses.Add(Status(window, "HandleStatusLabel"));
                     MainWindow.Click(window, "firmwareUpgrade");
-                }, (dialog, messages) =>
-                {
-                    if (dialog is DaliAddressDialog)
-                    {
-                        Button search = dialog.Find<Button>("searchButton");
-                        if (!scanning)
-                        {
-                            scanning = true;
-                            search.PerformClick();
-                        }
-                        return messages.Count > 0 && search.Text == "Search";
-                    }
-                    return Note(dialog, messages);
-                });
+                }, (dialog, messages) => MainWindow.AnswerScan(dialog, messages) ?? Note(dialog, messages));
 
                 Assert.Equal(new[] { "Read Parameter Success", "Update CLO and EnergyMeter Success" }, statuses);
                 Assert.Equal("Dali Device Firmware Download: ", shown.Last());
@@ -156,7 +142,6 @@ namespace SmartKeyTool.Tests
         [Fact]
         public void DmxToolbarScansReadsSavesAndUpdates()
         {
-            bool searching = false;
             using (StandInBox box = new StandInBox("rdm=454C00000001@9"))
             {
                 List<string> statuses = new List<string>();
@@ -169,20 +154,7 @@ namespace SmartKeyTool.Tests
                     statuses.Add(Status(window, "HandleStatusLabel"));
                     MainWindow.Click(window, "saveParemeter");
                     MainWindow.Click(window, "firmwareUpgrade");
-                }, (dialog, messages) =>
-                {
-                    if (dialog is DmxRdmDeivceAddressScanDialog)
-                    {
-                        Button search = dialog.Find<Button>("searchButton");
-                        if (!searching)
-                        {
-                            searching = true;
-                            search.PerformClick();
-                        }
-                        return messages.Count > 0 && search.Text == "Search";
-                    }
-                    return Note(dialog, messages);
-                });
+                }, (dialog, messages) => MainWindow.AnswerScan(dialog, messages) ?? Note(dialog, messages));
 
                 Assert.Equal(new[] { "Read All Paramters Success" }, statuses);
                 Assert.True(File.Exists(Path.Combine(box.Dir, "rdm-454C00000001-eeprom.txt")));

@@ -150,6 +150,18 @@ namespace SmartKeyBox
             return Path.Combine(stateDir, name);
         }
 
+        /// <summary>
+        /// A firmware image that arrived whole, its frames in frame order, lands in STATE_DIR.
+        /// </summary>
+        private void SaveFirmware(SortedDictionary<int, byte[]> frames, int size, string name)
+        {
+            byte[] image = frames.Values.SelectMany(frame => frame).ToArray();
+            if (image.Length == size)
+            {
+                File.WriteAllBytes(StatePath(name), image);
+            }
+        }
+
         private static byte Sum(byte[] bytes, int length)
         {
             return (byte)bytes.Take(length).Sum(b => b);

@@ -42,11 +42,7 @@ namespace SmartKeyBox
                     firmwareFrames[(data[0] << 8) | data[1]] = data.Skip(2).ToArray();
                     break;
                 case 0x04:
-                    byte[] image = firmwareFrames.Values.SelectMany(frame => frame).ToArray();
-                    if (image.Length == firmwareSize)
-                    {
-                        File.WriteAllBytes(StatePath("smartkey-firmware.bin"), image);
-                    }
+                    SaveFirmware(firmwareFrames, firmwareSize, "smartkey-firmware.bin");
                     break;
                 case 0xF2:
                     DaliDownloadBaud = (data[0] << 8) | data[1];

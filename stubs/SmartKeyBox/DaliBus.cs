@@ -214,11 +214,7 @@ namespace SmartKeyBox
                         if (gear.ExitRequested)
                         {
                             gear.InBoot = false;
-                            byte[] image = gear.FirmwareFrames.Values.SelectMany(frame => frame).ToArray();
-                            if (image.Length == gear.FirmwareSize)
-                            {
-                                File.WriteAllBytes(StatePath("dali-" + gear.ShortAddress + "-firmware.bin"), image);
-                            }
+                            SaveFirmware(gear.FirmwareFrames, gear.FirmwareSize, "dali-" + gear.ShortAddress + "-firmware.bin");
                         }
                         break;
                 }

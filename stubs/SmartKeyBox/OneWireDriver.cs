@@ -166,10 +166,9 @@ namespace SmartKeyBox
                     Reply(command, data[0], data[1]);
                     return true;
                 case 0xBB:
-                    byte[] image = oneWireFirmwareFrames.Values.SelectMany(frame => frame).ToArray();
-                    if (oneWireInBoot && image.Length == oneWireFirmwareSize)
+                    if (oneWireInBoot)
                     {
-                        File.WriteAllBytes(StatePath("onewire-firmware.bin"), image);
+                        SaveFirmware(oneWireFirmwareFrames, oneWireFirmwareSize, "onewire-firmware.bin");
                     }
                     break;
                 case 0xBD:

@@ -179,11 +179,7 @@ namespace SmartKeyBox
                     device.FirmwareFrames[data[0] << 8 | data[1]] = data.Skip(2).ToArray();
                     break;
                 case 0xFFD1:
-                    byte[] image = device.FirmwareFrames.Values.SelectMany(frame => frame).ToArray();
-                    if (image.Length == device.FirmwareSize)
-                    {
-                        File.WriteAllBytes(StatePath("rdm-" + Hex(device.Uid) + "-firmware.bin"), image);
-                    }
+                    SaveFirmware(device.FirmwareFrames, device.FirmwareSize, "rdm-" + Hex(device.Uid) + "-firmware.bin");
                     break;
             }
         }
