@@ -139,7 +139,11 @@ namespace SmartKeyTool
             }
             finally
             {
-                dimmingTimer.Start();
+                // The timer stops for good with the panel.
+                if (!IsDisposed)
+                {
+                    dimmingTimer.Start();
+                }
             }
         }
 
