@@ -109,7 +109,7 @@ namespace SmartKeyBox
                     answer = pid == 0xF001 ? device.Uid : device.Get(pid, data);
                     if (pid == 0xE187)
                     {
-                        File.WriteAllText(StatePath("rdm-" + Hex(device.Uid) + "-eeprom.txt"), device.Saved());
+                        File.WriteAllText(StatePath("rdm-" + RdmDevice.Hex(device.Uid) + "-eeprom.txt"), device.Saved());
                     }
                 }
                 else
@@ -179,7 +179,7 @@ namespace SmartKeyBox
                     device.FirmwareFrames[data[0] << 8 | data[1]] = data.Skip(2).ToArray();
                     break;
                 case 0xFFD1:
-                    SaveFirmware(device.FirmwareFrames, device.FirmwareSize, "rdm-" + Hex(device.Uid) + "-firmware.bin");
+                    SaveFirmware(device.FirmwareFrames, device.FirmwareSize, "rdm-" + RdmDevice.Hex(device.Uid) + "-firmware.bin");
                     break;
             }
         }
@@ -204,11 +204,6 @@ namespace SmartKeyBox
         private static ulong ToUid(byte[] bytes, int offset)
         {
             return bytes.Skip(offset).Take(6).Aggregate(0UL, (uid, b) => uid << 8 | b);
-        }
-
-        private static string Hex(byte[] bytes)
-        {
-            return BitConverter.ToString(bytes).Replace("-", "");
         }
     }
 }

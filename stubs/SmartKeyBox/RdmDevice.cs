@@ -34,7 +34,7 @@ namespace SmartKeyBox
         {
             Uid = uid;
             DmxStartAddress = dmxStartAddress;
-            Store[0x0082] = Encoding.ASCII.GetBytes("Driver " + BitConverter.ToString(uid).Replace("-", ""));
+            Store[0x0082] = Encoding.ASCII.GetBytes("Driver " + Hex(uid));
             Store[0x0081] = Encoding.ASCII.GetBytes("Stand-in");
             Store[0x0080] = Encoding.ASCII.GetBytes("RDM LED Driver");
             Store[0x00C0] = Encoding.ASCII.GetBytes(version);
@@ -52,6 +52,14 @@ namespace SmartKeyBox
             Store[0xEE06] = new byte[] { 2, 0x10, 0x04, 0x1A };
             Store[0xEE0B] = new byte[] { 1, 1, 128, 128, 0x0B, 0xB8 };
             Store[0xEE22] = new byte[] { 0x0F, 0xA0 };
+        }
+
+        /// <summary>
+        /// the bytes as hex digits, two a byte
+        /// </summary>
+        public static string Hex(byte[] bytes)
+        {
+            return BitConverter.ToString(bytes).Replace("-", "");
         }
 
         private static byte[] Pids(params int[] values)
@@ -150,7 +158,7 @@ namespace SmartKeyBox
             saved[0x0343] = Get(0x0343, null);
             saved[0x0345] = Get(0x0345, null);
             saved[0xE170] = current.SelectMany(value => Pids(value)).ToArray();
-            return string.Join("\n", saved.OrderBy(p => p.Key).Select(p => p.Key.ToString("X4") + "=" + BitConverter.ToString(p.Value).Replace("-", ""))) + "\n";
+            return string.Join("\n", saved.OrderBy(p => p.Key).Select(p => p.Key.ToString("X4") + "=" + Hex(p.Value))) + "\n";
         }
     }
 }
