@@ -37,10 +37,12 @@ start()
     shift
     mkdir -p "$dir"
     rm -f "$dir/ready"
-    socat pty,raw,echo=0,link="$dir/$port" pty,raw,echo=0,link="$dir/box" &
+    # The real box answers within a few milliseconds, and the program waits little longer
+    # (55 ms for an RDM reply): the stand-in runs ahead of other work where it may.
+    nice -n -15 socat pty,raw,echo=0,link="$dir/$port" pty,raw,echo=0,link="$dir/box" &
     echo $! > "$dir/socat.pid"
     wait_for "$dir/box"
-    mono "$stubs/bin/SmartKeyBox.exe" "$dir/box" "$dir" "$@" &
+    nice -n -15 mono "$stubs/bin/SmartKeyBox.exe" "$dir/box" "$dir" "$@" &
     echo $! > "$dir/box.pid"
     wait_for "$dir/ready" || { stop "$dir"; return 1; }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -35,7 +36,12 @@ namespace SmartKeyTool.Tests
                             messages.Add(text != null ? (string)text.GetValue(open) : open.GetType().Name + ": " + open.Text);
                             open.Close();
                         }
-                        if (boxes.Count == 0 && !Application.OpenForms.OfType<ProgressForm>().Any() && done(form, messages))
+                        // The form closes only from Application.Run's own loop: closed from a
+                        // nested one (a dialog's, or DoEvents while the program waits),
+                        // Application.Run goes on under Mono with no form.
+                        string[] calls = new StackTrace().GetFrames().Select(frame => frame.GetMethod().Name).ToArray();
+                        bool nested = calls.Count(call => call == "RunLoop") > 1 || calls.Contains("DoEvents");
+                        if (boxes.Count == 0 && !nested && !Application.OpenForms.OfType<ProgressForm>().Any() && done(form, messages))
                         {
                             poll.Stop();
                             form.Close();
