@@ -60,6 +60,14 @@ namespace SmartKeyBox
             return settings.TryGetValue(key, out value) ? value : defaultValue;
         }
 
+        /// <summary>
+        /// the entries of a list setting (ENTRY[@VALUE],...), each split at '@'
+        /// </summary>
+        public IEnumerable<string[]> SettingEntries(string key, string defaultValue)
+        {
+            return Setting(key, defaultValue).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(entry => entry.Split('@'));
+        }
+
         public void Run(Stream input, Stream output)
         {
             this.output = output;
@@ -148,18 +156,6 @@ namespace SmartKeyBox
         public string StatePath(string name)
         {
             return Path.Combine(stateDir, name);
-        }
-
-        /// <summary>
-        /// A firmware image that arrived whole, its frames in frame order, lands in STATE_DIR.
-        /// </summary>
-        private void SaveFirmware(SortedDictionary<int, byte[]> frames, int size, string name)
-        {
-            byte[] image = frames.Values.SelectMany(frame => frame).ToArray();
-            if (image.Length == size)
-            {
-                File.WriteAllBytes(StatePath(name), image);
-            }
         }
 
         private static byte Sum(byte[] bytes, int length)

@@ -2,17 +2,11 @@
 // firmware download 0x01-0x04 (the image lands in STATE_DIR/smartkey-firmware.bin once it is
 // whole), and the bus settings: 0xF2 DALI download baud, 0xF3 one-wire baud, 0xF4 RDM reply wait
 // (no reply), 0xF5 power output.
-using System;
-using System.Collections.Generic;
-using System.IO;
-using System.Linq;
-
 namespace SmartKeyBox
 {
     public partial class Box
     {
-        private int firmwareSize = -1;
-        private readonly SortedDictionary<int, byte[]> firmwareFrames = new SortedDictionary<int, byte[]>();
+        private readonly FirmwareImage firmware = new FirmwareImage();
 
         public int DaliDownloadBaud { get; private set; }
         public int OneWireBaud { get; private set; }
@@ -32,17 +26,16 @@ namespace SmartKeyBox
                     }
                     return true;
                 case 0x01:
-                    firmwareSize = -1;
-                    firmwareFrames.Clear();
+                    firmware.Clear();
                     break;
                 case 0x02:
-                    firmwareSize = (data[0] << 24) | (data[1] << 16) | (data[2] << 8) | data[3];
+                    firmware.SetSize(data);
                     break;
                 case 0x03:
-                    firmwareFrames[(data[0] << 8) | data[1]] = data.Skip(2).ToArray();
+                    firmware.AddFrame(data);
                     break;
                 case 0x04:
-                    SaveFirmware(firmwareFrames, firmwareSize, "smartkey-firmware.bin");
+                    firmware.Save(StatePath("smartkey-firmware.bin"));
                     break;
                 case 0xF2:
                     DaliDownloadBaud = (data[0] << 8) | data[1];

@@ -7,7 +7,6 @@
 // STATE_DIR/dali-SHORT-firmware.bin.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 
 namespace SmartKeyBox
@@ -31,11 +30,8 @@ namespace SmartKeyBox
                 if (daliGear == null)
                 {
                     string version = Setting("daliVersion", "1.05");
-                    daliGear = Setting("dali", "6,6,8").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(gear =>
-                    {
-                        string[] parts = gear.Split('@');
-                        return new DaliGear(byte.Parse(parts[0]), parts.Length > 1 ? byte.Parse(parts[1]) : DaliGear.MASK, version);
-                    }).ToList();
+                    daliGear = SettingEntries("dali", "6,6,8").Select(parts =>
+                        new DaliGear(byte.Parse(parts[0]), parts.Length > 1 ? byte.Parse(parts[1]) : DaliGear.MASK, version)).ToList();
                 }
                 return daliGear;
             }
@@ -200,11 +196,11 @@ namespace SmartKeyBox
                         gear.BootBaud = data[0] << 8 | data[1];
                         break;
                     case 0x43:
-                        gear.FirmwareSize = data[0] << 24 | data[1] << 16 | data[2] << 8 | data[3];
-                        gear.FirmwareFrames.Clear();
+                        gear.Firmware.Clear();
+                        gear.Firmware.SetSize(data);
                         break;
                     case 0x3F:
-                        gear.FirmwareFrames[data[0] << 8 | data[1]] = data.Skip(2).ToArray();
+                        gear.Firmware.AddFrame(data);
                         break;
                     case 0x3E:
                         gear.ExitRequested = true;
@@ -214,7 +210,7 @@ namespace SmartKeyBox
                         if (gear.ExitRequested)
                         {
                             gear.InBoot = false;
-                            SaveFirmware(gear.FirmwareFrames, gear.FirmwareSize, "dali-" + gear.ShortAddress + "-firmware.bin");
+                            gear.Firmware.Save(StatePath("dali-" + gear.ShortAddress + "-firmware.bin"));
                         }
                         break;
                 }

@@ -37,8 +37,7 @@ namespace SmartKeyBox
         public bool InBoot;
         public int BootBaud;
         public bool ExitRequested;
-        public int FirmwareSize;
-        public readonly SortedDictionary<int, byte[]> FirmwareFrames = new SortedDictionary<int, byte[]>();
+        public readonly FirmwareImage Firmware = new FirmwareImage();
 
         public DaliGear(byte deviceType, byte shortAddress, string version)
         {

@@ -7,7 +7,6 @@
 // B9 size, BC blocks, BB exit, BD reset), written as STATE_DIR/onewire-firmware.bin once whole.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 
 namespace SmartKeyBox
@@ -46,8 +45,7 @@ namespace SmartKeyBox
 
         private Dictionary<int, byte[]> oneWireStore;
         private bool oneWireInBoot;
-        private int oneWireFirmwareSize;
-        private readonly SortedDictionary<int, byte[]> oneWireFirmwareFrames = new SortedDictionary<int, byte[]>();
+        private readonly FirmwareImage oneWireFirmware = new FirmwareImage();
 
         private int OneWireType
         {
@@ -148,27 +146,27 @@ namespace SmartKeyBox
             {
                 case 0xBA:
                     oneWireInBoot = true;
-                    oneWireFirmwareFrames.Clear();
+                    oneWireFirmware.Clear();
                     break;
                 case 0xB9:
                     if (!oneWireInBoot || data.Length != 4)
                     {
                         return false;
                     }
-                    oneWireFirmwareSize = data[0] << 24 | data[1] << 16 | data[2] << 8 | data[3];
+                    oneWireFirmware.SetSize(data);
                     break;
                 case 0xBC:
                     if (!oneWireInBoot)
                     {
                         return true;
                     }
-                    oneWireFirmwareFrames[data[0] << 8 | data[1]] = data.Skip(2).ToArray();
+                    oneWireFirmware.AddFrame(data);
                     Reply(command, data[0], data[1]);
                     return true;
                 case 0xBB:
                     if (oneWireInBoot)
                     {
-                        SaveFirmware(oneWireFirmwareFrames, oneWireFirmwareSize, "onewire-firmware.bin");
+                        oneWireFirmware.Save(StatePath("onewire-firmware.bin"));
                     }
                     break;
                 case 0xBD:

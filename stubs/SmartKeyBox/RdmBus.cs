@@ -26,9 +26,8 @@ namespace SmartKeyBox
                 if (rdmDevices == null)
                 {
                     string version = Setting("rdmVersion", "V 000002.20");
-                    rdmDevices = Setting("rdm", "454C00000001@1,454C00000002@3").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(device =>
+                    rdmDevices = SettingEntries("rdm", "454C00000001@1,454C00000002@3").Select(parts =>
                     {
-                        string[] parts = device.Split('@');
                         byte[] uid = Enumerable.Range(0, 6).Select(i => Convert.ToByte(parts[0].Substring(i * 2, 2), 16)).ToArray();
                         return new RdmDevice(uid, parts.Length > 1 ? int.Parse(parts[1]) : 1, version);
                     }).ToList();
@@ -170,16 +169,16 @@ namespace SmartKeyBox
             switch (pid)
             {
                 case 0xFFD0:
-                    device.FirmwareFrames.Clear();
+                    device.Firmware.Clear();
                     break;
                 case 0xFFD2:
-                    device.FirmwareSize = data[0] << 24 | data[1] << 16 | data[2] << 8 | data[3];
+                    device.Firmware.SetSize(data);
                     break;
                 case 0xFFD3:
-                    device.FirmwareFrames[data[0] << 8 | data[1]] = data.Skip(2).ToArray();
+                    device.Firmware.AddFrame(data);
                     break;
                 case 0xFFD1:
-                    SaveFirmware(device.FirmwareFrames, device.FirmwareSize, "rdm-" + RdmDevice.Hex(device.Uid) + "-firmware.bin");
+                    device.Firmware.Save(StatePath("rdm-" + RdmDevice.Hex(device.Uid) + "-firmware.bin"));
                     break;
             }
         }

@@ -17,8 +17,7 @@ namespace SmartKeyBox
         public int Personality = 1;
         public int Curve = 1;
         public int ResponseTime = 1;
-        public int FirmwareSize;
-        public readonly SortedDictionary<int, byte[]> FirmwareFrames = new SortedDictionary<int, byte[]>();
+        public readonly FirmwareImage Firmware = new FirmwareImage();
 
         private static readonly string[] PersonalityNames = { "2CH Dimmer", "2CH CCT" };
         private static readonly string[] CurveNames = { "linear", "gamma", "log", "square" };
