@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -21,23 +20,8 @@ namespace SmartKeyTool.Tests
             {
                 DaliProtocolImplement dali = new DaliProtocolImplement(box.Connect());
                 List<string> statuses = new List<string>();
-                bool finished = false;
-                return FormRunner.Run(() =>
-                {
-                    Form form = new Form { ClientSize = new Size(730, 565) };
-                    form.Controls.Add(new DaliDeviceInfoPanel(dali, statuses.Add));
-                    return form;
-                }, form =>
-                {
-                    script((DaliDeviceInfoPanel)form.Controls[0], dali, statuses);
-                    finished = true;
-                }, (form, shown) => finished);
+                return FormRunner.RunPanel(() => new DaliDeviceInfoPanel(dali, statuses.Add), panel => script(panel, dali, statuses));
             }
-        }
-
-        private static DaliDeviceParameter Device(byte shortAddress)
-        {
-            return new DaliDeviceParameter(shortAddress, DaliDeviceParameter.DaliDeviceParameterType.unicastType);
         }
 
         /// <summary>
@@ -64,7 +48,7 @@ namespace SmartKeyTool.Tests
                 panel.SetPanelParameter(new DaliDeviceParameter(0xFF, DaliDeviceParameter.DaliDeviceParameterType.broadcastType), false);
                 Assert.Empty(statuses);
 
-                panel.SetPanelParameter(Device(1), false);
+                panel.SetPanelParameter(DaliTests.Device(1), false);
 
                 Assert.Equal(new[] { "Read Parameter Success" }, statuses);
                 Assert.Equal(254, panel.Find<ComboBox>("maxLevelcomboBox").SelectedIndex);
@@ -84,8 +68,8 @@ namespace SmartKeyTool.Tests
         {
             RunPanel("8@2", (panel, dali, statuses) =>
             {
-                DaliDeviceParameter gear = Device(2);
-                panel.SetPanelParameter(Device(2), false);
+                DaliDeviceParameter gear = DaliTests.Device(2);
+                panel.SetPanelParameter(DaliTests.Device(2), false);
 
                 Click(panel, "offButton");
                 FormRunner.WaitUntil(() => statuses.Contains("Control Success"));
@@ -116,9 +100,9 @@ namespace SmartKeyTool.Tests
         {
             RunPanel("6@0", (panel, dali, statuses) =>
             {
-                DaliDeviceParameter gear = Device(0);
+                DaliDeviceParameter gear = DaliTests.Device(0);
                 dali.SetDaliScene(gear, 5, 50);
-                panel.SetPanelParameter(Device(0), false);
+                panel.SetPanelParameter(DaliTests.Device(0), false);
                 Assert.Equal("50", panel.Find<ComboBox>("sceneComboBox5").Text);
 
                 panel.Find<CheckBox>("sceneCheckBox5").Checked = false;
@@ -136,8 +120,8 @@ namespace SmartKeyTool.Tests
         {
             RunPanel("6@0", (panel, dali, statuses) =>
             {
-                DaliDeviceParameter gear = Device(0);
-                panel.SetPanelParameter(Device(0), false);
+                DaliDeviceParameter gear = DaliTests.Device(0);
+                panel.SetPanelParameter(DaliTests.Device(0), false);
 
                 panel.Find<CheckBox>("groupCheckBox3").Checked = true;
                 panel.Find<CheckBox>("groupCheckBox12").Checked = true;
@@ -153,8 +137,8 @@ namespace SmartKeyTool.Tests
         {
             RunPanel("8@1", (panel, dali, statuses) =>
             {
-                DaliDeviceParameter gear = Device(1);
-                panel.SetPanelParameter(Device(1), false);
+                DaliDeviceParameter gear = DaliTests.Device(1);
+                panel.SetPanelParameter(DaliTests.Device(1), false);
 
                 panel.Find<ComboBox>("maxLevelcomboBox").SelectedIndex = 200;
                 panel.Find<ComboBox>("fadeRatecomboBox").SelectedIndex = 4;
@@ -173,8 +157,8 @@ namespace SmartKeyTool.Tests
         {
             RunPanel("8@1", (panel, dali, statuses) =>
             {
-                DaliDeviceParameter gear = Device(1);
-                panel.SetPanelParameter(Device(1), false);
+                DaliDeviceParameter gear = DaliTests.Device(1);
+                panel.SetPanelParameter(DaliTests.Device(1), false);
 
                 panel.Find<TextBox>("currentTextBox1").Text = "500";
                 panel.Find<TextBox>("currentTextBox2").Text = "650";
@@ -192,7 +176,7 @@ namespace SmartKeyTool.Tests
         {
             RunPanel("6@4", (panel, dali, statuses) =>
             {
-                panel.SetPanelParameter(Device(4), false);
+                panel.SetPanelParameter(DaliTests.Device(4), false);
 
                 panel.Find<CheckBox>("deleteCheckBox").Checked = true;
                 Click(panel, "resetButton");
@@ -207,8 +191,8 @@ namespace SmartKeyTool.Tests
         {
             RunPanel("6@0", (panel, dali, statuses) =>
             {
-                DaliDeviceParameter gear = Device(0);
-                panel.SetPanelParameter(Device(0), false);
+                DaliDeviceParameter gear = DaliTests.Device(0);
+                panel.SetPanelParameter(DaliTests.Device(0), false);
 
                 panel.Find<TextBox>("txtCLOLev16").Text = "120";
                 panel.Find<TextBox>("txtSetModule").Text = "2,5";
@@ -225,7 +209,7 @@ namespace SmartKeyTool.Tests
         {
             RunPanel("6@0", (panel, dali, statuses) =>
             {
-                panel.SetPanelParameter(Device(0), false);
+                panel.SetPanelParameter(DaliTests.Device(0), false);
 
                 Click(panel, "btnReadDriverInfo");
                 string[] boxes = { "txtDesignVersion", "txtDriverTypeNum", "txtFirmwareSerialNum", "txtDriverVersion", "txtMaxPower", "txtMaxCurrent", "txtOutputChannelNum", "txtMinOutputCurrentRate" };
@@ -249,7 +233,7 @@ namespace SmartKeyTool.Tests
                 panel.Parent.Controls.Add(tree);
                 TreeNode node = tree.Nodes.Add("Led Device A5");
 
-                panel.ShowTreeNodeContextMenu(tree, node, Device(5));
+                panel.ShowTreeNodeContextMenu(tree, node, DaliTests.Device(5));
                 ContextMenuStrip menu = (ContextMenuStrip)panel.GetType().GetField("deviceContextMenuStrip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
                 Assert.True(menu.Visible);
                 menu.Items[0].PerformClick();
@@ -294,7 +278,7 @@ namespace SmartKeyTool.Tests
         {
             List<string> messages = RunPanel("6@3", (panel, dali, statuses) =>
             {
-                panel.SetPanelParameter(Device(3), false);
+                panel.SetPanelParameter(DaliTests.Device(3), false);
                 Click(panel, "firmwareUpdateButton");
             });
 

@@ -8,7 +8,7 @@ namespace SmartKeyTool.Tests
 {
     public class DaliTests
     {
-        private static DaliDeviceParameter Device(byte shortAddress)
+        internal static DaliDeviceParameter Device(byte shortAddress)
         {
             return new DaliDeviceParameter(shortAddress, DaliDeviceParameter.DaliDeviceParameterType.unicastType);
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -142,22 +141,14 @@ namespace SmartKeyTool.Tests
             {
                 DmxRdmProtocolImplement dmx = new DmxRdmProtocolImplement(box.Connect());
                 List<string> statuses = new List<string>();
-                bool finished = false;
-                FormRunner.Run(() =>
+                FormRunner.RunPanel(() => new DmxDevicePanel(dmx, statuses.Add), panel =>
                 {
-                    Form form = new Form { ClientSize = new Size(730, 565) };
-                    form.Controls.Add(new DmxDevicePanel(dmx, statuses.Add));
-                    return form;
-                }, form =>
-                {
-                    DmxDevicePanel panel = (DmxDevicePanel)form.Controls[0];
                     panel.SetPanelParameter(Device("454C00000001"), false);
                     panel.Find<TextBox>("deviceLabelTextBox").Text = "Kitchen";
                     panel.Find<TextBox>("dmxStartAddressTextBox").Text = "33";
                     panel.SaveAllParameter();
                     Assert.Equal("Kitchen", panel.Find<TextBox>("deviceLabelTextBox").Text.TrimEnd('\0'));
-                    finished = true;
-                }, (form, messages) => finished);
+                });
 
                 string saved = File.ReadAllText(Path.Combine(box.Dir, "rdm-454C00000001-eeprom.txt"));
                 Assert.Contains("0082=4B69746368656E", saved);
@@ -174,15 +165,8 @@ namespace SmartKeyTool.Tests
                 string dmx512 = Path.Combine(box.Dir, "dmx512.bin");
                 int[] sliders = { 1000, 800, 600, 400, 200, 0, 1000, 600 };
                 byte[] expected = { 255, 204, 153, 102, 51, 0, 255, 153 };
-                bool finished = false;
-                FormRunner.Run(() =>
+                FormRunner.RunPanel(() => new DmxDevicePanel(dmx, null), panel =>
                 {
-                    Form form = new Form { ClientSize = new Size(730, 565) };
-                    form.Controls.Add(new DmxDevicePanel(dmx, null));
-                    return form;
-                }, form =>
-                {
-                    DmxDevicePanel panel = (DmxDevicePanel)form.Controls[0];
                     panel.SetPanelParameter(new DmxRdmDeviceParameter(null), false);
                     panel.Find<NumericUpDown>("dmxAddressNumericUpDown").Value = 10;
                     for (int channel = 1; channel <= 8; channel++)
@@ -190,8 +174,7 @@ namespace SmartKeyTool.Tests
                         panel.Find<ElriMex.Controls.CustomSilder>("ch" + channel + "DimmingSilder").Value = sliders[channel - 1];
                     }
                     FormRunner.WaitUntil(() => File.Exists(dmx512) && File.ReadAllBytes(dmx512).Skip(10).Take(8).SequenceEqual(expected));
-                    finished = true;
-                }, (form, messages) => finished);
+                });
 
                 Assert.Equal(expected, File.ReadAllBytes(dmx512).Skip(10).Take(8));
             }

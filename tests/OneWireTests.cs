@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -18,19 +17,11 @@ namespace SmartKeyTool.Tests
         private static List<string> RunPanel(StandInBox box, Action<OneWireDevicePanel, OneWireProtocolImplement> script)
         {
             OneWireProtocolImplement oneWire = new OneWireProtocolImplement(box.Connect());
-            bool finished = false;
-            return FormRunner.Run(() =>
+            return FormRunner.RunPanel(() => new OneWireDevicePanel(oneWire, null), panel =>
             {
-                Form form = new Form { ClientSize = new Size(730, 565) };
-                form.Controls.Add(new OneWireDevicePanel(oneWire, null));
-                return form;
-            }, form =>
-            {
-                OneWireDevicePanel panel = (OneWireDevicePanel)form.Controls[0];
                 panel.SetPanelParameter(null, true);
                 script(panel, oneWire);
-                finished = true;
-            }, (form, messages) => finished);
+            });
         }
 
         private static OneWireDeviceParameter Read(OneWireProtocolImplement oneWire)
