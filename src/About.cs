@@ -5,7 +5,7 @@ namespace SmartKeyTool
 {
     /// <summary>
     /// Shows the tool's name and version and the Smart Key's firmware version. FirmwareDownload is
-    /// true when the user chose to update the Smart Key's firmware; that needs a Smart Key found.
+    /// true when the user chose to update the Smart Key's firmware.
     /// </summary>
     public partial class About : Form
     {
@@ -15,8 +15,11 @@ namespace SmartKeyTool
             this.Text = "About " + toolName;
             toolNameLabel.Text = toolName;
             toolVersionLabel.Text = "Tool Version: " + toolVersion;
-            firmwareVersionLabel.Text = toolName + " Firmware Version: " + (firmwareVersion ?? "N/A");
-            firmwareUpdateButton.Enabled = firmwareVersion != null;
+            if (firmwareVersion == null)
+            {
+                firmwareVersion = "N/A";
+            }
+            firmwareVersionLabel.Text = toolName + " Firmware Version: " + firmwareVersion;
         }
 
         public bool FirmwareDownload { get; private set; }

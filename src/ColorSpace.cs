@@ -7,9 +7,9 @@ namespace SmartKeyTool
     /// </summary>
     public class ColorSpace
     {
-        private const double xRed = 0.7355, yRed = 0.2645;
-        private const double xGreen = 0.2658, yGreen = 0.7243;
-        private const double xBlue = 0.1669, yBlue = 0.0085;
+        private const double X_RED = 0.7355, Y_RED = 0.2645;
+        private const double X_GREEN = 0.2658, Y_GREEN = 0.7243;
+        private const double X_BLUE = 0.1669, Y_BLUE = 0.0085;
 
         /// <summary>
         /// white point E
@@ -18,7 +18,7 @@ namespace SmartKeyTool
         public double yW_E = 1.0 / 3;
 
         /// <summary>
-        /// CIE 1931 2° spectral chromaticities x, y for 380 + 5k nm, k = 0..80
+        /// CIE 1931 2 degree spectral chromaticities x, y for 380 + 5k nm, k = 0..80
         /// </summary>
         public double[,] spectral_chromaticity = new double[81, 2]
         {
@@ -50,14 +50,14 @@ namespace SmartKeyTool
         /// </summary>
         public void xyz_to_rgb(double xc, double yc, double zc, ref double r, ref double g, ref double b)
         {
-            double zRed = 1 - xRed - yRed, zGreen = 1 - xGreen - yGreen, zBlue = 1 - xBlue - yBlue;
+            double zRed = 1 - X_RED - Y_RED, zGreen = 1 - X_GREEN - Y_GREEN, zBlue = 1 - X_BLUE - Y_BLUE;
             double zW = 1 - xW_E - yW_E;
 
             // Rows of the inverse of the primaries' matrix (up to the determinant, which the white
             // point scaling cancels).
-            double rx = yGreen * zBlue - yBlue * zGreen, ry = xBlue * zGreen - xGreen * zBlue, rz = xGreen * yBlue - xBlue * yGreen;
-            double gx = yBlue * zRed - yRed * zBlue, gy = xRed * zBlue - xBlue * zRed, gz = xBlue * yRed - xRed * yBlue;
-            double bx = yRed * zGreen - yGreen * zRed, by = xGreen * zRed - xRed * zGreen, bz = xRed * yGreen - xGreen * yRed;
+            double rx = Y_GREEN * zBlue - Y_BLUE * zGreen, ry = X_BLUE * zGreen - X_GREEN * zBlue, rz = X_GREEN * Y_BLUE - X_BLUE * Y_GREEN;
+            double gx = Y_BLUE * zRed - Y_RED * zBlue, gy = X_RED * zBlue - X_BLUE * zRed, gz = X_BLUE * Y_RED - X_RED * Y_BLUE;
+            double bx = Y_RED * zGreen - Y_GREEN * zRed, by = X_GREEN * zRed - X_RED * zGreen, bz = X_RED * Y_GREEN - X_GREEN * Y_RED;
 
             double rw = (rx * xW_E + ry * yW_E + rz * zW) / yW_E;
             double gw = (gx * xW_E + gy * yW_E + gz * zW) / yW_E;

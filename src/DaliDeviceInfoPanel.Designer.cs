@@ -20,8 +20,8 @@ namespace SmartKeyTool
             this.tp_Control = new System.Windows.Forms.TabPage();
             this.offButton = new System.Windows.Forms.Button();
             this.minButton = new System.Windows.Forms.Button();
-            this.upButton = new System.Windows.Forms.Button();
-            this.downButton = new System.Windows.Forms.Button();
+            this.upButton = new ElriMex.Controls.PolygonButton();
+            this.downButton = new ElriMex.Controls.PolygonButton();
             this.levelLabel = new System.Windows.Forms.Label();
             this.daliDimmingSilder = new ElriMex.Controls.CustomSilder();
             this.levelDimmingCheckBox = new System.Windows.Forms.CheckBox();
@@ -284,6 +284,7 @@ namespace SmartKeyTool
             // 
             // upButton
             // 
+            this.upButton.IsTop = true;
             this.upButton.Location = new System.Drawing.Point(240, 20);
             this.upButton.Name = "upButton";
             this.upButton.Size = new System.Drawing.Size(100, 28);
@@ -2317,8 +2318,8 @@ namespace SmartKeyTool
         private System.Windows.Forms.TabPage tp_Control;
         private System.Windows.Forms.Button offButton;
         private System.Windows.Forms.Button minButton;
-        private System.Windows.Forms.Button upButton;
-        private System.Windows.Forms.Button downButton;
+        private ElriMex.Controls.PolygonButton upButton;
+        private ElriMex.Controls.PolygonButton downButton;
         private System.Windows.Forms.Label levelLabel;
         private ElriMex.Controls.CustomSilder daliDimmingSilder;
         private System.Windows.Forms.CheckBox levelDimmingCheckBox;

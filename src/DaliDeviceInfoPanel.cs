@@ -4,6 +4,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Collections.Generic;
+using System.Collections.Concurrent;
 using SmartKeyTool.ProtocolHandle;
 using System.Drawing;
 using System.Runtime.Remoting.Messaging;
@@ -41,8 +42,8 @@ namespace SmartKeyTool
         /// while a send is on the bus; startDimming lets levels go out once the user has used the
         /// level slider, and DisablePanelFunction clears it.
         /// </summary>
-        private System.Collections.Concurrent.ConcurrentQueue<byte> dimmimgQueue = new System.Collections.Concurrent.ConcurrentQueue<byte>();
-        private System.Collections.Concurrent.ConcurrentQueue<int> cdAdjustQueue = new System.Collections.Concurrent.ConcurrentQueue<int>();
+        private ConcurrentQueue<int> dimmimgQueue = new ConcurrentQueue<int>();
+        private ConcurrentQueue<int> cdAdjustQueue = new ConcurrentQueue<int>();
         private volatile bool dimmingFinish;
         private volatile bool startDimming;
         private byte lastPushLevel = 255;
@@ -115,7 +116,7 @@ namespace SmartKeyTool
                 {
                     return;
                 }
-                byte level;
+                int level;
                 int mirek;
                 Func<DaliDeviceParameter, int, int> send = null;
                 int value = 0;
@@ -147,11 +148,11 @@ namespace SmartKeyTool
             }
         }
 
-        private static bool TakeNewest<T>(System.Collections.Concurrent.ConcurrentQueue<T> queue, out T newest)
+        private static bool TakeNewest(ConcurrentQueue<int> queue, out int newest)
         {
             bool taken = false;
-            newest = default(T);
-            T item;
+            newest = 0;
+            int item;
             while (queue.TryDequeue(out item))
             {
                 newest = item;
@@ -195,7 +196,11 @@ namespace SmartKeyTool
         public override void UpdateFirmware()
         {
             DisablePanelFunction();
-            DaliDeviceParameter downloadDevice = daliDeviceParameter ?? new DaliDeviceParameter(0xFF, DaliDeviceParameter.DaliDeviceParameterType.broadcastType);
+            DaliDeviceParameter downloadDevice = daliDeviceParameter;
+            if (downloadDevice == null)
+            {
+                downloadDevice = new DaliDeviceParameter(0xFF, DaliDeviceParameter.DaliDeviceParameterType.broadcastType);
+            }
             FirmwareDownloadDialog dialog = new FirmwareDownloadDialog(daliProtocolImplement, downloadDevice);
             dialog.ShowDialog(this);
         }
@@ -206,10 +211,9 @@ namespace SmartKeyTool
         public override void DisablePanelFunction()
         {
             startDimming = false;
-            byte level;
-            int mirek;
-            TakeNewest(dimmimgQueue, out level);
-            TakeNewest(cdAdjustQueue, out mirek);
+            int value;
+            TakeNewest(dimmimgQueue, out value);
+            TakeNewest(cdAdjustQueue, out value);
         }
 
         /// <summary>
@@ -854,7 +858,7 @@ namespace SmartKeyTool
         {
             deviceTreeSelectDeviceParameter = (DaliDeviceParameter)DeviceParameter;
             
-            // Only unicast device entries get the context menu position computed.
+            // Only unicast device entries get the context menu, shown below the node.
             if (deviceTreeSelectDeviceParameter.DaliParameterType == DaliDeviceParameter.DaliDeviceParameterType.unicastType)
             {
                 Point point = new Point(treeNode.Bounds.X + treeNode.Bounds.Width / 2, treeNode.Bounds.Y + treeNode.Bounds.Height);

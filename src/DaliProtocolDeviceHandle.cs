@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using SmartKeyTool.ProtocolHandle;
@@ -75,31 +76,9 @@ namespace SmartKeyTool
         /// </summary>
         public void WriteDriverInfoAsync(Control driverInfoPanel, Action<bool> callback)
         {
-            byte[] bank16;
-            byte[] bank17;
-            try
-            {
-                DaliProtocolDriverInfo driverInfo = TakeDriverInfo(driverInfoPanel);
-                string[] designVersion = driverInfo.DesignVersion.Split('.');
-                string[] driverVersion = driverInfo.DriverVersion.Split('.');
-                int driverType = Convert.ToUInt16(driverInfo.DriverTypeNum);
-                byte[] serialNum = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((int)Convert.ToUInt32(driverInfo.FirmwareSerialNum)));
-                bank16 = new byte[]
-                {
-                    Convert.ToByte(designVersion[0]), Convert.ToByte(designVersion[1]), (byte)(driverType >> 8), (byte)driverType,
-                    serialNum[0], serialNum[1], serialNum[2], serialNum[3],
-                    Convert.ToByte(driverVersion[0]), Convert.ToByte(driverVersion[1]), (byte)(driverInfo.MaxPower >> 8), (byte)driverInfo.MaxPower,
-                };
-                bank17 = new byte[] { (byte)(driverInfo.MaxCurrent >> 8), (byte)driverInfo.MaxCurrent, Convert.ToByte(driverInfo.OutputChannelNum), Convert.ToByte(driverInfo.MinOutputCurrentRate) };
-            }
-            catch (Exception)
-            {
-                MessageBox.Show("Invalid Driver Info", "Error");
-                return;
-            }
-            Action<DaliDeviceParameter, byte[], byte[]> write = WriteDriverInfo;
+            Action<DaliDeviceParameter, string[]> write = WriteDriverInfo;
             DaliDeviceParameter device = selectedDevice();
-            write.BeginInvoke(device, bank16, bank17, ir =>
+            write.BeginInvoke(device, TakeDriverInfo(driverInfoPanel), ir =>
             {
                 bool result = true;
                 try
@@ -130,10 +109,6 @@ namespace SmartKeyTool
             daliProtocolImplement.SetDeviceOperateMode(device, 0xFF);
             byte[] bank17 = daliProtocolImplement.ReadMemoryBank(shortAddress, CURRENT_INFO_BANK);
             daliProtocolImplement.SetDeviceOperateMode(device, 0);
-            if (bank16.Length < 15 || bank17.Length < 11)
-            {
-                throw new CommunicationException("driver info banks too short");
-            }
             DaliProtocolDriverInfo driverInfo = new DaliProtocolDriverInfo();
             driverInfo.Bank16IsReadonly = bank16[2] == READ_ONLY;
             driverInfo.DesignVersion = bank16[3] + "." + bank16[4].ToString("D2");
@@ -149,11 +124,25 @@ namespace SmartKeyTool
         }
 
         /// <summary>
-        /// bank16 goes to offsets 3 to 14; bank17 holds the maximum current and channel count for
-        /// offsets 5 to 7 and the minimum current rate for offset 10.
+        /// Converts the texts of the driver info controls, in TakeDriverInfo's order: bank16 goes
+        /// to offsets 3 to 14; bank17 holds the maximum current and channel count for offsets 5 to
+        /// 7 and the minimum current rate for offset 10.
         /// </summary>
-        private void WriteDriverInfo(DaliDeviceParameter device, byte[] bank16, byte[] bank17)
+        private void WriteDriverInfo(DaliDeviceParameter device, string[] driverInfo)
         {
+            string[] designVersion = driverInfo[0].Split('.');
+            int driverType = Convert.ToUInt16(driverInfo[1]);
+            byte[] serialNum = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((int)Convert.ToUInt32(driverInfo[2])));
+            string[] driverVersion = driverInfo[3].Split('.');
+            int maxPower = Convert.ToInt32(driverInfo[4]);
+            int maxCurrent = Convert.ToInt32(driverInfo[5]);
+            byte[] bank16 = new byte[]
+            {
+                Convert.ToByte(designVersion[0]), Convert.ToByte(designVersion[1]), (byte)(driverType >> 8), (byte)driverType,
+                serialNum[0], serialNum[1], serialNum[2], serialNum[3],
+                Convert.ToByte(driverVersion[0]), Convert.ToByte(driverVersion[1]), (byte)(maxPower >> 8), (byte)maxPower,
+            };
+            byte[] bank17 = new byte[] { (byte)(maxCurrent >> 8), (byte)maxCurrent, Convert.ToByte(driverInfo[6]), Convert.ToByte(driverInfo[7]) };
             daliProtocolImplement.WriteMemBank(device, DRIVER_INFO_BANK, 3, bank16, 0, bank16.Length);
             daliProtocolImplement.SetDeviceOperateMode(device, 0xFF);
             daliProtocolImplement.WriteMemBank(device, CURRENT_INFO_BANK, 5, bank17, 0, 3);
@@ -174,18 +163,11 @@ namespace SmartKeyTool
             Box(driverInfoPanel, "txtMinOutputCurrentRate").Text = driverInfo.MinOutputCurrentRate.ToString();
         }
 
-        private static DaliProtocolDriverInfo TakeDriverInfo(Control driverInfoPanel)
+        private static string[] TakeDriverInfo(Control driverInfoPanel)
         {
-            DaliProtocolDriverInfo driverInfo = new DaliProtocolDriverInfo();
-            driverInfo.DesignVersion = Box(driverInfoPanel, "txtDesignVersion").Text.Trim();
-            driverInfo.DriverTypeNum = Box(driverInfoPanel, "txtDriverTypeNum").Text.Trim();
-            driverInfo.FirmwareSerialNum = Box(driverInfoPanel, "txtFirmwareSerialNum").Text.Trim();
-            driverInfo.DriverVersion = Box(driverInfoPanel, "txtDriverVersion").Text.Trim();
-            driverInfo.MaxPower = Convert.ToInt32(Box(driverInfoPanel, "txtMaxPower").Text);
-            driverInfo.MaxCurrent = Convert.ToInt32(Box(driverInfoPanel, "txtMaxCurrent").Text);
-            driverInfo.OutputChannelNum = Convert.ToInt32(Box(driverInfoPanel, "txtOutputChannelNum").Text);
-            driverInfo.MinOutputCurrentRate = Convert.ToInt32(Box(driverInfoPanel, "txtMinOutputCurrentRate").Text);
-            return driverInfo;
+            string[] names = { "txtDesignVersion", "txtDriverTypeNum", "txtFirmwareSerialNum", "txtDriverVersion",
+                "txtMaxPower", "txtMaxCurrent", "txtOutputChannelNum", "txtMinOutputCurrentRate" };
+            return names.Select(name => Box(driverInfoPanel, name).Text.Trim()).ToArray();
         }
 
         private static TextBox Box(Control driverInfoPanel, string name)

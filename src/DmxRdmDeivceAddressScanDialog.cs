@@ -71,7 +71,8 @@ namespace SmartKeyTool
             string message;
             try
             {
-                Action<Func<ulong, bool>, Func<DmxRdmDeviceParameter, bool>, bool> search = (Action<Func<ulong, bool>, Func<DmxRdmDeviceParameter, bool>, bool>)((AsyncResult)ir).AsyncDelegate;
+                AsyncResult result = (AsyncResult)ir;
+                Action<Func<ulong, bool>, Func<DmxRdmDeviceParameter, bool>, bool> search = (Action<Func<ulong, bool>, Func<DmxRdmDeviceParameter, bool>, bool>)result.AsyncDelegate;
                 search.EndInvoke(ir);
                 message = "Find " + (deviceDictionary.Count - 1) + " Devices";
             }
@@ -81,9 +82,7 @@ namespace SmartKeyTool
             }
             Invoke(new Action(() =>
             {
-                deviceGridView.Sort(new GridReadOnlyeComare());
-                progressLabel.Text = message;
-                SetBusy(false, "Search");
+                FinishBusy(message);
                 if (updateStatus != null)
                 {
                     updateStatus(message);
@@ -98,20 +97,12 @@ namespace SmartKeyTool
         private void setAddressButton_Click(object sender, EventArgs e)
         {
             List<DmxRdmDeviceParameter> devices = new List<DmxRdmDeviceParameter>();
-            try
+            foreach (DataGridViewRow row in deviceGridView.Rows)
             {
-                foreach (DataGridViewRow row in deviceGridView.Rows)
-                {
-                    DmxRdmDeviceParameter device = (DmxRdmDeviceParameter)row.Tag;
-                    device.DmxStartAddress = Convert.ToInt32(row.Cells["dmxAddressCBText"].Value);
-                    row.Cells["resultColumn"].Value = "";
-                    devices.Add(device);
-                }
-            }
-            catch (FormatException)
-            {
-                MessageBox.Show("Invalid DMX Address", "Error");
-                return;
+                DmxRdmDeviceParameter device = (DmxRdmDeviceParameter)row.Tag;
+                device.DmxStartAddress = Convert.ToInt32(row.Cells["dmxAddressCBText"].Value);
+                row.Cells["resultColumn"].Value = "";
+                devices.Add(device);
             }
             SetBusy(true, "Search");
             Action<List<DmxRdmDeviceParameter>, Action<DmxRdmDeviceParameter, bool>> write = dmxRdmProtocolImplement.WriteDmxStartAddress;
@@ -133,19 +124,15 @@ namespace SmartKeyTool
             string message = "Set Address Success";
             try
             {
-                Action<List<DmxRdmDeviceParameter>, Action<DmxRdmDeviceParameter, bool>> write = (Action<List<DmxRdmDeviceParameter>, Action<DmxRdmDeviceParameter, bool>>)((AsyncResult)ir).AsyncDelegate;
+                AsyncResult result = (AsyncResult)ir;
+                Action<List<DmxRdmDeviceParameter>, Action<DmxRdmDeviceParameter, bool>> write = (Action<List<DmxRdmDeviceParameter>, Action<DmxRdmDeviceParameter, bool>>)result.AsyncDelegate;
                 write.EndInvoke(ir);
             }
             catch (Exception)
             {
                 message = "Set Address Error";
             }
-            Invoke(new Action(() =>
-            {
-                deviceGridView.Sort(new GridReadOnlyeComare());
-                progressLabel.Text = message;
-                SetBusy(false, "Search");
-            }));
+            Invoke(new Action(() => FinishBusy(message)));
         }
 
         /// <summary>
@@ -170,13 +157,25 @@ namespace SmartKeyTool
             string message = "Identify Success";
             try
             {
-                ((Action<DmxRdmDeviceParameter>)((AsyncResult)ir).AsyncDelegate).EndInvoke(ir);
+                AsyncResult result = (AsyncResult)ir;
+                Action<DmxRdmDeviceParameter> identify = (Action<DmxRdmDeviceParameter>)result.AsyncDelegate;
+                identify.EndInvoke(ir);
             }
             catch (Exception)
             {
                 message = "Identify Error";
             }
             Invoke(new Action(() => progressLabel.Text = message));
+        }
+
+        /// <summary>
+        /// Ends a search or an address write: sorts the list by DMX address and shows the result.
+        /// </summary>
+        private void FinishBusy(string message)
+        {
+            deviceGridView.Sort(new GridReadOnlyeComare());
+            progressLabel.Text = message;
+            SetBusy(false, "Search");
         }
 
         private void SetBusy(bool isBusy, string searchText)

@@ -10,8 +10,6 @@ namespace SmartKeyTool
         private Label progressLabel;
         private PictureBox progressPictureBox;
         private Button cancelButton;
-        private bool isMarquee = true;
-        private bool disableButton = true;
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
@@ -52,10 +50,8 @@ namespace SmartKeyTool
         /// </summary>
         public bool IsMarquee
         {
-            get { return isMarquee; }
             set
             {
-                isMarquee = value;
                 progressPictureBox.Visible = value;
             }
         }
@@ -65,10 +61,8 @@ namespace SmartKeyTool
         /// </summary>
         public bool DisableButton
         {
-            get { return disableButton; }
             set
             {
-                disableButton = value;
                 cancelButton.Visible = !value;
             }
         }

@@ -71,10 +71,18 @@ namespace SmartKeyTool.Tests
                 DaliDeviceParameter gear = DaliTests.Device(2);
                 panel.SetPanelParameter(DaliTests.Device(2), false);
 
-                Click(panel, "offButton");
-                FormRunner.WaitUntil(() => statuses.Contains("Control Success"));
-                dali.QueryActualLevel(gear);
-                Assert.Equal(0, gear.ActualLevel);
+                Func<string, int> press = button =>
+                {
+                    statuses.Clear();
+                    Click(panel, button);
+                    FormRunner.WaitUntil(() => statuses.Contains("Control Success"));
+                    dali.QueryActualLevel(gear);
+                    return gear.ActualLevel;
+                };
+                Assert.Equal(0, press("offButton"));
+                Assert.Equal(1, press("minButton"));
+                Assert.Equal(9, press("upButton"));
+                Assert.Equal(1, press("downButton"));
 
                 CustomSilderAt(panel, "daliDimmingSilder", 128);
                 FormRunner.WaitUntil(() => statuses.Contains("Dimming Success"));

@@ -15,7 +15,7 @@ namespace SmartKeyTool.Dimming
         private const int DMX_MAX_LEVEL = 255;
 
         /// <summary>
-        /// NTC table: a 10 kΩ (25 °C, B 3950) NTC below a 10 kΩ resistor, read by a 10-bit ADC
+        /// NTC table: a 10 kilohm (at 25 degrees C, B 3950) NTC below a 10 kilohm resistor, read by a 10-bit ADC
         /// </summary>
         private const double NTC_R25 = 10000;
         private const double NTC_BETA = 3950;
@@ -114,7 +114,7 @@ namespace SmartKeyTool.Dimming
         }
 
         /// <summary>
-        /// percent → 8-bit level, linear
+        /// percent to 8-bit level, linear
         /// </summary>
         public static int Get8BitLinearValue(double percent)
         {
@@ -122,7 +122,7 @@ namespace SmartKeyTool.Dimming
         }
 
         /// <summary>
-        /// percent → 8-bit level through gamma 2.2
+        /// percent to 8-bit level through gamma 2.2
         /// </summary>
         public static int GetGamma8BitValue(double percent)
         {
@@ -131,7 +131,7 @@ namespace SmartKeyTool.Dimming
         }
 
         /// <summary>
-        /// percent → the 0..1000 value (0.1 % steps) that the 0-10 V driver stores for its linear curve
+        /// percent to the 0..1000 value (0.1 % steps) that the 0-10 V driver stores for its linear curve
         /// </summary>
         public static int GetStoreValuelLinCurveFromCurrnetPercent(double percent)
         {
@@ -139,7 +139,7 @@ namespace SmartKeyTool.Dimming
         }
 
         /// <summary>
-        /// the 10-bit ADC value of the NTC at the temperature in °C
+        /// the 10-bit ADC value of the NTC at the temperature in degrees Celsius
         /// </summary>
         public static int GetNtcVMapByT(int temperature)
         {

@@ -251,8 +251,8 @@ namespace SmartKeyTool.ProtocolHandle
         private byte lowerSearchAddress = 0xFF;
         /// <summary>
         /// Holds one DaliDeviceParameter per device found or addressed in the current scan.
-        /// QueryAddressedDevices and DeleteAllAddressedDevices clear it. AllocShortAddress uses its
-        /// size to pick the next short address.
+        /// QueryAddressedDevices and DeleteAllAddressedDevices clear it. AllocShortAddress picks the
+        /// lowest short address that none of its entries holds.
         /// </summary>
         private readonly ArrayList shortAddressList = new ArrayList();
 

@@ -949,19 +949,12 @@ namespace SmartKeyTool.ProtocolHandle
         }
 
         /// <summary>
-        /// read the driver's version through ReadVersion; null when the driver does not answer
+        /// read the driver's version through ReadVersion
         /// </summary>
         public override string GetDeviceVersion()
         {
             OneWireDeviceParameter oneWireDeviceParameter = new OneWireDeviceParameter();
-            try
-            {
-                ReadVersion(oneWireDeviceParameter);
-            }
-            catch (CommunicationException)
-            {
-                return null;
-            }
+            ReadVersion(oneWireDeviceParameter);
             return oneWireDeviceParameter.FirmwareVersionString;
         }
 

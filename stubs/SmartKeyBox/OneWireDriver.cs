@@ -14,7 +14,7 @@ namespace SmartKeyBox
     public partial class Box
     {
         /// <summary>
-        /// write command → the read command that answers what it wrote
+        /// write command to the read command that answers what it wrote
         /// </summary>
         private static readonly Dictionary<byte, byte> OneWireWrites = new Dictionary<byte, byte>
         {
