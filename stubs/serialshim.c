@@ -16,6 +16,7 @@
 int ioctl(int fd, unsigned long request, ...)
 {
     static int (*real_ioctl)(int, unsigned long, void *);
+    static int lines; /* the modem lines set on the port, kept as a port keeps them */
     va_list args;
     void *arg;
     int result;
@@ -35,15 +36,21 @@ int ioctl(int fd, unsigned long request, ...)
     switch (request)
     {
     case TIOCMGET:
-        *(int *)arg = TIOCM_DTR | TIOCM_RTS | TIOCM_CTS | TIOCM_DSR;
+        *(int *)arg = lines;
+        return 0;
+    case TIOCMSET:
+        lines = *(int *)arg;
+        return 0;
+    case TIOCMBIS:
+        lines |= *(int *)arg;
+        return 0;
+    case TIOCMBIC:
+        lines &= ~*(int *)arg;
         return 0;
     case TIOCGSERIAL:
         memset(arg, 0, sizeof(struct serial_struct));
         ((struct serial_struct *)arg)->baud_base = 24000000;
         return 0;
-    case TIOCMSET:
-    case TIOCMBIS:
-    case TIOCMBIC:
     case TIOCSSERIAL:
         return 0;
     default:

@@ -71,7 +71,7 @@ program()
     build
     dotnet build "$stubs/../src/SmartKeyTool.csproj" -nologo -v q
     start "$dir" "${settings[@]}"
-    trap 'stop "$dir"' EXIT
+    trap "stop $(printf %q "$dir")" EXIT
     local display=()
     [ -n "$DISPLAY" ] || display=(xvfb-run -a -s "-screen 0 1280x1024x24")
     (cd "$dir" && LD_PRELOAD="$stubs/bin/libserialshim.so" LD_LIBRARY_PATH="$stubs/bin" \

@@ -10,17 +10,23 @@ using Xunit;
 namespace SmartKeyTool.Tests
 {
     /// <summary>
-    /// The DALI panel in a window, driven as a user drives it, against the stand-in's DALI bus.
+    /// The DALI panel in the main window, driven as a user drives it, against the stand-in's DALI bus.
     /// </summary>
     public class DaliPanelTests
     {
-        private static List<string> RunPanel(string gear, Action<DaliDeviceInfoPanel, DaliProtocolImplement, List<string>> script)
+        /// <summary>
+        /// The main window on the DALI bus with the gear its scan found in the device tree; the
+        /// script gets the panel, the program's DALI protocol and the status line's texts.
+        /// </summary>
+        private static void RunPanel(string gear, Action<DaliDeviceInfoPanel, DaliProtocolImplement, List<string>> script)
         {
             using (StandInBox box = new StandInBox("dali=" + gear))
             {
-                DaliProtocolImplement dali = new DaliProtocolImplement(box.Connect());
-                List<string> statuses = new List<string>();
-                return FormRunner.RunPanel(() => new DaliDeviceInfoPanel(dali, statuses.Add), panel => script(panel, dali, statuses));
+                MainWindow.Run(box, Configure.CommunicationProtocol.DaliProtocol, window =>
+                {
+                    MainWindow.Click(window, "toolScanButton");
+                    script(MainWindow.Field<DaliDeviceInfoPanel>(window, "daliDeviceInfoPanel"), MainWindow.Field<DaliProtocolImplement>(window, "daliProtocolImplement"), MainWindow.Statuses(window));
+                }, (dialog, messages) => MainWindow.AnswerScan(dialog, messages) ?? true);
             }
         }
 
@@ -45,10 +51,10 @@ namespace SmartKeyTool.Tests
         {
             RunPanel("6@0,8@1", (panel, dali, statuses) =>
             {
-                panel.SetPanelParameter(new DaliDeviceParameter(0xFF, DaliDeviceParameter.DaliDeviceParameterType.broadcastType), false);
+                MainWindow.Select(panel, "Broadcast");
                 Assert.Empty(statuses);
 
-                panel.SetPanelParameter(DaliTests.Device(1), false);
+                MainWindow.Select(panel, "A1");
 
                 Assert.Equal(new[] { "Read Parameter Success" }, statuses);
                 Assert.Equal(254, panel.Find<ComboBox>("maxLevelcomboBox").SelectedIndex);
@@ -69,29 +75,23 @@ namespace SmartKeyTool.Tests
             RunPanel("8@2", (panel, dali, statuses) =>
             {
                 DaliDeviceParameter gear = DaliTests.Device(2);
-                panel.SetPanelParameter(DaliTests.Device(2), false);
+                MainWindow.Select(panel, "A2");
 
-                Func<string, int> press = button =>
+                // The status line is blanked first, so that the same status shows again.
+                Func<Action, string, int> levelAfter = (action, status) =>
                 {
-                    statuses.Clear();
-                    Click(panel, button);
-                    FormRunner.WaitUntil(() => statuses.Contains("Control Success"));
+                    MainWindow.Field<ToolStripStatusLabel>(panel.FindForm(), "HandleStatusLabel").Text = "";
+                    action();
+                    FormRunner.WaitUntil(() => statuses.LastOrDefault() == status);
                     dali.QueryActualLevel(gear);
                     return gear.ActualLevel;
                 };
-                Assert.Equal(0, press("offButton"));
-                Assert.Equal(1, press("minButton"));
-                Assert.Equal(9, press("upButton"));
-                Assert.Equal(1, press("downButton"));
-
-                CustomSilderAt(panel, "daliDimmingSilder", 128);
-                FormRunner.WaitUntil(() => statuses.Contains("Dimming Success"));
-                dali.QueryActualLevel(gear);
-                Assert.Equal(128, gear.ActualLevel);
-
-                statuses.Clear();
-                CustomSilderAt(panel, "ctAdjustSlider", 3333);
-                FormRunner.WaitUntil(() => statuses.Contains("Dimming Success"));
+                Assert.Equal(0, levelAfter(() => Click(panel, "offButton"), "Control Success"));
+                Assert.Equal(1, levelAfter(() => Click(panel, "minButton"), "Control Success"));
+                Assert.Equal(9, levelAfter(() => Click(panel, "upButton"), "Control Success"));
+                Assert.Equal(1, levelAfter(() => Click(panel, "downButton"), "Control Success"));
+                Assert.Equal(128, levelAfter(() => CustomSilderAt(panel, "daliDimmingSilder", 128), "Dimming Success"));
+                levelAfter(() => CustomSilderAt(panel, "ctAdjustSlider", 3333), "Dimming Success");
                 Assert.Equal(300, dali.QueryTCValue(gear));
             });
         }
@@ -110,7 +110,7 @@ namespace SmartKeyTool.Tests
             {
                 DaliDeviceParameter gear = DaliTests.Device(0);
                 dali.SetDaliScene(gear, 5, 50);
-                panel.SetPanelParameter(DaliTests.Device(0), false);
+                MainWindow.Select(panel, "A0");
                 Assert.Equal("50", panel.Find<ComboBox>("sceneComboBox5").Text);
 
                 panel.Find<CheckBox>("sceneCheckBox5").Checked = false;
@@ -129,7 +129,7 @@ namespace SmartKeyTool.Tests
             RunPanel("6@0", (panel, dali, statuses) =>
             {
                 DaliDeviceParameter gear = DaliTests.Device(0);
-                panel.SetPanelParameter(DaliTests.Device(0), false);
+                MainWindow.Select(panel, "A0");
 
                 panel.Find<CheckBox>("groupCheckBox3").Checked = true;
                 panel.Find<CheckBox>("groupCheckBox12").Checked = true;
@@ -146,7 +146,7 @@ namespace SmartKeyTool.Tests
             RunPanel("8@1", (panel, dali, statuses) =>
             {
                 DaliDeviceParameter gear = DaliTests.Device(1);
-                panel.SetPanelParameter(DaliTests.Device(1), false);
+                MainWindow.Select(panel, "A1");
 
                 panel.Find<ComboBox>("maxLevelcomboBox").SelectedIndex = 200;
                 panel.Find<ComboBox>("fadeRatecomboBox").SelectedIndex = 4;
@@ -166,7 +166,7 @@ namespace SmartKeyTool.Tests
             RunPanel("8@1", (panel, dali, statuses) =>
             {
                 DaliDeviceParameter gear = DaliTests.Device(1);
-                panel.SetPanelParameter(DaliTests.Device(1), false);
+                MainWindow.Select(panel, "A1");
 
                 panel.Find<TextBox>("currentTextBox1").Text = "500";
                 panel.Find<TextBox>("currentTextBox2").Text = "650";
@@ -184,7 +184,7 @@ namespace SmartKeyTool.Tests
         {
             RunPanel("6@4", (panel, dali, statuses) =>
             {
-                panel.SetPanelParameter(DaliTests.Device(4), false);
+                MainWindow.Select(panel, "A4");
 
                 panel.Find<CheckBox>("deleteCheckBox").Checked = true;
                 Click(panel, "resetButton");
@@ -200,11 +200,11 @@ namespace SmartKeyTool.Tests
             RunPanel("6@0", (panel, dali, statuses) =>
             {
                 DaliDeviceParameter gear = DaliTests.Device(0);
-                panel.SetPanelParameter(DaliTests.Device(0), false);
+                MainWindow.Select(panel, "A0");
 
                 panel.Find<TextBox>("txtCLOLev16").Text = "120";
                 panel.Find<TextBox>("txtSetModule").Text = "2,5";
-                panel.SaveAllParameter();
+                MainWindow.Click(panel, "saveParemeter");
 
                 dali.InitDaliDevicesParameter(gear);
                 Assert.Equal(120, gear.DaliCpClo.CLOLevelList[15]);
@@ -217,7 +217,7 @@ namespace SmartKeyTool.Tests
         {
             RunPanel("6@0", (panel, dali, statuses) =>
             {
-                panel.SetPanelParameter(DaliTests.Device(0), false);
+                MainWindow.Select(panel, "A0");
 
                 Click(panel, "btnReadDriverInfo");
                 string[] boxes = { "txtDesignVersion", "txtDriverTypeNum", "txtFirmwareSerialNum", "txtDriverVersion", "txtMaxPower", "txtMaxCurrent", "txtOutputChannelNum", "txtMinOutputCurrentRate" };
@@ -237,11 +237,11 @@ namespace SmartKeyTool.Tests
         {
             RunPanel("6@2,6@5", (panel, dali, statuses) =>
             {
-                TreeView tree = new TreeView { Dock = DockStyle.Left };
-                panel.Parent.Controls.Add(tree);
-                TreeNode node = tree.Nodes.Add("Led Device A5");
+                TreeView tree = MainWindow.Field<TreeView>(panel.FindForm(), "devicesTree");
+                TreeNode node = tree.Nodes.Cast<TreeNode>().Single(treeNode => treeNode.Text.EndsWith("A5"));
 
-                panel.ShowTreeNodeContextMenu(tree, node, DaliTests.Device(5));
+                typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Right, 1, 0, 0) });
                 ContextMenuStrip menu = (ContextMenuStrip)panel.GetType().GetField("deviceContextMenuStrip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
                 Assert.True(menu.Visible);
                 menu.Items[0].PerformClick();
@@ -279,18 +279,6 @@ namespace SmartKeyTool.Tests
 
                 Assert.Equal(new[] { "Find 2 Devices", "DaliAddressDialog: DALI Addressing", "0 4.02", "1 4.02", "InfoReadForm: DeviceVersion" }, shown);
             }
-        }
-
-        [Fact]
-        public void FirmwareUpdateOpensTheDownloadForTheDevice()
-        {
-            List<string> messages = RunPanel("6@3", (panel, dali, statuses) =>
-            {
-                panel.SetPanelParameter(DaliTests.Device(3), false);
-                Click(panel, "firmwareUpdateButton");
-            });
-
-            Assert.Equal(new[] { "FirmwareDownloadDialog: Dali Device Firmware Download" }, messages);
         }
     }
 }

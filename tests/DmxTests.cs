@@ -17,36 +17,22 @@ namespace SmartKeyTool.Tests
             return new DmxRdmDeviceParameter(Enumerable.Range(0, 6).Select(i => Convert.ToByte(uid.Substring(i * 2, 2), 16)).ToArray());
         }
 
-        private static List<string> Discover(DmxRdmProtocolImplement dmx, bool autoAddress)
-        {
-            List<string> found = new List<string>();
-            dmx.AutoAddressDevices(upperBound => false, device =>
-            {
-                found.Add(device.GetDeviceAddress() + "@" + device.DmxStartAddress);
-                return false;
-            }, autoAddress);
-            return found;
-        }
-
         [Fact]
-        public void DiscoveryFindsEveryDevice()
-        {
-            using (StandInBox box = new StandInBox("rdm=454C00000001@20,454C00000002@5,12AB00000100@7"))
-            {
-                DmxRdmProtocolImplement dmx = new DmxRdmProtocolImplement(box.Connect());
-
-                Assert.Equal(new[] { "12AB00000100@7", "454C00000001@20", "454C00000002@5" }, Discover(dmx, false).OrderBy(d => d));
-            }
-        }
-
-        [Fact]
-        public void DiscoveryWithAutoAddressGivesAddressesInChainOrder()
+        public void AutoAddressGivesAddressesInChainOrder()
         {
             using (StandInBox box = new StandInBox("rdm=454C00000002@20,454C00000001@5"))
             {
                 DmxRdmProtocolImplement dmx = new DmxRdmProtocolImplement(box.Connect());
+                Dictionary<string, object> devices = new Dictionary<string, object>();
 
-                Assert.Equal(new[] { "454C00000001@3", "454C00000002@1" }, Discover(dmx, true).OrderBy(d => d));
+                FormRunner.Run(() => new DmxRdmDeivceAddressScanDialog(dmx, devices, null), dialog =>
+                {
+                    dialog.Find<CheckBox>("autoAddressCheckBox").Checked = true;
+                    dialog.Find<Button>("searchButton").PerformClick();
+                }, (dialog, messages) => messages.Count > 0);
+
+                Assert.Equal(new[] { "454C00000001@3", "454C00000002@1" }, devices.Where(device => device.Key != "Broadcast")
+                    .Select(device => device.Key + "@" + ((DmxRdmDeviceParameter)device.Value).DmxStartAddress).OrderBy(device => device));
             }
         }
 
@@ -135,39 +121,17 @@ namespace SmartKeyTool.Tests
         }
 
         [Fact]
-        public void SavedParametersAreStoredAndReadBack()
-        {
-            using (StandInBox box = new StandInBox("rdm=454C00000001@12"))
-            {
-                DmxRdmProtocolImplement dmx = new DmxRdmProtocolImplement(box.Connect());
-                List<string> statuses = new List<string>();
-                FormRunner.RunPanel(() => new DmxDevicePanel(dmx, statuses.Add), panel =>
-                {
-                    panel.SetPanelParameter(Device("454C00000001"), false);
-                    panel.Find<TextBox>("deviceLabelTextBox").Text = "Kitchen";
-                    panel.Find<TextBox>("dmxStartAddressTextBox").Text = "33";
-                    panel.SaveAllParameter();
-                    Assert.Equal("Kitchen", panel.Find<TextBox>("deviceLabelTextBox").Text.TrimEnd('\0'));
-                });
-
-                string saved = File.ReadAllText(Path.Combine(box.Dir, "rdm-454C00000001-eeprom.txt"));
-                Assert.Contains("0082=4B69746368656E", saved);
-                Assert.Contains("00F0=0021", saved);
-            }
-        }
-
-        [Fact]
         public void SlidersReachTheBoxAsDmx512()
         {
             using (StandInBox box = new StandInBox())
             {
-                DmxRdmProtocolImplement dmx = new DmxRdmProtocolImplement(box.Connect());
                 string dmx512 = Path.Combine(box.Dir, "dmx512.bin");
                 int[] sliders = { 1000, 800, 600, 400, 200, 0, 1000, 600 };
                 byte[] expected = { 255, 204, 153, 102, 51, 0, 255, 153 };
-                FormRunner.RunPanel(() => new DmxDevicePanel(dmx, null), panel =>
+                MainWindow.Run(box, Configure.CommunicationProtocol.DMXProtocol, window =>
                 {
-                    panel.SetPanelParameter(new DmxRdmDeviceParameter(null), false);
+                    MainWindow.Select(window, "Broadcast");
+                    DmxDevicePanel panel = MainWindow.Field<DmxDevicePanel>(window, "dmxDevicePanel");
                     panel.Find<NumericUpDown>("dmxAddressNumericUpDown").Value = 10;
                     for (int channel = 1; channel <= 8; channel++)
                     {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -81,24 +80,6 @@ namespace SmartKeyTool.Tests
                 throw failure;
             }
             return messages;
-        }
-
-        /// <summary>
-        /// A device panel in a window of the main window's panel size, driven by the script.
-        /// </summary>
-        public static List<string> RunPanel<T>(Func<T> create, Action<T> script) where T : Control
-        {
-            bool finished = false;
-            return Run(() =>
-            {
-                Form form = new Form { ClientSize = new Size(730, 565) };
-                form.Controls.Add(create());
-                return form;
-            }, form =>
-            {
-                script((T)form.Controls[0]);
-                finished = true;
-            }, (form, messages) => finished);
         }
 
         public static T Find<T>(this Control control, string name) where T : Control

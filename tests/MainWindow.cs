@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using SmartKeyTool.Help;
@@ -45,9 +46,37 @@ namespace SmartKeyTool.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
-        public static void Click(MainForm window, string toolButton)
+        /// <summary>
+        /// Clicks the tool strip button of the main window that holds the control.
+        /// </summary>
+        public static void Click(Control inWindow, string toolButton)
         {
-            Field<ToolStripButton>(window, toolButton).PerformClick();
+            Field<ToolStripButton>(inWindow.FindForm(), toolButton).PerformClick();
+        }
+
+        /// <summary>
+        /// Selects the node of the main window's device tree whose text ends so, as a click does.
+        /// </summary>
+        public static void Select(Control inWindow, string node)
+        {
+            TreeView tree = Field<TreeView>(inWindow.FindForm(), "devicesTree");
+            TreeNode found = tree.Nodes.Cast<TreeNode>().FirstOrDefault(treeNode => treeNode.Text.EndsWith(node));
+            if (found == null)
+            {
+                throw new InvalidOperationException("no node " + node + " among " + string.Join(", ", tree.Nodes.Cast<TreeNode>().Select(treeNode => treeNode.Text)));
+            }
+            tree.SelectedNode = found;
+        }
+
+        /// <summary>
+        /// Every text the status line shows from now on.
+        /// </summary>
+        public static List<string> Statuses(MainForm window)
+        {
+            List<string> statuses = new List<string>();
+            ToolStripStatusLabel label = Field<ToolStripStatusLabel>(window, "HandleStatusLabel");
+            label.TextChanged += (sender, e) => statuses.Add(label.Text);
+            return statuses;
         }
 
         /// <summary>

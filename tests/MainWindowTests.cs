@@ -116,72 +116,33 @@ namespace SmartKeyTool.Tests
             }
         }
 
-        [Fact]
-        public void DaliToolbarScansReadsSavesAndUpdates()
+        /// <summary>
+        /// On each bus: the scan (none on the one-wire bus), a device selected, read, saved (the
+        /// RDM device also saves to its EEPROM), and the firmware download opened for it.
+        /// </summary>
+        [Theory]
+        [InlineData(Configure.CommunicationProtocol.DaliProtocol, "dali=6@0,8@1", "Led Device A1", "Read Parameter Success", "Update CLO and EnergyMeter Success", "Dali Device Firmware Download: ", null)]
+        [InlineData(Configure.CommunicationProtocol.DMXProtocol, "rdm=454C00000001@9", "454C00000001", "Read All Paramters Success", "Write All Paramters Success", "DMX Driver Firmware Download: ", "rdm-454C00000001-eeprom.txt")]
+        [InlineData(Configure.CommunicationProtocol.OneWireProtocol, "oneWire=21", "Broadcast", "Read All Paramters Success", "Write All Paramters Success", "0-10 V Driver Firmware Download: ", null)]
+        public void ToolbarScansReadsSavesAndUpdates(Configure.CommunicationProtocol protocol, string devices, string node, string read, string saved, string download, string storedFile)
         {
-            using (StandInBox box = new StandInBox("dali=6@0,8@1"))
+            using (StandInBox box = new StandInBox(devices))
             {
                 List<string> statuses = new List<string>();
-                List<string> shown = MainWindow.Run(box, Configure.CommunicationProtocol.DaliProtocol, window =>
+                List<string> shown = MainWindow.Run(box, protocol, window =>
                 {
                     MainWindow.Click(window, "toolScanButton");
-                    TreeView tree = MainWindow.Field<TreeView>(window, "devicesTree");
-                    Assert.Equal(new[] { "Broadcast", "Led Device A0", "Led Device A1" }, tree.Nodes.Cast<TreeNode>().Select(node => node.Text));
-                    tree.SelectedNode = tree.Nodes[2];
+                    MainWindow.Select(window, node);
+                    MainWindow.Click(window, "ReadParameter");
                     statuses.Add(Status(window, "HandleStatusLabel"));
                     MainWindow.Click(window, "saveParemeter");
                     statuses.Add(Status(window, "HandleStatusLabel"));
                     MainWindow.Click(window, "firmwareUpgrade");
                 }, (dialog, messages) => MainWindow.AnswerScan(dialog, messages) ?? Note(dialog, messages));
 
-                Assert.Equal(new[] { "Read Parameter Success", "Update CLO and EnergyMeter Success" }, statuses);
-                Assert.Equal("Dali Device Firmware Download: ", shown.Last());
-            }
-        }
-
-        [Fact]
-        public void DmxToolbarScansReadsSavesAndUpdates()
-        {
-            using (StandInBox box = new StandInBox("rdm=454C00000001@9"))
-            {
-                List<string> statuses = new List<string>();
-                List<string> shown = MainWindow.Run(box, Configure.CommunicationProtocol.DMXProtocol, window =>
-                {
-                    MainWindow.Click(window, "toolScanButton");
-                    TreeView tree = MainWindow.Field<TreeView>(window, "devicesTree");
-                    tree.SelectedNode = tree.Nodes[1];
-                    MainWindow.Click(window, "ReadParameter");
-                    statuses.Add(Status(window, "HandleStatusLabel"));
-                    MainWindow.Click(window, "saveParemeter");
-                    MainWindow.Click(window, "firmwareUpgrade");
-                }, (dialog, messages) => MainWindow.AnswerScan(dialog, messages) ?? Note(dialog, messages));
-
-                Assert.Equal(new[] { "Read All Paramters Success" }, statuses);
-                Assert.True(File.Exists(Path.Combine(box.Dir, "rdm-454C00000001-eeprom.txt")));
-                Assert.Equal(new[] { "Find 1 Devices", "DmxRdmDeivceAddressScanDialog: RDM Device Scan", "DMX Driver Firmware Download: " }, shown);
-            }
-        }
-
-        [Fact]
-        public void OneWireToolbarReadsSavesAndUpdates()
-        {
-            using (StandInBox box = new StandInBox("oneWire=21"))
-            {
-                List<string> statuses = new List<string>();
-                List<string> shown = MainWindow.Run(box, Configure.CommunicationProtocol.OneWireProtocol, window =>
-                {
-                    TreeView tree = MainWindow.Field<TreeView>(window, "devicesTree");
-                    tree.SelectedNode = tree.Nodes[0];
-                    statuses.Add(Status(window, "HandleStatusLabel"));
-                    MainWindow.Click(window, "ReadParameter");
-                    statuses.Add(Status(window, "HandleStatusLabel"));
-                    MainWindow.Click(window, "saveParemeter");
-                    statuses.Add(Status(window, "HandleStatusLabel"));
-                    MainWindow.Click(window, "firmwareUpgrade");
-                }, Note);
-
-                Assert.Equal(new[] { "Read All Paramters Success", "Read All Paramters Success", "Write All Paramters Success" }, statuses);
-                Assert.Equal(new[] { "0-10 V Driver Firmware Download: " }, shown);
+                Assert.Equal(new[] { read, saved }, statuses);
+                Assert.Equal(download, shown.Last());
+                Assert.True(storedFile == null || File.Exists(Path.Combine(box.Dir, storedFile)));
             }
         }
 

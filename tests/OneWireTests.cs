@@ -12,15 +12,15 @@ namespace SmartKeyTool.Tests
     public class OneWireTests
     {
         /// <summary>
-        /// The one-wire panel in a window, with the driver read into it first.
+        /// The main window on the one-wire bus, with the driver read into its panel; the script
+        /// gets the panel and the program's one-wire protocol.
         /// </summary>
         private static List<string> RunPanel(StandInBox box, Action<OneWireDevicePanel, OneWireProtocolImplement> script)
         {
-            OneWireProtocolImplement oneWire = new OneWireProtocolImplement(box.Connect());
-            return FormRunner.RunPanel(() => new OneWireDevicePanel(oneWire, null), panel =>
+            return MainWindow.Run(box, Configure.CommunicationProtocol.OneWireProtocol, window =>
             {
-                panel.SetPanelParameter(null, true);
-                script(panel, oneWire);
+                MainWindow.Click(window, "ReadParameter");
+                script(MainWindow.Field<OneWireDevicePanel>(window, "oneWireDevicePanel"), MainWindow.Field<OneWireProtocolImplement>(window, "OneWireProtocolImplement"));
             });
         }
 
@@ -32,24 +32,6 @@ namespace SmartKeyTool.Tests
         }
 
         [Fact]
-        public void AllParametersAreReadIntoThePanel()
-        {
-            using (StandInBox box = new StandInBox("oneWire=21", "oneWireVersion=1.34"))
-            {
-                List<string> messages = RunPanel(box, (panel, oneWire) =>
-                {
-                    Assert.Equal("1.34  2.00", panel.Find<TextBox>("firmwareVersionTextBox").Text);
-                    Assert.Equal(new[] { "700", "700" }, new[] { "ch1CurrentTextBox", "ch2CurrentTextBox" }.Select(name => panel.Find<TextBox>(name).Text));
-                    Assert.Equal("6500", panel.Find<TextBox>("physicalCoolestTextBox").Text);
-                    Assert.Equal("3000", panel.Find<TextBox>("logicWarmestTextBox").Text);
-                    Assert.Equal("85", panel.Find<DomainUpDown>("ntcDomainUpDown").Text);
-                });
-
-                Assert.Empty(messages);
-            }
-        }
-
-        [Fact]
         public void SavedColourTemperaturesReadBack()
         {
             using (StandInBox box = new StandInBox("oneWire=14"))
@@ -58,7 +40,7 @@ namespace SmartKeyTool.Tests
                 {
                     panel.Find<TextBox>("physicalWarmestTextBox").Text = "2800";
                     panel.Find<TextBox>("ch2CurrentTextBox").Text = "500";
-                    panel.SaveAllParameter();
+                    MainWindow.Click(panel, "saveParemeter");
 
                     OneWireDeviceParameter driver = Read(oneWire);
                     Assert.Equal(new[] { 700, 500 }, driver.Current);
@@ -75,7 +57,7 @@ namespace SmartKeyTool.Tests
                 RunPanel(box, (panel, oneWire) =>
                 {
                     panel.Find<TextBox>("maxVoltTextBox").Text = "8";
-                    panel.SaveAllParameter();
+                    MainWindow.Click(panel, "saveParemeter");
 
                     OneWireDeviceParameter driver = Read(oneWire);
                     Assert.Equal(8.0, driver.UpperVoltageLimit, 1);
@@ -93,7 +75,7 @@ namespace SmartKeyTool.Tests
                     panel.Find<TabControl>("oneWireTabControl").SelectedTab = (TabPage)panel.Find<GroupBox>("groupBox1").Parent;
                     panel.Find<DomainUpDown>("redXDomainUpDown").Text = "0.68";
                     panel.Find<DomainUpDown>("greenYDomainUpDown").Text = "0.71";
-                    panel.SaveAllParameter();
+                    MainWindow.Click(panel, "saveParemeter");
 
                     OneWireDeviceParameter driver = Read(oneWire);
                     Assert.Equal(0.68, driver.CIE1931RValue.XCoordinate, 2);

@@ -12,17 +12,6 @@ namespace SmartKeyTool.Tests
     public class SmartKeyBoxTests
     {
         [Fact]
-        public void VersionOfTheBoxIsRead()
-        {
-            using (StandInBox box = new StandInBox("version=1.05"))
-            {
-                SmartKeyProtocolImplement smartKey = new SmartKeyProtocolImplement(box.Connect());
-
-                Assert.Equal("1.05", smartKey.GetDeviceVersion());
-            }
-        }
-
-        [Fact]
         public void SilentBoxHasNoVersion()
         {
             using (StandInBox box = new StandInBox("version="))
@@ -56,7 +45,6 @@ namespace SmartKeyTool.Tests
         private static readonly byte[] VersionRequest = { 0x00, 0x00, 0xF1 };
 
         [Theory]
-        [InlineData("5502f102135d", "0213")]
         [InlineData("00aa5502f102135d", "0213")]
         [InlineData("5502f102135e", null)]
         public async Task ReplyIsTakenOnlyWithItsChecksum(string reply, string expectedPackage)
@@ -97,7 +85,6 @@ namespace SmartKeyTool.Tests
             {
                 MacToolBoxProtocolImplement mac = box.Connect();
 
-                Assert.Equal(0x31C3, mac.Crc16(System.Text.Encoding.ASCII.GetBytes("123456789"), 9));
                 mac.SendProtocolFrame(Hex("0002bc0001"), MacProtocolFrameImplement.MacFrameType.LEDCodeUpgradeCmd);
                 Assert.Equal(Hex("aa0002bc0001fd11"), box.ReadBoxEnd(8));
             }

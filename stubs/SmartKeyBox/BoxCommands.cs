@@ -6,7 +6,7 @@ namespace SmartKeyBox
 {
     public partial class Box
     {
-        private readonly FirmwareImage firmware = new FirmwareImage();
+        private readonly FirmwareImage firmware = new FirmwareImage(0x02, 0x03, 0x04);
 
         public int DaliDownloadBaud { get; private set; }
         public int OneWireBaud { get; private set; }
@@ -26,16 +26,6 @@ namespace SmartKeyBox
                     }
                     return true;
                 case 0x01:
-                    firmware.Clear();
-                    break;
-                case 0x02:
-                    firmware.SetSize(data);
-                    break;
-                case 0x03:
-                    firmware.AddFrame(data);
-                    break;
-                case 0x04:
-                    firmware.Save(StatePath("smartkey-firmware.bin"));
                     break;
                 case 0xF2:
                     DaliDownloadBaud = (data[0] << 8) | data[1];
@@ -50,7 +40,11 @@ namespace SmartKeyBox
                     PowerOutput = data[0] != 0;
                     break;
                 default:
-                    return false;
+                    if (!firmware.Take(command, data, StatePath("smartkey-firmware.bin")))
+                    {
+                        return false;
+                    }
+                    break;
             }
             Reply(command, 0x00);
             return true;

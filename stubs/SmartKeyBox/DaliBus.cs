@@ -144,8 +144,6 @@ namespace SmartKeyBox
                         selected.ForEach(gear => gear.ShortAddress = b == DaliGear.MASK ? DaliGear.MASK : (byte)(b >> 1));
                     }
                     break;
-                case 0xB9:
-                    return running.Where(gear => gear.Initialised && gear.ShortAddress == b >> 1).Select(gear => (byte?)DaliGear.MASK);
                 case 0xBB:
                     return selected.Select(gear => (byte?)(gear.ShortAddress == DaliGear.MASK ? DaliGear.MASK : gear.ShortAddress << 1 | 1));
                 case 0xC1:
@@ -159,9 +157,6 @@ namespace SmartKeyBox
                     break;
                 case 0xC7:
                     return running.Select(gear => gear.WriteMemoryLocation(b)).ToList();
-                case 0xC9:
-                    running.ForEach(gear => gear.WriteMemoryLocation(b));
-                    break;
                 case 0xD3:
                     running.ForEach(gear => gear.UpgradeRequested = gear.Matches((byte)(b | 1)));
                     break;
@@ -190,17 +185,11 @@ namespace SmartKeyBox
             }
             foreach (DaliGear gear in targets)
             {
+                string path = StatePath("dali-" + gear.ShortAddress + "-firmware.bin");
                 switch (command)
                 {
                     case 0x42:
                         gear.BootBaud = data[0] << 8 | data[1];
-                        break;
-                    case 0x43:
-                        gear.Firmware.Clear();
-                        gear.Firmware.SetSize(data);
-                        break;
-                    case 0x3F:
-                        gear.Firmware.AddFrame(data);
                         break;
                     case 0x3E:
                         gear.ExitRequested = true;
@@ -210,8 +199,11 @@ namespace SmartKeyBox
                         if (gear.ExitRequested)
                         {
                             gear.InBoot = false;
-                            gear.Firmware.Save(StatePath("dali-" + gear.ShortAddress + "-firmware.bin"));
+                            gear.Firmware.Take(command, data, path);
                         }
+                        break;
+                    default:
+                        gear.Firmware.Take(command, data, path);
                         break;
                 }
             }

@@ -37,7 +37,7 @@ namespace SmartKeyBox
         public bool InBoot;
         public int BootBaud;
         public bool ExitRequested;
-        public readonly FirmwareImage Firmware = new FirmwareImage();
+        public readonly FirmwareImage Firmware = new FirmwareImage(0x43, 0x3F, 0x41);
 
         public DaliGear(byte deviceType, byte shortAddress, string version)
         {
@@ -96,10 +96,6 @@ namespace SmartKeyBox
             {
                 return true;
             }
-            if ((address & 0x80) != 0)
-            {
-                return (Groups >> ((address >> 1) & 0x0F) & 1) != 0;
-            }
             return ShortAddress == address >> 1;
         }
 
@@ -149,9 +145,6 @@ namespace SmartKeyBox
                 case 0x91: return MASK;
                 case 0x98: return Dtr0;
                 case 0x99: return DeviceType;
-                case 0x9C: return Dtr1;
-                case 0x9D: return Dtr2;
-                case 0x9E: return OperatingMode;
                 case 0xA0: return ActualLevel;
                 case 0xA1: return MaxLevel;
                 case 0xA2: return MinLevel;
@@ -165,11 +158,7 @@ namespace SmartKeyBox
                 case 0xC4: return (byte)RandomAddress;
                 case 0xC5: return ReadMemoryLocation();
             }
-            if (opcode >= 0x10 && opcode <= 0x1F && Scenes[opcode - 0x10] != MASK)
-            {
-                DirectArcPower(Scenes[opcode - 0x10]);
-            }
-            else if (opcode >= 0x40 && opcode <= 0x4F)
+            if (opcode >= 0x40 && opcode <= 0x4F)
             {
                 Scenes[opcode - 0x40] = Dtr0;
             }

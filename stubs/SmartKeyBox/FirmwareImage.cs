@@ -1,5 +1,6 @@
 // Stand-in for the Smart Key adapter box: a firmware image as a download brings it, in numbered
 // frames, to the box itself, a DALI gear, the one-wire driver or an RDM device.
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -8,44 +9,43 @@ namespace SmartKeyBox
 {
     public class FirmwareImage
     {
+        private readonly int[] commands;
         private int size = -1;
         private readonly SortedDictionary<int, byte[]> frames = new SortedDictionary<int, byte[]>();
 
         /// <summary>
-        /// a new download: no size and no frames yet
+        /// the download's commands: the image size, which starts a new download; a frame; the end
         /// </summary>
-        public void Clear()
+        public FirmwareImage(int sizeCommand, int frameCommand, int endCommand)
         {
-            size = -1;
-            frames.Clear();
+            commands = new[] { sizeCommand, frameCommand, endCommand };
         }
 
         /// <summary>
-        /// the image size, 4 bytes, high byte first
+        /// One step of the download: the size (4 bytes, high byte first), a frame (its number,
+        /// 2 bytes, high byte first, then its content) or the end, which writes an image that
+        /// arrived whole, its frames in frame order, to path. False for any other command.
         /// </summary>
-        public void SetSize(byte[] data)
+        public bool Take(int command, byte[] data, string path)
         {
-            size = data[0] << 24 | data[1] << 16 | data[2] << 8 | data[3];
-        }
-
-        /// <summary>
-        /// one frame: its number (2 bytes, high byte first), then its content
-        /// </summary>
-        public void AddFrame(byte[] data)
-        {
-            frames[data[0] << 8 | data[1]] = data.Skip(2).ToArray();
-        }
-
-        /// <summary>
-        /// An image that arrived whole, its frames in frame order, is written to path.
-        /// </summary>
-        public void Save(string path)
-        {
-            byte[] image = frames.Values.SelectMany(frame => frame).ToArray();
-            if (image.Length == size)
+            switch (Array.IndexOf(commands, command))
             {
-                File.WriteAllBytes(path, image);
+                case 0:
+                    size = data[0] << 24 | data[1] << 16 | data[2] << 8 | data[3];
+                    frames.Clear();
+                    return true;
+                case 1:
+                    frames[data[0] << 8 | data[1]] = data.Skip(2).ToArray();
+                    return true;
+                case 2:
+                    byte[] image = frames.Values.SelectMany(frame => frame).ToArray();
+                    if (image.Length == size)
+                    {
+                        File.WriteAllBytes(path, image);
+                    }
+                    return true;
             }
+            return false;
         }
     }
 }

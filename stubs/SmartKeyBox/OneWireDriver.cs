@@ -45,7 +45,7 @@ namespace SmartKeyBox
 
         private Dictionary<int, byte[]> oneWireStore;
         private bool oneWireInBoot;
-        private readonly FirmwareImage oneWireFirmware = new FirmwareImage();
+        private readonly FirmwareImage oneWireFirmware = new FirmwareImage(0xB9, 0xBC, 0xBB);
 
         private int OneWireType
         {
@@ -146,34 +146,21 @@ namespace SmartKeyBox
             {
                 case 0xBA:
                     oneWireInBoot = true;
-                    oneWireFirmware.Clear();
-                    break;
-                case 0xB9:
-                    if (!oneWireInBoot || data.Length != 4)
-                    {
-                        return false;
-                    }
-                    oneWireFirmware.SetSize(data);
-                    break;
-                case 0xBC:
-                    if (!oneWireInBoot)
-                    {
-                        return true;
-                    }
-                    oneWireFirmware.AddFrame(data);
-                    Reply(command, data[0], data[1]);
-                    return true;
-                case 0xBB:
-                    if (oneWireInBoot)
-                    {
-                        oneWireFirmware.Save(StatePath("onewire-firmware.bin"));
-                    }
                     break;
                 case 0xBD:
                     oneWireInBoot = false;
                     break;
                 default:
-                    return false;
+                    if (!oneWireInBoot || (command == 0xB9 && data.Length != 4) || !oneWireFirmware.Take(command, data, StatePath("onewire-firmware.bin")))
+                    {
+                        return false;
+                    }
+                    if (command == 0xBC)
+                    {
+                        Reply(command, data[0], data[1]);
+                        return true;
+                    }
+                    break;
             }
             Reply(command, 0x00);
             return true;

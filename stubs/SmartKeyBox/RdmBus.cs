@@ -77,7 +77,7 @@ namespace SmartKeyBox
             {
                 foreach (RdmDevice device in targets)
                 {
-                    Update(device, pid, data);
+                    device.Firmware.Take(pid, data, StatePath("rdm-" + RdmDevice.Hex(device.Uid) + "-firmware.bin"));
                 }
                 if (broadcast || targets.Count == 0)
                 {
@@ -158,29 +158,6 @@ namespace SmartKeyBox
             }
             encoded.AddRange(new[] { (byte)(checksum >> 8 | 0xAA), (byte)(checksum >> 8 | 0x55), (byte)(checksum | 0xAA), (byte)(checksum | 0x55) });
             Reply(SEND_DMX_RDM_CMD, encoded.ToArray());
-        }
-
-        /// <summary>
-        /// the firmware update PIDs: FFD0 enter, FFD2 image size, FFD3 block (frame number first),
-        /// FFD1 exit, FFD4 reset
-        /// </summary>
-        private void Update(RdmDevice device, int pid, byte[] data)
-        {
-            switch (pid)
-            {
-                case 0xFFD0:
-                    device.Firmware.Clear();
-                    break;
-                case 0xFFD2:
-                    device.Firmware.SetSize(data);
-                    break;
-                case 0xFFD3:
-                    device.Firmware.AddFrame(data);
-                    break;
-                case 0xFFD1:
-                    device.Firmware.Save(StatePath("rdm-" + RdmDevice.Hex(device.Uid) + "-firmware.bin"));
-                    break;
-            }
         }
 
         /// <summary>

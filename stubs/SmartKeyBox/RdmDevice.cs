@@ -17,7 +17,10 @@ namespace SmartKeyBox
         public int Personality = 1;
         public int Curve = 1;
         public int ResponseTime = 1;
-        public readonly FirmwareImage Firmware = new FirmwareImage();
+        /// <summary>
+        /// the firmware update PIDs: FFD2 image size, FFD3 block (frame number first), FFD1 exit
+        /// </summary>
+        public readonly FirmwareImage Firmware = new FirmwareImage(0xFFD2, 0xFFD3, 0xFFD1);
 
         private static readonly string[] PersonalityNames = { "2CH Dimmer", "2CH CCT" };
         private static readonly string[] CurveNames = { "linear", "gamma", "log", "square" };
@@ -135,6 +138,7 @@ namespace SmartKeyBox
                     current[data[0]] = data[1] << 8 | data[2];
                     return true;
                 case 0xE026:
+                    Store[pid] = data;
                     return true;
             }
             if (!Store.ContainsKey(pid) || pid == 0x0050 || pid == 0xE186 || pid == 0xEE06)
