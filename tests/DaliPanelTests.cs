@@ -226,9 +226,13 @@ namespace SmartKeyTool.Tests
                 panel.Find<TextBox>("txtMinOutputCurrentRate").Text = "20";
                 Click(panel, "btnWriteDriverInfo");
 
-                Assert.Equal(new[] { "Read Driver Info Success", "Write Driver Info Success" }, statuses.Where(status => status.Contains("Driver Info")));
                 Assert.Equal(75, dali.ReadMemoryBank(0, 0x10)[14]);
                 Assert.Equal(20, dali.ReadMemoryBank(0, 0x11)[10]);
+
+                // A field that does not convert fails the write.
+                panel.Find<TextBox>("txtMaxPower").Text = "high";
+                Click(panel, "btnWriteDriverInfo");
+                Assert.Equal(new[] { "Read Driver Info Success", "Write Driver Info Success", "Write Driver Info Error" }, statuses.Where(status => status.Contains("Driver Info")));
             });
         }
 
