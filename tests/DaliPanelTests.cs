@@ -241,11 +241,10 @@ namespace SmartKeyTool.Tests
         {
             RunPanel("6@2,6@5", (panel, dali, statuses) =>
             {
-                TreeView tree = MainWindow.Field<TreeView>(panel.FindForm(), "devicesTree");
-                TreeNode node = tree.Nodes.Cast<TreeNode>().Single(treeNode => treeNode.Text.EndsWith("A5"));
+                TreeNode node = MainWindow.Node(panel, "A5");
 
                 typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Right, 1, 0, 0) });
+                    .Invoke(node.TreeView, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Right, 1, 0, 0) });
                 ContextMenuStrip menu = (ContextMenuStrip)panel.GetType().GetField("deviceContextMenuStrip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
                 Assert.True(menu.Visible);
                 menu.Items[0].PerformClick();

@@ -55,9 +55,9 @@ namespace SmartKeyTool.Tests
         }
 
         /// <summary>
-        /// Selects the node of the main window's device tree whose text ends so, as a click does.
+        /// The node of the main window's device tree whose text ends so.
         /// </summary>
-        public static void Select(Control inWindow, string node)
+        public static TreeNode Node(Control inWindow, string node)
         {
             TreeView tree = Field<TreeView>(inWindow.FindForm(), "devicesTree");
             TreeNode found = tree.Nodes.Cast<TreeNode>().FirstOrDefault(treeNode => treeNode.Text.EndsWith(node));
@@ -65,7 +65,16 @@ namespace SmartKeyTool.Tests
             {
                 throw new InvalidOperationException("no node " + node + " among " + string.Join(", ", tree.Nodes.Cast<TreeNode>().Select(treeNode => treeNode.Text)));
             }
-            tree.SelectedNode = found;
+            return found;
+        }
+
+        /// <summary>
+        /// Selects that node, as a click does.
+        /// </summary>
+        public static void Select(Control inWindow, string node)
+        {
+            TreeNode found = Node(inWindow, node);
+            found.TreeView.SelectedNode = found;
         }
 
         /// <summary>
