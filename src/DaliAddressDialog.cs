@@ -141,7 +141,7 @@ namespace SmartKeyTool
                 // progressStep is written from the worker thread after the UI call returns; the
                 // timer is already off so it does not race the tick.
                 progressStep = 10;
-                Init();
+                Invoke(new Action(Init));
             }
             catch (Exception)
             {
@@ -324,12 +324,11 @@ namespace SmartKeyTool
         /// <param name="e"></param>
         private void SearchButton_Click(object sender, EventArgs e)
         {
-            // The count resets on every press, including an Abort press.
-            searchDeviceNum = 0;
             // The button text doubles as the run state: "Search" starts a run, anything else
             // requests an abort that the worker sees on its next callback.
             if (string.Compare(searchButton.Text, "Search") == 0)
             {
+                searchDeviceNum = 0;
                 searchProgressBar.Maximum = 10;
                 searchProgressBar.Value = 0;
                 searchButton.Text = "Abort";

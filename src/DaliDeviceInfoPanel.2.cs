@@ -100,6 +100,7 @@ namespace SmartKeyTool
             // panel; UpdateParameterCallback receives form1 so it can close the dialog.
             act1.BeginInvoke(daliDeviceParameter, UpdateParameterCallback, form1);
             form1.ShowDialog();
+            form1.Dispose();
             Application.DoEvents();
 
         }
@@ -116,6 +117,7 @@ namespace SmartKeyTool
             // and no versions are read.
             InfoReadForm iform = new InfoReadForm(ivalue, ListVersion);
             iform.ShowDialog();
+            iform.Dispose();
         }
         public void ReadAllDeviceVersion(List<byte> ListShortAddress)
         {
@@ -129,6 +131,7 @@ namespace SmartKeyTool
             // displays it.
             act2.BeginInvoke(ListShortAddress, ListVersion, ReadAllVersionCallback, progressForm);
             progressForm.ShowDialog();
+            progressForm.Dispose();
             Application.DoEvents();
         }      
         private void ReadAllVersionCallback(IAsyncResult ir)
@@ -137,8 +140,8 @@ namespace SmartKeyTool
             {
                 var result = (System.Runtime.Remoting.Messaging.AsyncResult)ir;
                 var action = (Action<List<byte>, List<string>>)result.AsyncDelegate;
-                // EndInvoke raises any exception from the read, and the catch block absorbs it, so
-                // the dialog shows whatever ListVersion holds.
+                // EndInvoke raises any exception from the read, and the catch block reports it;
+                // the dialog then shows whatever ListVersion holds.
                 action.EndInvoke(ir);
 
                 var form = (ProgressForm)ir.AsyncState;
@@ -151,6 +154,11 @@ namespace SmartKeyTool
                 var form = (ProgressForm)ir.AsyncState;
                 Invoke(new Action(() =>
                 {
+                    if (updateStatusFunc != null)
+                    {
+                        updateStatusFunc(form.LabelText + " Error");
+                    }
+                    MessageBox.Show(form.LabelText + " Error", "Error");
                 }));
             }
             finally

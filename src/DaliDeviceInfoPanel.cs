@@ -416,7 +416,11 @@ namespace SmartKeyTool
         {
             ComboBox sendCombox = (ComboBox)sender;
             string value = sendCombox.Text;
-            int  intValue = Convert.ToInt32(value);
+            int  intValue;
+            if (!int.TryParse(value, out intValue))
+            {
+                return;
+            }
             if (intValue < 0||intValue > 255)
             {
                 sendCombox.SelectedIndex = 255;
@@ -467,8 +471,8 @@ namespace SmartKeyTool
                     if (updateStatusFunc != null)
                     {
                         updateStatusFunc("Wirte Error");
-                        MessageBox.Show("Wirte Error");
                     }
+                    MessageBox.Show("Wirte Error");
                 }));
             }
             finally
@@ -1152,9 +1156,9 @@ namespace SmartKeyTool
 
         private void txtCLOLev_TextChanged(object sender, EventArgs e)
         {
-            // Text changes update the schedule only while every level is valid. Invalid edits are
-            // reported when focus leaves the box.
-            if (ValidateCLOLevel(true))
+            // Text changes update the schedule only while every level and hour is valid. Invalid
+            // edits are reported when focus leaves the box.
+            if (ValidateCLOLevel(true) && ValidateCLOHour(true))
             {
                 SetMemoryBank20();
             }
@@ -1200,7 +1204,7 @@ namespace SmartKeyTool
 
         private void txtCLOHour_TextChanged(object sender, EventArgs e)
         {
-            if (ValidateCLOHour(true))
+            if (ValidateCLOHour(true) && ValidateCLOLevel(true))
             {
                 SetMemoryBank20();
             }

@@ -202,12 +202,17 @@ namespace SmartKeyTool.Tests
                 DaliDeviceParameter gear = DaliTests.Device(0);
                 MainWindow.Select(panel, "A0");
 
+                // An hour edited while a level box is empty leaves the schedule as it was.
+                panel.Find<TextBox>("txtCLOLev3").Text = "";
+                panel.Find<TextBox>("txtCLOHour3").Text = "9000";
+                panel.Find<TextBox>("txtCLOLev3").Text = "102";
                 panel.Find<TextBox>("txtCLOLev16").Text = "120";
                 panel.Find<TextBox>("txtSetModule").Text = "2,5";
                 MainWindow.Click(panel, "saveParemeter");
 
                 dali.InitDaliDevicesParameter(gear);
                 Assert.Equal(120, gear.DaliCpClo.CLOLevelList[15]);
+                Assert.Equal(18, gear.DaliCpClo.CLOTimeList[2]);
                 Assert.Equal(150u, gear.DaliCpCheckAll.MSB);
             });
         }

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using SmartKeyTool.Help;
 using SmartKeyTool.ProtocolHandle;
 using Xunit;
 
@@ -25,11 +26,21 @@ namespace SmartKeyTool.Tests
                 DaliProtocolImplement dali = new DaliProtocolImplement(box.Connect());
                 Dictionary<string, object> deviceDictionary = new Dictionary<string, object>();
 
-                List<string> messages = FormRunner.Run(() => new DaliAddressDialog(dali, deviceDictionary, null), dialog =>
+                // The search ends without touching a control off the UI thread.
+                Control.CheckForIllegalCrossThreadCalls = true;
+                List<string> messages;
+                try
                 {
-                    dialog.Find<RadioButton>(choice).Checked = true;
-                    dialog.Find<Button>("searchButton").PerformClick();
-                }, (dialog, shown) => shown.Count > 0);
+                    messages = FormRunner.Run(() => new DaliAddressDialog(dali, deviceDictionary, null), dialog =>
+                    {
+                        dialog.Find<RadioButton>(choice).Checked = true;
+                        dialog.Find<Button>("searchButton").PerformClick();
+                    }, (dialog, shown) => shown.Count > 0);
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                }
 
                 Assert.Equal(new[] { "Find " + (deviceDictionary.Count - 1) + " Devices" }, messages);
                 return deviceDictionary;
@@ -51,6 +62,23 @@ namespace SmartKeyTool.Tests
             Dictionary<string, object> deviceDictionary = Search("6@7,8@9,6", "addressRadioButton");
 
             Assert.Equal(new[] { "Broadcast", "Led Device A0", "Led Device A1", "Led Device A2" }, deviceDictionary.Keys.OrderBy(key => key));
+        }
+
+        /// <summary>
+        /// A value that must stay below or above another by an interval of 5, against 10.
+        /// </summary>
+        [Theory]
+        [InlineData("<", "6", false)]
+        [InlineData("<", "5", true)]
+        [InlineData("<=", "7", false)]
+        [InlineData(">", "14", false)]
+        [InlineData(">", "15", true)]
+        public void ValidationKeepsTheIntervalFromTheComparedValue(string compare, string value, bool valid)
+        {
+            TextBox compared = new TextBox { Text = "10" };
+            Assert.Equal(valid, DaliCpCommon.ValidateNumber(true, true, 0, 100, new TextBox { Text = value }, compared, compare, 5));
+            Assert.Equal(valid, DaliCpCommon.ValidateNumber(true, true, 0, 100, new TextBox { Text = value }, compared, compare, 5, 1));
+            Assert.Equal(valid, DaliCpCommon.ValidateDecimal(true, true, 0, 100, new TextBox { Text = value }, compared, compare, 5));
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Linq.Expressions;
 using System.Threading;
 using System.Windows.Forms;
@@ -37,9 +38,7 @@ namespace SmartKeyTool.Help
             {
                 try
                 {
-                    var t = File.ReadLines(titleFile).GetEnumerator();
-                    t.MoveNext();
-                    var titleString = t.Current;
+                    var titleString = File.ReadLines(titleFile).FirstOrDefault();
                     if (!string.IsNullOrWhiteSpace(titleString))
                     {
                         title = titleString;
@@ -147,9 +146,9 @@ namespace SmartKeyTool.Help
 
                     if (compare == "<")
                     {
-                        // Subtracting interval here makes "<" looser, not stricter: with interval
-                        // 5 and compareValue 10, 15 still passes.
-                        if (currValue - interval > compareValue)
+                        // The value must stay below compareValue by at least interval. Example:
+                        // with interval 5 and compareValue 10, 6 fails and 5 passes.
+                        if (currValue + interval > compareValue)
                         {
                             //有数值是大于比较值
                             currentTextBox.ForeColor = System.Drawing.Color.Red;
@@ -170,7 +169,7 @@ namespace SmartKeyTool.Help
 
                     if (compare == "<=")
                     {
-                        if (currValue - interval > compareValue)
+                        if (currValue + interval > compareValue)
                         {
                             //有数值是大于比较值
                             currentTextBox.ForeColor = System.Drawing.Color.Red;
@@ -224,9 +223,9 @@ namespace SmartKeyTool.Help
             // 最大值最小值有效的时候才做检查
             if (max > min)
             {
-                // Very long digit strings pass the regex but overflow Int32 and throw here.
-                int curr = Convert.ToInt32(currentTextBox.Text);
-                if (curr < min || curr > max)
+                // Very long digit strings pass the regex but do not fit an Int32, and are marked.
+                int curr;
+                if (!int.TryParse(currentTextBox.Text, out curr) || curr < min || curr > max)
                 {
 
                     //输入的数字不允许设置亮度，提示不正确的数值
@@ -242,12 +241,16 @@ namespace SmartKeyTool.Help
                 }
             }
 
-            // When isnumber is false, a non-numeric compare box makes this conversion throw
-            // instead of returning false.
+            // A compare box that does not hold an Int32 is marked and fails the check.
             if (compareTextBox != null && compare != null)
             {
 
-                int compareValue = Convert.ToInt32(compareTextBox.Text);
+                int compareValue;
+                if (!int.TryParse(compareTextBox.Text, out compareValue))
+                {
+                    compareTextBox.ForeColor = System.Drawing.Color.Red;
+                    return false;
+                }
                 int currValue = Convert.ToInt32(currentTextBox.Text);
 
                 if (compare == ">")
@@ -262,7 +265,7 @@ namespace SmartKeyTool.Help
 
                 if (compare == "<")
                 {
-                    if (currValue - interval > compareValue)
+                    if (currValue + interval > compareValue)
                     {
                         //有数值是大于比较值
                         currentTextBox.ForeColor = System.Drawing.Color.Red;
@@ -282,7 +285,7 @@ namespace SmartKeyTool.Help
 
                 if (compare == "<=")
                 {
-                    if (currValue - interval > compareValue)
+                    if (currValue + interval > compareValue)
                     {
                         //有数值是大于比较值
                         currentTextBox.ForeColor = System.Drawing.Color.Red;
@@ -334,8 +337,8 @@ namespace SmartKeyTool.Help
             // 最大值最小值有效的时候才做检查
             if (max > min)
             {
-                int curr = Convert.ToInt32(currentTextBox.Text);
-                if (curr < min || curr > max)
+                int curr;
+                if (!int.TryParse(currentTextBox.Text, out curr) || curr < min || curr > max)
                 {
 
                     //输入的数字不允许设置亮度，提示不正确的数值
@@ -347,7 +350,12 @@ namespace SmartKeyTool.Help
             if (compareTextBox != null && compare != null)
             {
 
-                int compareValue = Convert.ToInt32(compareTextBox.Text);
+                int compareValue;
+                if (!int.TryParse(compareTextBox.Text, out compareValue))
+                {
+                    compareTextBox.ForeColor = System.Drawing.Color.Red;
+                    return false;
+                }
                 int currValue = Convert.ToInt32(currentTextBox.Text);
 
                 if (compare == ">")
@@ -362,7 +370,7 @@ namespace SmartKeyTool.Help
 
                 if (compare == "<")
                 {
-                    if (currValue - interval > compareValue)
+                    if (currValue + interval > compareValue)
                     {
                         //有数值是大于比较值
                         currentTextBox.ForeColor = System.Drawing.Color.Red;
@@ -382,7 +390,7 @@ namespace SmartKeyTool.Help
 
                 if (compare == "<=")
                 {
-                    if (currValue - interval > compareValue)
+                    if (currValue + interval > compareValue)
                     {
                         //有数值是大于比较值
                         currentTextBox.ForeColor = System.Drawing.Color.Red;

@@ -96,18 +96,19 @@ namespace ElriMex.Controls
             using (SolidBrush aBrush = new SolidBrush(Color.Black))
             {
                 using (Pen aPen = new Pen(aBrush, 1))
+                using (Font titleFont = new Font("宋体", 12), scaleFont = new Font("宋体", 8), labelFont = new Font("verdana", 7))
                 {
                     g.DrawLine(aPen, OriginPoint.X, OriginPoint.Y, width - 40, OriginPoint.Y);
                     g.DrawPolygon(aPen, XArrowPath);
                     g.FillPolygon(aBrush, XArrowPath);
                     g.DrawString("Hrs",
-                        new Font("宋体", 12), aBrush, new PointF(scalerXLength, OriginPoint.Y + 3));
+                        titleFont, aBrush, new PointF(scalerXLength, OriginPoint.Y + 3));
 
                     g.DrawLine(aPen, OriginPoint.X, OriginPoint.Y, OriginPoint.X, 10);
                     g.DrawPolygon(aPen, YArrowPath);
                     g.FillPolygon(aBrush, YArrowPath);
                     g.DrawString("%",
-                        new Font("宋体", 12), aBrush, new PointF(20, 5));
+                        titleFont, aBrush, new PointF(20, 5));
 
 
                     // Draw scale and num
@@ -116,7 +117,7 @@ namespace ElriMex.Controls
                     for (int i = 1; i <= 13; i++)
                     {
                         g.DrawString((i * 10).ToString(CultureInfo.InvariantCulture),
-                            new Font("宋体", 8), aBrush, new PointF(OriginPoint.X - 30, OriginPoint.Y - i * scaleDiv1 - 6));
+                            scaleFont, aBrush, new PointF(OriginPoint.X - 30, OriginPoint.Y - i * scaleDiv1 - 6));
 
                         g.DrawLine(aPen, OriginPoint.X - 3, OriginPoint.Y - i * scaleDiv1,
                             OriginPoint.X, OriginPoint.Y - i * scaleDiv1);
@@ -131,10 +132,10 @@ namespace ElriMex.Controls
                         SizeF sizef;
                         using (Graphics measureGraphics = CreateGraphics())
                         {
-                            sizef = measureGraphics.MeasureString(strDivScaler, new Font("verdana", 11));
+                            sizef = measureGraphics.MeasureString(strDivScaler, labelFont);
                         }
 
-                        g.DrawString(strDivScaler, new Font("verdana", 7),
+                        g.DrawString(strDivScaler, labelFont,
                             aBrush, new PointF(OriginPoint.X + i * scaleDiv2 - sizef.Width / 2, OriginPoint.Y + 3));
                         g.DrawLine(aPen, OriginPoint.X + i * scaleDiv2, OriginPoint.Y,
                             OriginPoint.X + i * scaleDiv2, OriginPoint.Y - 3);

@@ -61,6 +61,7 @@ namespace ElriMex.Controls
             set
             {
                 _isTop = value;
+                this.Invalidate();
             }
         }
 
@@ -123,6 +124,8 @@ namespace ElriMex.Controls
             // Setting Region clips both drawing and hit testing to the triangle, so the corners
             // can't be clicked. It is reset on every paint, so it follows each resize.
             this.Region = new Region(path);
+            brush.Dispose();
+            path.Dispose();
         }
     }
 }
