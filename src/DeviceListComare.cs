@@ -19,27 +19,11 @@ namespace SmartKeyTool
 
             if (i_result_tmp > i_other_tmp)
             {
-                // A gap over 256 reverses the order: start 300 goes before start 10, but 200 goes
-                // after 10 because 266 is not below 200.
-                if (i_other_tmp + 256 < i_result_tmp)
-                {
-                    return -1;
-                }
-                else
-                {
-                    return 1;
-                }
+                return 1;
             }
             if (i_result_tmp < i_other_tmp)
             {
-                if (i_result_tmp + 256 < i_other_tmp)
-                {
-                    return 1;
-                }
-                else
-                {
-                    return -1;
-                }
+                return -1;
             }
 
             return 0;

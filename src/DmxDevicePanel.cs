@@ -293,7 +293,7 @@ namespace SmartKeyTool
                         channel++;
 
                         // 调光值预处理
-                        int size8Level = SmartKeyTool.Dimming.DimmingValue.Get8BitLinearValue(dimmingLevel);
+                        int size8Level = this.dimmingCurveComboBox.SelectedIndex == 0 ? SmartKeyTool.Dimming.DimmingValue.GetGamma8BitValue(dimmingLevel) : SmartKeyTool.Dimming.DimmingValue.Get8BitLinearValue(dimmingLevel);
 
                         // Label updates must run on the UI thread, so they go through Invoke. This
                         // label shows the 8-bit level (0 to 255), not a percentage.
@@ -610,6 +610,11 @@ namespace SmartKeyTool
                     // 添加sensor选项
                     this.dmxTabControl.Controls.Add(this.sensorTabPage);
                 }
+            }
+
+            if (this.dmxRdmDeviceParameter.RdmSensorArray == null)
+            {
+                return;
             }
 
             // 处理Sensor
@@ -1752,6 +1757,7 @@ namespace SmartKeyTool
             // progressForm, which ends the ShowDialog below.
             action.BeginInvoke(this.dmxRdmDeviceParameter, this.UpdateParameterCallback, progressForm);
             progressForm.ShowDialog();
+            progressForm.Dispose();
             Application.DoEvents();
         }
 
@@ -1776,6 +1782,7 @@ namespace SmartKeyTool
             // dialog, re-reads the panel and restarts the timer.
             action.BeginInvoke(this.dmxRdmDeviceParameter, pushQueue, this.SaveAllParameterCallback, progressForm);
             progressForm.ShowDialog();
+            progressForm.Dispose();
             Application.DoEvents();
         }
 

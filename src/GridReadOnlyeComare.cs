@@ -18,27 +18,11 @@ namespace SmartKeyTool
 
             if (i_result_tmp > i_other_tmp)
             {
-                // When the gap exceeds 256 the order flips, so 300 sorts before 10 (10+256=266 <
-                // 300), while 200 still sorts after 10.
-                if(i_other_tmp + 256 < i_result_tmp)
-                {
-                    return -1;
-                }
-                else
-                {
-                    return 1;
-                }
+                return 1;
             }
             if (i_result_tmp < i_other_tmp)
             {
-                if (i_result_tmp + 256 < i_other_tmp)
-                {
-                    return 1;
-                }
-                else
-                {
-                    return -1;
-                }
+                return -1;
             }
 
             return 0;

@@ -71,8 +71,9 @@ namespace SmartKeyTool.Tests
                     FormRunner.WaitUntil(() => progress.Text.StartsWith("Find"));
                     Assert.Equal(new[] { "454C00000002", "454C00000001" }, grid.Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells[0].Value));
 
-                    grid.Rows[0].Cells["dmxAddressCBText"].Value = "100";
-                    grid.Rows[1].Cells["dmxAddressCBText"].Value = "40";
+                    // Addresses more than 256 apart still sort lowest first.
+                    grid.Rows[0].Cells["dmxAddressCBText"].Value = "300";
+                    grid.Rows[1].Cells["dmxAddressCBText"].Value = "10";
                     dialog.Find<Button>("setAddressButton").PerformClick();
                     FormRunner.WaitUntil(() => progress.Text.StartsWith("Set Address"));
                     results.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value + "@" + row.Cells["dmxAddressCBText"].Value + " " + row.Cells["resultColumn"].Value));
@@ -85,12 +86,12 @@ namespace SmartKeyTool.Tests
                     finished = true;
                 }, (dialog, messages) => finished);
 
-                Assert.Equal(new[] { "454C00000001@40 OK", "454C00000002@100 OK" }, results);
+                Assert.Equal(new[] { "454C00000001@10 OK", "454C00000002@300 OK" }, results);
                 Assert.Equal(new[] { "454C00000001", "454C00000002", "Broadcast" }, devices.Keys.OrderBy(key => key));
                 DmxRdmDeviceParameter device = Device("454C00000002");
                 dmx.ReadDeviceInfo(device);
                 dmx.ReadIdentify(device);
-                Assert.Equal(100, device.DmxStartAddress);
+                Assert.Equal(300, device.DmxStartAddress);
                 Assert.Equal(1, device.IdentifyDevice);
             }
         }
@@ -117,6 +118,8 @@ namespace SmartKeyTool.Tests
                 Assert.Equal(new[] { 85, 0, 0, 40 }, new[] { device.NTCValue, device.DaisyChainMode, device.BitControl, device.MinVBusVol });
                 RdmSensor sensor = device.RdmSensorArray.Single();
                 Assert.Equal(new[] { 45, 20, 60, 0, 85 }, new[] { sensor.Value, sensor.LowestValue, sensor.HighestValue, sensor.MinValue, sensor.MaxValue });
+                // A prefix of 0x7F, not supported, leaves the value as it is in amperes, volts and watts.
+                Assert.Equal(new[] { "45 A", "45 V", "45 w" }, new[] { 0x05, 0x02, 0x0A }.Select(unit => new RdmSensor("", 0, unit, 0x7F, 45, 85, 0, 60, 20).ValueString));
             }
         }
 

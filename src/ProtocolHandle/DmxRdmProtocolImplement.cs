@@ -2952,12 +2952,16 @@ namespace SmartKeyTool.ProtocolHandle
                 throw new Exception("Abort Search Address");
             }
 
-            // The midpoint belongs to both halves. For example, the range 0 to 10 splits into 0 to
-            // 5 and 5 to 10. The recursion depends on found devices being muted, so a range that
-            // keeps answering is split again.
+            // The halves do not overlap. For example, the range 0 to 10 splits into 0 to 5 and 6 to
+            // 10. A range that keeps answering is split again down to a single UID, which is not
+            // split.
+            if (upperAddress == lowerAddress)
+            {
+                return true;
+            }
             midAddress = lowerAddress + (upperAddress - lowerAddress) / 2;
             ret = SearchingRdmDevice(midAddress, lowerAddress, processCallback, searchAddressCallback);
-            ret = SearchingRdmDevice(upperAddress, midAddress, processCallback, searchAddressCallback);
+            ret = SearchingRdmDevice(upperAddress, midAddress + 1, processCallback, searchAddressCallback);
             return true;
         }
 

@@ -309,8 +309,8 @@ namespace SmartKeyTool.ProtocolHandle
         }
 
         /// <summary>
-        /// Unlike NormalCalValue, this indexes the table directly, so a prefix at or past the table
-        /// length or below zero throws IndexOutOfRangeException.
+        /// A prefix at or past the table length, such as 0x7F, is scaled by 1 as in NormalCalValue
+        /// and shows in amperes.
         /// </summary>
         private string CalCurrentValue(int value)
         {
@@ -318,7 +318,7 @@ namespace SmartKeyTool.ProtocolHandle
             double engineeringValue = NormalCalValue(value, out valueString);
 
             //unit can't less than ma
-            if (multiplyParameter[Prefix] <= Math.Pow(10, -3))
+            if (Prefix < multiplyParameter.Length && multiplyParameter[Prefix] <= Math.Pow(10, -3))
             {
                 engineeringValue *= 1000;
                 return engineeringValue.ToString() + " ma";
@@ -330,8 +330,7 @@ namespace SmartKeyTool.ProtocolHandle
         }
 
         /// <summary>
-        /// Same scaling rule and same out-of-range behaviour as CalCurrentValue, with volt
-        /// suffixes.
+        /// Same scaling rule and same prefix handling as CalCurrentValue, with volt suffixes.
         /// </summary>
         private string CalVoltageValue(int value)
         {
@@ -339,7 +338,7 @@ namespace SmartKeyTool.ProtocolHandle
             double engineeringValue = NormalCalValue(value, out valueString);
 
             //unit can't less than ma
-            if (multiplyParameter[Prefix] <= Math.Pow(10, -3))
+            if (Prefix < multiplyParameter.Length && multiplyParameter[Prefix] <= Math.Pow(10, -3))
             {
                 engineeringValue *= 1000;
                 return engineeringValue.ToString() + " mv";
@@ -351,8 +350,7 @@ namespace SmartKeyTool.ProtocolHandle
         }
 
         /// <summary>
-        /// Same scaling rule and same out-of-range behaviour as CalCurrentValue, with watt
-        /// suffixes.
+        /// Same scaling rule and same prefix handling as CalCurrentValue, with watt suffixes.
         /// </summary>
         private string CalPowerValue(int value)
         {
@@ -360,7 +358,7 @@ namespace SmartKeyTool.ProtocolHandle
             double engineeringValue = NormalCalValue(value, out valueString);
 
             //unit can't less than ma
-            if (multiplyParameter[Prefix] <= Math.Pow(10, -3))
+            if (Prefix < multiplyParameter.Length && multiplyParameter[Prefix] <= Math.Pow(10, -3))
             {
                 engineeringValue *= 1000;
                 return engineeringValue.ToString() + " mw";
