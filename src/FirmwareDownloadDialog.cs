@@ -167,10 +167,9 @@ namespace SmartKeyTool
             byte[] firmwareData = System.IO.File.ReadAllBytes(downloadPath[fileIndex]);
             this.downLoadButton.Enabled = false;
 
-            timeout = downloadDevice.DownloadTimeout;
-            // Files whose third byte is 0x88 get at least SECOND_FILE_TIMEOUT; a file shorter than
-            // three bytes throws here.
-            if (firmwareData[2] == 0x88)
+            // The click has set timeout from the file check. Files whose third byte is 0x88 get at
+            // least SECOND_FILE_TIMEOUT.
+            if (firmwareData.Length > 2 && firmwareData[2] == 0x88)
             {
                 if (downloadDevice.DownloadTimeout < SECOND_FILE_TIMEOUT)
                 {
@@ -181,9 +180,10 @@ namespace SmartKeyTool
             // The chosen count is passed reduced by one, so "1" sends 0 and an unselected box
             // defaults to 2.
             int sendCount = 2;
-            if (cbSendCount.SelectedIndex != -1)
+            short chosenCount;
+            if (cbSendCount.SelectedIndex != -1 && Int16.TryParse(cbSendCount.Text.Trim(), out chosenCount))
             {
-                sendCount = Convert.ToInt16(cbSendCount.Text.Trim());
+                sendCount = chosenCount;
                 if (sendCount > 0) sendCount--;
             }
 

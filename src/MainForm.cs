@@ -300,8 +300,8 @@ namespace SmartKeyTool
 
             Func<string> getVersion = new Func<string>(smartKeyProtocolImplement.GetDeviceVersion);
             // The version query runs on a worker thread. The callback must go through Invoke
-            // before it touches any control. An exception from EndInvoke or from the UI work is
-            // caught and dropped here, so the tick simply ends.
+            // before it touches any control. An exception from EndInvoke or from the UI work
+            // turns the timer back on, so the box is asked again on the next tick.
             getVersion.BeginInvoke(ar => {
                 try
                 {
@@ -327,10 +327,9 @@ namespace SmartKeyTool
                                 deviceInfoPanelControl.Enabled = findSmartKey;
                             }
 
-                            // This is an ordinary string comparison, not a numeric version
-                            // comparison. For example "V2.10" sorts before "V2.9", because the
-                            // character '1' comes before '9'.
-                            if (String.Compare(result, configure.GetSmartKeyMinVersion()) < 0)
+                            // Versions compare part by part as numbers, so "10.01" is newer than
+                            // "2.03".
+                            if (new Version(result).CompareTo(new Version(configure.GetSmartKeyMinVersion())) < 0)
                             {
                                 DialogResult ret = MessageBox.Show("Need update " + ToolName + " version to V" + configure.GetSmartKeyMinVersion(), "Warning", MessageBoxButtons.OKCancel);
 
@@ -354,15 +353,18 @@ namespace SmartKeyTool
                 }
                 catch (Exception)
                 {
-
+                    if (!this.IsDisposed)
+                    {
+                        this.Invoke(new Action(() => checkSmartKeyTimer.Enabled = true));
+                    }
                 }
 
             }, null);
 
             // The timer is switched off as soon as the version query has been started, so ticks
             // cannot pile up while one query is still running. The callback turns it back on only
-            // when no version came back or after a firmware download. Once a version is read and
-            // no update is chosen, polling stays off.
+            // when no version came back, after a failed query or after a firmware download. Once a
+            // version is read and no update is chosen, polling stays off.
             checkSmartKeyTimer.Enabled = false;
         }
 

@@ -311,7 +311,7 @@ namespace SmartKeyTool
             // can close it, and ShowDialog blocks this handler until then.
             Test.BeginInvoke(FinishTest, progress);
             progress.ShowDialog();
-
+            progress.Dispose();
 
             System.Windows.Forms.Application.DoEvents();
         }

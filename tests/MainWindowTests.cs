@@ -35,15 +35,29 @@ namespace SmartKeyTool.Tests
         [Fact]
         public void BoxIsFoundAndItsVersionShown()
         {
-            using (StandInBox box = new StandInBox("version=2.31"))
+            // A major version of two digits is newer than the minimum 2.03, so no update is asked for;
+            // a port setting that does not read still finds the box.
+            using (StandInBox box = new StandInBox("version=10.1"))
             {
                 string[] labels = null;
-                MainWindow.Run(box, Configure.CommunicationProtocol.DaliProtocol, window =>
+                new Configure().SavePortConfig("COM9", 0, 256000, 8, 1);
+                string file = Path.Combine(Application.StartupPath, "Configure.dat");
+                File.WriteAllText(file, File.ReadAllText(file).Replace("baudrate=\"256000\"", "baudrate=\"fast\""));
+                List<string> shown;
+                try
                 {
-                    labels = new[] { Status(window, "ComStatusLabel"), Status(window, "smartKeyStatusLabel") };
-                });
+                    shown = MainWindow.Run(box, Configure.CommunicationProtocol.DaliProtocol, window =>
+                    {
+                        labels = new[] { Status(window, "ComStatusLabel"), Status(window, "smartKeyStatusLabel") };
+                    });
+                }
+                finally
+                {
+                    new Configure().SavePortConfig("COM9", 0, 256000, 8, 1);
+                }
 
-                Assert.Equal(new[] { "COM9 Active", "Smart Key: 2.31" }, labels);
+                Assert.Equal(new[] { "COM9 Active", "Smart Key: 10.01" }, labels);
+                Assert.Empty(shown);
             }
         }
 

@@ -35,7 +35,7 @@ namespace SmartKeyTool.Tests
                 smartKey.DownloadFirmware(image, tool, 2, tool.DownloadTimeout, percent => lastPercent = percent);
 
                 Assert.Equal(image, File.ReadAllBytes(Path.Combine(box.Dir, "smartkey-firmware.bin")));
-                Assert.Equal(94, lastPercent);
+                Assert.Equal(100, lastPercent);
             }
         }
     }

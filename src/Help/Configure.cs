@@ -304,8 +304,9 @@ namespace SmartKeyTool.Help
 				}
 				catch (System.Exception )
 				{
-					// A malformed value returns null and leaves the cache empty, so the next call
-					// tries the file again.
+					// A malformed value returns null and empties the cache, so the next call tries
+					// the file again.
+					_serialPort = null;
 					return null;
 				}
             }
@@ -320,8 +321,9 @@ namespace SmartKeyTool.Help
         /// </summary>
         public void SavePortConfig(string portName)
         {
-            // Takes every setting except the name from the cached port, so GetPortConfig must have
-            // filled _serialPort first or this throws.
+            // Takes every setting except the name from the port config, read again if a save has
+            // cleared the cache.
+            GetPortConfig();
             SavePortConfig(portName, (int)_serialPort.Parity, _serialPort.BaudRate, _serialPort.DataBits, Convert.ToInt32(_serialPort.StopBits));
         }
 

@@ -236,8 +236,13 @@ namespace SmartKeyTool.Help
                         break;
                     }
                 }
-                // When FTDI ports exist but no saved config does, port is null here and this
-                // assignment throws.
+                // When FTDI ports exist but no saved config does, a port with the default settings
+                // takes the active name.
+                if (port == null)
+                {
+                    port = new SerialPort();
+                    port.BaudRate = 256000;
+                }
                 if (activePort != preCom)
                     port.PortName = activePort;
             }

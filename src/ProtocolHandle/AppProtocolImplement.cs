@@ -96,8 +96,8 @@ namespace SmartKeyTool.ProtocolHandle
         /// </summary>
         public virtual int GetDownloadFirmwarePackageSize()
         {
-            // The default frame size is 32. The resize calculation after the first frame also
-            // assumes a 32 byte first frame.
+            // The default frame size is 32. The resize calculation after the first frame counts
+            // the rest of the image from the first frame's own length.
             return 32;
         }
 
@@ -240,8 +240,7 @@ namespace SmartKeyTool.ProtocolHandle
             }
 
             //检查是否回发了正确的帧号
-            Array.Reverse(receivePackage.Package);
-            var respFrameNumber = BitConverter.ToInt16(receivePackage.Package, 0);
+            var respFrameNumber = (short)(receivePackage.Package[0] << 8 | receivePackage.Package[1]);
             // The reply passes when it echoes this frame or an earlier one. Only a frame number
             // ahead of the one sent counts as a failure.
             if (respFrameNumber > sendFrame)
@@ -332,7 +331,7 @@ namespace SmartKeyTool.ProtocolHandle
                     //回复失败是否可以继续呢，从丢帧的情况来看是可以继续的
 
                     //1.5.7以百分比形式发送给UI进度条
-                    int downLoadPercent = rece * 100 / frameCount;
+                    int downLoadPercent = (rece + 1) * 100 / frameCount;
                     callback(downLoadPercent);
 
                     originalLength -= protocolDataFrameSize;
@@ -348,9 +347,9 @@ namespace SmartKeyTool.ProtocolHandle
                         if (newSize != downloadFirmwarePackageSize)
                         {
                             downloadFirmwarePackageSize = newSize;
-                            //-32为去除第一包后剩余的包大小, 为后续包的大小
-                            frameCount = (firmwareContent.Length - 32) / downloadFirmwarePackageSize + 1;
-                            if (0 < (firmwareContent.Length - 32) % downloadFirmwarePackageSize)
+                            //减去第一包的大小后剩余的数据, 按后续包的大小分帧
+                            frameCount = (firmwareContent.Length - protocolDataFrameSize) / downloadFirmwarePackageSize + 1;
+                            if (0 < (firmwareContent.Length - protocolDataFrameSize) % downloadFirmwarePackageSize)
                             {
                                 frameCount++;
                             }

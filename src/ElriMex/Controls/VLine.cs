@@ -71,6 +71,7 @@ namespace ElriMex.Controls
             Graphics g = e.Graphics;
             using (SolidBrush b = new SolidBrush(Color.White))
             using (Pen p = new Pen(b, 2))
+            using (Font font = new Font("verdana", 8))
             {
                 g.FillRectangle(b, 0, 0, W, H);
                 b.Color = Color.Black;
@@ -94,7 +95,7 @@ namespace ElriMex.Controls
                         tspp += "V";
                     // Ticks 11 and 12 get no label, so the axis passes 10 V before the arrow.
                     if (i < 11)
-                        g.DrawString(tspp, new Font("verdana", 8), b, di, tdp);
+                        g.DrawString(tspp, font, b, di, tdp);
                 }
                 g.DrawLine(p, 40, H - 20, 40, 10);
                 points = new PointF[3] { new PointF(35, 20), new PointF(45, 20), new PointF(40, 10) };
@@ -113,11 +114,11 @@ namespace ElriMex.Controls
                     float mh;
                     using (Graphics mg = CreateGraphics())
                     {
-                        mh = mg.MeasureString(tspp, new Font("verdana", 8)).Width;
+                        mh = mg.MeasureString(tspp, font).Width;
                     }
                     // Subtracting the measured text width right-aligns each label against the Y
                     // axis at x=40.
-                    g.DrawString(tspp, new Font("verdana", 8), b, 40 - mh, tdp);
+                    g.DrawString(tspp, font, b, 40 - mh, tdp);
                 }
                 // Connects each point to the next one, so n points give n-1 segments. Fewer than
                 // two points draw nothing.

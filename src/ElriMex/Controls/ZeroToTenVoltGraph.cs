@@ -98,6 +98,7 @@ namespace ElriMex.Controls
             if (!this.Parent.Enabled)
             {
                 color = GrayColor;
+                pen.Dispose();
                 pen = GrayPen;
             }
             PointF[] mydatas = Datas;
@@ -108,6 +109,7 @@ namespace ElriMex.Controls
             using (SolidBrush brush = new SolidBrush(Color.White))
             {
                 using (Pen forepen = new Pen(brush, 2))
+                using (Font font = new Font("verdana", 8))
                 {
                     g.FillRectangle(brush, 0, 0, width, height);
 
@@ -152,9 +154,9 @@ namespace ElriMex.Controls
                         SizeF size;
                         using (Graphics tempg = this.CreateGraphics())
                         {
-                            size = tempg.MeasureString(s, new Font("verdana", 8));
+                            size = tempg.MeasureString(s, font);
                         }
-                        g.DrawString(s, new Font("verdana", 8), brush, 40 - size.Width - 2, y);
+                        g.DrawString(s, font, brush, 40 - size.Width - 2, y);
                     }
 
 
@@ -173,7 +175,7 @@ namespace ElriMex.Controls
                         // reaches full level with the default points.
                         if (i == mydatas.Length - 2)
                         {
-                            g.DrawString("100%", new Font("verdana", 8), brush, x2, y2 - 20);
+                            g.DrawString("100%", font, brush, x2, y2 - 20);
                         }
                         i = i - 1;
                         g.DrawLine(forepen, x1, y1, x2, y2);
@@ -181,6 +183,7 @@ namespace ElriMex.Controls
 
                 }
             }
+            pen.Dispose();
         }
     }
 }
