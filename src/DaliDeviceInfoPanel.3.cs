@@ -41,14 +41,12 @@ namespace SmartKeyTool
                     }
                     else
                     {
-                        // The error dialog appears only when updateStatusFunc is set. Without it,
-                        // a failure is silent apart from the port closing.
+                        // The error dialog appears with or without updateStatusFunc.
                         if (updateStatusFunc != null)
                         {
                             updateStatusFunc(progressForm.LabelText + " Error");
-
-                            MessageBox.Show(progressForm.LabelText + " Error", "Error");
                         }
+                        MessageBox.Show(progressForm.LabelText + " Error", "Error");
 
                         // After a failure the port is closed and the device state refreshed, so
                         // the user has to reconnect before trying again.
@@ -103,9 +101,8 @@ namespace SmartKeyTool
                         if (updateStatusFunc != null)
                         {
                             updateStatusFunc(progressForm.LabelText + " Error");
-
-                            MessageBox.Show(progressForm.LabelText + " Error", "Error");
                         }
+                        MessageBox.Show(progressForm.LabelText + " Error", "Error");
 
                         // A failed write also closes the port, leaving the tool disconnected until
                         // the user reopens it.

@@ -427,8 +427,8 @@ namespace SmartKeyTool
                         {
                             this.updateStatusFunc(form.LabelText + " Error");
                         }
-                        MessageBox.Show(form.LabelText + " Error", "Error");
                     }
+                    MessageBox.Show(form.LabelText + " Error", "Error");
                 }));
             }
             finally
@@ -959,8 +959,8 @@ namespace SmartKeyTool
                     if (this.updateStatusFunc != null)
                     {
                         this.updateStatusFunc(form.LabelText + " Error");
-                        MessageBox.Show(form.LabelText + " Error", "Error");
                     }
+                    MessageBox.Show(form.LabelText + " Error", "Error");
                 }));
             }
             finally

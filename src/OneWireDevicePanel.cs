@@ -2100,7 +2100,9 @@ namespace SmartKeyTool
                         UpdateCCTPanel();
                     }
 
-                    if (oneWireDeviceParameter.SupportLogicalCCT)
+                    // The logic group joins the panel only where the driver index enables it, since
+                    // EnableFlowPanel shows every group in the panel.
+                    if (oneWireDeviceParameter.SupportLogicalCCT && oneWireDeviceParameter.LogicalCCTEnable(this.driverTypeComboBox.SelectedIndex))
                     {
                         displayLeftDLayoutPanel.Controls.Add(logicCCTGroupBox);
                         UpdateLogicCCTPanel();
@@ -2336,6 +2338,7 @@ namespace SmartKeyTool
             // the form. The callback must always reach its finally, or the dialog stays open.
             action.BeginInvoke(oneWireDeviceParameter, UpdateParameterCallback, form);
             form.ShowDialog();
+            form.Dispose();
             Application.DoEvents();
         }
 
@@ -2433,7 +2436,7 @@ namespace SmartKeyTool
 
         private void PushDeviceCurve(Queue<Action<OneWireDeviceParameter>> PushQueue)
         {
-            if (this.curveComboBox.Enabled == false)
+            if (this.curveComboBox.Enabled == false || this.curveComboBox.SelectedIndex < 0)
             {
                 return;
             }
@@ -2453,7 +2456,8 @@ namespace SmartKeyTool
 
         private void PushDmxFadeTime(Queue<Action<OneWireDeviceParameter>> PushQueue)
         {
-            if (!CheckGroupBoxVisible(dmxFadeGroupBox))
+            // Nothing selected, as when the stored index was beyond the list, writes nothing.
+            if (!CheckGroupBoxVisible(dmxFadeGroupBox) || this.dmxFadeTimeComboBox.SelectedIndex < 0)
             {
                 return;
             }
@@ -3002,8 +3006,8 @@ namespace SmartKeyTool
                         {
                             updateStatusFunc(form.LabelText + " Error");
                         }
-                        MessageBox.Show(form.LabelText + " Error", "Error");
                     }
+                    MessageBox.Show(form.LabelText + " Error", "Error");
                 }));
             }
             finally
@@ -3038,6 +3042,7 @@ namespace SmartKeyTool
             // and SaveAllParameterCallback closes the form and refreshes the panel.
             action.BeginInvoke(oneWireDeviceParameter, pushQueue, SaveAllParameterCallback, form);
             form.ShowDialog();
+            form.Dispose();
             Application.DoEvents();
         }
 
@@ -3064,6 +3069,7 @@ namespace SmartKeyTool
             // The dialog is given the parameter object from the last read.
             var firmwareDownloadDialog = new FirmwareDownloadDialog(oneWireProtocolImplement, oneWireDeviceParameter);
             firmwareDownloadDialog.ShowDialog(this);
+            firmwareDownloadDialog.Dispose();
         }
 
         private void WarmestOrCoolestTextChange(object sender, EventArgs e)
@@ -3132,7 +3138,8 @@ namespace SmartKeyTool
             // is min(412, 451) = 412, so z_pos = 412 / 800 = 0.515 px per grid step.
             d_all = Math.Min(r.Width - 20 - 10, r.Height - 10 - 30);
             z_pos = (double)Math.Min(r.Width - 20 - 10, r.Height - 10 - 30) / RGB_DATA_ARR_LEN;
-            img_RGB = new Bitmap((int)d_all + 20 + 10 + 1, (int)d_all + 10 + 30 + 1);
+            // The bitmap is as tall as the panel, since its pixels are placed in panel coordinates.
+            img_RGB = new Bitmap((int)d_all + 20 + 10 + 1, r.Bottom);
             Font f0 = new Font("Serif", 9, System.Drawing.FontStyle.Regular);
             Color myColorRGB = Color.FromArgb(0, 0, 0);
             int m_nLeft = 20;
@@ -3260,6 +3267,7 @@ namespace SmartKeyTool
 
             /*  坐标轴  */
             //  帮助线
+            p1.Dispose();
             p1 = new Pen(Color.Gray, 1);
             double xValueInterval = m_dXEnd - m_dXStart;
             double yValueInterval = m_dYEnd - m_dYStart;
@@ -3366,6 +3374,11 @@ namespace SmartKeyTool
 
             }
 
+            f0.Dispose();
+            f1.Dispose();
+            mySolidBrush.Dispose();
+            mPath.Dispose();
+            myRegion.Dispose();
             g.Dispose();
 
             g = this.cie1931Panel.CreateGraphics();

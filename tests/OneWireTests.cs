@@ -50,6 +50,24 @@ namespace SmartKeyTool.Tests
         }
 
         [Fact]
+        public void LogicCctShowsOnlyForTheDriverTypesThatEnableIt()
+        {
+            using (StandInBox box = new StandInBox("oneWire=21"))
+            {
+                RunPanel(box, (panel, oneWire) =>
+                {
+                    ComboBox driverType = panel.Find<ComboBox>("driverTypeComboBox");
+                    driverType.SelectedIndex = 1;
+                    GroupBox logic = panel.Find<GroupBox>("logicCCTGroupBox");
+                    Assert.True(logic.Visible);
+
+                    driverType.SelectedIndex = 0;
+                    Assert.False(logic.Visible);
+                });
+            }
+        }
+
+        [Fact]
         public void SavedVoltageLimitReadsBack()
         {
             using (StandInBox box = new StandInBox("oneWire=20", "oneWireChannels=1"))

@@ -68,9 +68,10 @@ namespace SmartKeyTool.ProtocolHandle
                 throw new ArgumentException("Wrong X coordinate");
             }
 
-            // Scales back by 65535 and truncates, then swaps to big-endian so the two bytes go out
-            // most significant first. Example: 0.5 gives 32767, sent as 7F FF.
-            short XResult = IPAddress.HostToNetworkOrder((short)(ushort.MaxValue * this.XCoordinate));
+            // Scales back by 65535 and truncates to an unsigned 16-bit value, then swaps to
+            // big-endian so the two bytes go out most significant first. Example: 0.5 gives 32767,
+            // sent as 7F FF, and 1 gives 65535, sent as FF FF.
+            short XResult = IPAddress.HostToNetworkOrder((short)(ushort)(ushort.MaxValue * this.XCoordinate));
             return BitConverter.GetBytes(XResult);
         }
 
@@ -87,7 +88,7 @@ namespace SmartKeyTool.ProtocolHandle
             }
 
             // Same scaling, truncation and byte order as the X conversion.
-            short YResult = IPAddress.HostToNetworkOrder((short)(ushort.MaxValue * this.YCoordinate));
+            short YResult = IPAddress.HostToNetworkOrder((short)(ushort)(ushort.MaxValue * this.YCoordinate));
             return BitConverter.GetBytes(YResult);
 
         }

@@ -776,10 +776,10 @@ namespace SmartKeyTool.ProtocolHandle
             {
                 case DRIVER_NEW_0_10_V_TYPE:
                     // Integer division truncates, so "175" gives 3 and is accepted as 150 ms.
-                    // Accepted input runs from 150 to 10049 ms. A string that is not a number
-                    // throws FormatException.
+                    // Accepted input runs from 150 to 1649 ms, the range GetFadeTimeValue shows. A
+                    // string that is not a number throws FormatException.
                     int valueTmp = Convert.ToInt32(value)/50;
-                    if (valueTmp >= 0x03 && valueTmp <= 0xc8)
+                    if (valueTmp >= 0x03 && valueTmp <= 0x20)
                     {
                         return true;
                     }
