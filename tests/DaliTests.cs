@@ -82,6 +82,26 @@ namespace SmartKeyTool.Tests
         }
 
         [Fact]
+        public void DimmingCurveAndFastFadeTimeAreStored()
+        {
+            using (StandInBox box = new StandInBox("dali=6@0"))
+            {
+                DaliProtocolImplement dali = new DaliProtocolImplement(box.Connect());
+                DaliDeviceParameter device = Device(0);
+                device.DimmingCurve = 1;
+                device.FastFadeTime = 12;
+
+                dali.SetDimmingCurve(device);
+                dali.SetFastFadeTime(device);
+
+                DaliDeviceParameter read = Device(0);
+                dali.QueryDimmingCurve(read);
+                dali.QueryFastFadeTime(read);
+                Assert.Equal(new byte[] { 1, 12 }, new[] { read.DimmingCurve, read.FastFadeTime });
+            }
+        }
+
+        [Fact]
         public void FirmwareUpgradeDeliversTheImageToTheDevice()
         {
             using (StandInBox box = new StandInBox("dali=6@3,6@4"))

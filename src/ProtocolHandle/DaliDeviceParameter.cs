@@ -415,8 +415,8 @@ namespace SmartKeyTool.ProtocolHandle
 
         /// <summary>
         /// Accepts "Broadcast", a number 0 to 63, or 255. Text that is not a number makes
-        /// Convert.ToInt32 throw FormatException, and null makes Equals throw. Any other number
-        /// throws InvalidOperationException.
+        /// Convert.ToInt32 throw FormatException, and null makes Equals throw. Any other number,
+        /// negative ones too, throws InvalidOperationException.
         /// </summary>
         public override void  SetDeviceAddress(string address)
         {
@@ -427,9 +427,7 @@ namespace SmartKeyTool.ProtocolHandle
             else
             {
                 int value = Convert.ToInt32(address);
-                // Negative numbers also pass this check and are stored unchanged, e.g. "-1"
-                // becomes ShortAddress -1.
-                if (value < 64)
+                if (value >= 0 && value < 64)
                 {
                     ShortAddress = value;
                 }

@@ -1331,8 +1331,9 @@ namespace SmartKeyTool.ProtocolHandle
             {
                 throw new ArgumentOutOfRangeException("Curve value out of range");
             }
-            EnableDeviceType(6);
+            // The enable must come right before the extended command, so DTR is loaded first.
             SetDTRValue(curve);
+            EnableDeviceType(6);
             var command = BuildNormalCommandPackage((byte)daliDeviceParameter.ShortAddress, SELECT_DIMMING_CURVE,
                 ControlMode.UnicastMode);
             SendNoRespondPackage(command, FORWARD_FRAME_TIME_INTERVAL);
@@ -1350,8 +1351,8 @@ namespace SmartKeyTool.ProtocolHandle
             {
                 throw new ArgumentOutOfRangeException("Fast fade time value out of range");
             }
-            EnableDeviceType(6);
             SetDTRValue(fft);
+            EnableDeviceType(6);
             var command = BuildNormalCommandPackage((byte)daliDeviceParameter.ShortAddress, STORE_DTR_AS_FAST_FADE,
                 ControlMode.UnicastMode);
             SendNoRespondPackage(command, FORWARD_FRAME_TIME_INTERVAL);
@@ -1739,9 +1740,7 @@ namespace SmartKeyTool.ProtocolHandle
             {
                 throw new CommunicationException("read random number m error");
             }
-            // The M byte is ORed into the existing value rather than assigned, so any bits already
-            // set on the parameter object are kept.
-            daliDeviceParameter.RandomMNum |= receivePackage.Package[0];
+            daliDeviceParameter.RandomMNum = receivePackage.Package[0];
             frame = BuildNormalCommandPackage((byte) daliDeviceParameter.ShortAddress, QUERY_ADDRESS_L,
                 ControlMode.UnicastMode);
             receivePackage = SendOrReceivePackage(frame, BACKWARD_FRAME_TIME_INTERVAL,
@@ -1809,9 +1808,9 @@ namespace SmartKeyTool.ProtocolHandle
             try
             {
                 var membank = ReadMemoryBank((byte) shortAddress, 0x1A);
-                // A bank shorter than 27 bytes records 0xFF, meaning "no supply state". Any
+                // A bank too short to hold offset 39 records 0xFF, meaning "no supply state". Any
                 // exception reading bank 0x1A is treated the same way.
-                if (membank != null && membank.Length >= (26 + 1))
+                if (membank != null && membank.Length >= (39 + 1))
                 {
                     daliDeviceParameter.DaliBusPowerSupplyState = membank[39];
                 }
@@ -1945,19 +1944,25 @@ namespace SmartKeyTool.ProtocolHandle
 
         public void ReadDeivceCurrent(DaliDeviceParameter daliDeviceParameter)
         {
-            // Operating mode 0xFF is set around the bank reads and set back to 0 afterwards. If a
-            // read throws, the mode is left at 0xFF.
+            // Operating mode 0xFF is set around the bank reads and set back to 0 afterwards, also
+            // when a read throws.
             SetDeviceOperateMode(daliDeviceParameter, 0xff);
-            int ch = 0, maxCurrent = 0, minCurrent = 0;
-            ReadCurrentRangeInfo(daliDeviceParameter, out maxCurrent, out minCurrent, out ch);
-            ReadCurrentInfor(daliDeviceParameter);
-            SetDeviceOperateMode(daliDeviceParameter, 0);
+            try
+            {
+                int ch = 0, maxCurrent = 0, minCurrent = 0;
+                ReadCurrentRangeInfo(daliDeviceParameter, out maxCurrent, out minCurrent, out ch);
+                ReadCurrentInfor(daliDeviceParameter);
+            }
+            finally
+            {
+                SetDeviceOperateMode(daliDeviceParameter, 0);
+            }
         }
 
         public byte[] ReadDaliBusPowerSupplyState(DaliDeviceParameter daliDeviceParameter)
         {
             var membank26 = ReadMemoryBank((byte)daliDeviceParameter.ShortAddress, 0x1A);
-            if ((membank26 == null) || (membank26.Length < 39))
+            if ((membank26 == null) || (membank26.Length < 40))
             {
                 daliDeviceParameter.DaliBusPowerSupplyState = 0xFF;
                 return null;
@@ -2361,6 +2366,9 @@ namespace SmartKeyTool.ProtocolHandle
                 var waitTime = 3;
                 while (waitTime > 0)
                 {
+                    // Every round starts again from the first enter-update command.
+                    sendFrame = BuildSpecialCommandPackage(UPDATA_DALI,
+                        ConvertDaliAddress((byte)downloadDaliDevice.ShortAddress, ControlMode.UnicastMode));
                     sendFrame[1] &= (0xFF - 0x01);
                     SendNoRespondPackage(sendFrame, BACKWARD_FRAME_TIME_INTERVAL);
                     SendNoRespondPackage(sendFrame, BACKWARD_FRAME_TIME_INTERVAL);

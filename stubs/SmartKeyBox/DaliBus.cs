@@ -49,6 +49,11 @@ namespace SmartKeyBox
             if (special)
             {
                 lastExtendedFrame = -1;
+                // ENABLE DEVICE TYPE holds only for the command right after it.
+                if (a != 0xC1)
+                {
+                    enabledType = -1;
+                }
                 answers.AddRange(SpecialCommand(running, a, b).Where(answer => answer.HasValue).Select(answer => answer.Value));
             }
             else if ((a & 0x01) == 0)
