@@ -17,9 +17,9 @@ namespace SmartKeyTool
         /// </summary>
         public bool ValidateCLOHour(bool isAllLoop)
         {
-            // 累计时间0～1000000小时
+            // 累计时间0～127500小时, 一个字节按500小时一步所能存的最大值
             int min = 0;
-            int max = 1000000;
+            int max = 127500;
             bool isPass = true;
             // Checks fields txtCLOHour1 through txtCLOHour16; each one is compared against the
             // field numbered one below it, so txtCLOHour1 is checked against txtCLOHour0.
@@ -40,7 +40,7 @@ namespace SmartKeyTool
                     txtBaseCurret.ForeColor = Color.Black;
                 }
 
-                // Allowed range is 0 to 1000000 hours, and each value must be >= the value of the
+                // Allowed range is 0 to 127500 hours, and each value must be >= the value of the
                 // field before it.
                 bool isLed = DaliCpCommon.ValidateNumber(true, true, min, max, txtBaseCurret, txtBaseMin, ">=", 0, 500);
 

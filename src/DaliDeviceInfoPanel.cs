@@ -1177,9 +1177,8 @@ namespace SmartKeyTool
                 TextBox txtCLOHour = (TextBox)this.Controls.Find("txtCLOHour" + i, true)[0];
                 daliDeviceParameter.DaliCpClo.CLOLevelList.Add(Convert.ToByte(txtCLOLev.Text));
                 // Hours are stored as one byte in steps of 500, e.g. 25000 h is stored as 50.
-                // LoadCLO multiplies by 500 to show them again. Convert.ToByte throws
-                // OverflowException when the quotient is above 255, which means more than 127500
-                // h.
+                // LoadCLO multiplies by 500 to show them again. ValidateCLOHour keeps the hours at
+                // 127500 h at most, the most one byte holds.
                 daliDeviceParameter.DaliCpClo.CLOTimeList.Add(Convert.ToByte((Convert.ToSingle(txtCLOHour.Text))/500));
             }
             return daliDeviceParameter.DaliCpClo;
@@ -1214,7 +1213,7 @@ namespace SmartKeyTool
         {
             TextBox txtCloLev = (TextBox)sender;
             // This message states the hour range.
-            string message = string.Format("Invalid input: CLO working hours is out of range. Valid range is 0hrs-1000000hrs.");
+            string message = string.Format("Invalid input: CLO working hours is out of range. Valid range is 0hrs-127500hrs.");
             if (!ValidateCLOHour(true))
             {
                 MessageBox.Show(message);

@@ -206,13 +206,16 @@ namespace SmartKeyTool.Tests
                 panel.Find<TextBox>("txtCLOLev3").Text = "";
                 panel.Find<TextBox>("txtCLOHour3").Text = "9000";
                 panel.Find<TextBox>("txtCLOLev3").Text = "102";
+                // Hours past the 127500 that one byte holds are refused, not stored.
+                panel.Find<TextBox>("txtCLOHour16").Text = "130000";
+                panel.Find<TextBox>("txtCLOHour16").Text = "60000";
                 panel.Find<TextBox>("txtCLOLev16").Text = "120";
                 panel.Find<TextBox>("txtSetModule").Text = "2,5";
                 MainWindow.Click(panel, "saveParemeter");
 
                 dali.InitDaliDevicesParameter(gear);
                 Assert.Equal(120, gear.DaliCpClo.CLOLevelList[15]);
-                Assert.Equal(18, gear.DaliCpClo.CLOTimeList[2]);
+                Assert.Equal(new byte[] { 18, 120 }, new[] { gear.DaliCpClo.CLOTimeList[2], gear.DaliCpClo.CLOTimeList[15] });
                 Assert.Equal(150u, gear.DaliCpCheckAll.MSB);
             });
         }
