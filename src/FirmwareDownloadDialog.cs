@@ -177,8 +177,8 @@ namespace SmartKeyTool
                 }
             }
 
-            // The chosen count is passed reduced by one, so "1" sends 0 and an unselected box
-            // defaults to 2.
+            // The chosen count is passed reduced by one, so "1" sends 0; an unselected box, or
+            // text that is not a number, gives 2.
             int sendCount = 2;
             short chosenCount;
             if (cbSendCount.SelectedIndex != -1 && Int16.TryParse(cbSendCount.Text.Trim(), out chosenCount))
