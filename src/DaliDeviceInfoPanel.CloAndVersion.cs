@@ -25,26 +25,26 @@ namespace SmartKeyTool
             // field numbered one below it, so txtCLOHour1 is checked against txtCLOHour0.
             for (int i = 1; i <= 16; i++)
             {
-                Control[] temCtrl = Controls.Find("txtCLOHour" + (i - 1), true);
+                Control[] previousControls = Controls.Find(PreTxtHour + (i - 1), true);
                 // txtCLOHour0 may be absent, in which case the lower bound passed on is null
                 // instead of a text box.
-                TextBox txtBaseMin = temCtrl.Count() > 0 ? temCtrl[0] as TextBox : null;
+                TextBox txtPreviousHour = previousControls.Count() > 0 ? previousControls[0] as TextBox : null;
                 // Indexing [0] throws if txtCLOHour{i} does not exist, so all sixteen fields must
                 // be present on the panel.
-                TextBox txtBaseCurret = (TextBox)Controls.Find("txtCLOHour" + i, true)[0];
+                TextBox txtCurrentHour = (TextBox)Controls.Find(PreTxtHour + i, true)[0];
 
-                if (txtBaseCurret != null)
+                if (txtCurrentHour != null)
                 {
                     // Resets the colour before each check so that a field which now passes does
                     // not keep the colour of an earlier failure.
-                    txtBaseCurret.ForeColor = Color.Black;
+                    txtCurrentHour.ForeColor = Color.Black;
                 }
 
                 // Allowed range is 0 to 127500 hours, and each value must be >= the value of the
                 // field before it.
-                bool isLed = DaliCpCommon.ValidateNumber(true, true, min, max, txtBaseCurret, txtBaseMin, ">=", 0, 500);
+                bool isValid = DaliCpCommon.ValidateNumber(true, true, min, max, txtCurrentHour, txtPreviousHour, ">=", 0, 500);
 
-                if (!isLed)
+                if (!isValid)
                 {
                     isPass = false;
                     // With isAllLoop set, every field is still checked after a failure; otherwise
@@ -67,9 +67,7 @@ namespace SmartKeyTool
         /// <param name="daliDeviceParameter">The dali device parameter.</param>
         private void SaveCLOAndEnergyMeter(DaliDeviceParameter daliDeviceParameter)
         {
-            bool isValidate = ValidateCLO();
-
-            if (!isValidate)
+            if (!ValidateCLO())
             {
                 return;
             }
@@ -86,38 +84,36 @@ namespace SmartKeyTool
                 return;
             }
 
-            bool isCLOSuccess = ValidateCLO();
-
-            if (!isCLOSuccess)
+            if (!ValidateCLO())
             {
                 return;
             }
             // Collects the values to send before the background save begins.
             GetMemoryBank19();
-            ProgressForm form1 = new ProgressForm("Update CLO and EnergyMeter");
-            Action<DaliDeviceParameter> act1 = daliProtocolImplement.SaveCLOAndEnergyMeter;
+            ProgressForm progressForm = new ProgressForm("Update CLO and EnergyMeter");
+            Action<DaliDeviceParameter> actionHandle = daliProtocolImplement.SaveCLOAndEnergyMeter;
             // The save runs on a thread-pool thread while the modal progress dialog blocks the
-            // panel; UpdateParameterCallback receives form1 so it can close the dialog.
-            act1.BeginInvoke(daliDeviceParameter, UpdateParameterCallback, form1);
-            form1.ShowDialog();
-            form1.Dispose();
+            // panel; UpdateParameterCallback receives progressForm so it can close the dialog.
+            actionHandle.BeginInvoke(daliDeviceParameter, UpdateParameterCallback, progressForm);
+            progressForm.ShowDialog();
+            progressForm.Dispose();
             Application.DoEvents();
 
         }
         private void btnRead_Click(object sender, EventArgs e)
         {
-            List<byte> ivalue = null;
+            List<byte> addressList = null;
             if (Parent.Parent is MainForm)
             {
                 MainForm form = Parent.Parent as MainForm;
-                ivalue = form.GetAddressList();
-                ReadAllDeviceVersion(ivalue);
+                addressList = form.GetAddressList();
+                ReadAllDeviceVersion(addressList);
             }
-            // The dialog opens even when the panel is not hosted in MainForm; ivalue is then null
+            // The dialog opens even when the panel is not hosted in MainForm; addressList is then null
             // and no versions are read.
-            InfoReadForm iform = new InfoReadForm(ivalue, ListVersion);
-            iform.ShowDialog();
-            iform.Dispose();
+            InfoReadForm infoReadForm = new InfoReadForm(addressList, ListVersion);
+            infoReadForm.ShowDialog();
+            infoReadForm.Dispose();
         }
         public void ReadAllDeviceVersion(List<byte> ListShortAddress)
         {
@@ -126,10 +122,10 @@ namespace SmartKeyTool
                 return;
             }
             ProgressForm progressForm = new ProgressForm("Read All Device Version");
-            Action<List<byte>, List<string>> act2 = daliProtocolImplement.ReadDaliDeviceVersion;
+            Action<List<byte>, List<string>> actionHandle = daliProtocolImplement.ReadDaliDeviceVersion;
             // ListVersion is passed in for the background read to fill, and InfoReadForm later
             // displays it.
-            act2.BeginInvoke(ListShortAddress, ListVersion, ReadAllVersionCallback, progressForm);
+            actionHandle.BeginInvoke(ListShortAddress, ListVersion, ReadAllVersionCallback, progressForm);
             progressForm.ShowDialog();
             progressForm.Dispose();
             Application.DoEvents();
@@ -143,11 +139,6 @@ namespace SmartKeyTool
                 // EndInvoke raises any exception from the read, and the catch block reports it;
                 // the dialog then shows whatever ListVersion holds.
                 action.EndInvoke(ir);
-
-                var form = (ProgressForm)ir.AsyncState;
-                Invoke(new Action(() =>
-                {
-                }));
             }
             catch (Exception)
             {

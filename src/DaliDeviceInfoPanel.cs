@@ -13,8 +13,6 @@ using SmartKeyTool.Dimming;
 using SmartKeyTool.Help;
 #endregion 
 
-#region
-
 namespace SmartKeyTool
 {
     public partial class DaliDeviceInfoPanel : DeviceInfoPanelControl 
@@ -38,12 +36,12 @@ namespace SmartKeyTool
 
         /// <summary>
         /// Slider values wait here, written on the UI thread, until dimmingTimer sends them one at
-        /// a time: levels in dimmimgQueue, Tc in mirek in cdAdjustQueue. dimmingFinish is set
+        /// a time: levels in dimmingQueue, Tc in mirek in ctAdjustQueue. dimmingFinish is set
         /// while a send is on the bus; startDimming lets levels go out once the user has used the
         /// level slider, and DisablePanelFunction clears it.
         /// </summary>
-        private ConcurrentQueue<int> dimmimgQueue = new ConcurrentQueue<int>();
-        private ConcurrentQueue<int> cdAdjustQueue = new ConcurrentQueue<int>();
+        private ConcurrentQueue<int> dimmingQueue = new ConcurrentQueue<int>();
+        private ConcurrentQueue<int> ctAdjustQueue = new ConcurrentQueue<int>();
         private volatile bool dimmingFinish;
         private volatile bool startDimming;
         private byte lastPushLevel = 255;
@@ -120,13 +118,13 @@ namespace SmartKeyTool
                 int mirek;
                 Func<DaliDeviceParameter, int, int> send = null;
                 int value = 0;
-                if (startDimming && TakeNewest(dimmimgQueue, out level) && level != lastDimmingLevel)
+                if (startDimming && TakeNewest(dimmingQueue, out level) && level != lastDimmingLevel)
                 {
                     lastDimmingLevel = level;
                     send = daliProtocolImplement.SendDimmingCommand;
                     value = level;
                 }
-                else if (TakeNewest(cdAdjustQueue, out mirek) && mirek != lastMirek)
+                else if (TakeNewest(ctAdjustQueue, out mirek) && mirek != lastMirek)
                 {
                     lastMirek = mirek;
                     send = daliProtocolImplement.SendCTCommand;
@@ -186,10 +184,10 @@ namespace SmartKeyTool
 
         public override void ReadParameter()
         {
-            ProgressForm _frm = new ProgressForm("Read Parameter");
+            ProgressForm progressForm = new ProgressForm("Read Parameter");
             Action<DaliDeviceParameter> actionHandle = daliProtocolImplement.InitDaliDevicesParameter;
-            actionHandle.BeginInvoke(daliDeviceParameter, UpdateParameterCallback, _frm);
-            _frm.ShowDialog();
+            actionHandle.BeginInvoke(daliDeviceParameter, UpdateParameterCallback, progressForm);
+            progressForm.ShowDialog();
             Application.DoEvents();
         }
 
@@ -212,8 +210,8 @@ namespace SmartKeyTool
         {
             startDimming = false;
             int value;
-            TakeNewest(dimmimgQueue, out value);
-            TakeNewest(cdAdjustQueue, out value);
+            TakeNewest(dimmingQueue, out value);
+            TakeNewest(ctAdjustQueue, out value);
         }
 
         /// <summary>
@@ -433,13 +431,13 @@ namespace SmartKeyTool
             {
                 return;
             }
-            ProgressForm _frm = new ProgressForm("Read Scene");
+            ProgressForm progressForm = new ProgressForm("Read Scene");
            
             Action<DaliDeviceParameter> actionHandle = daliProtocolImplement.ReadDeviceScene;
             // The progress form travels as AsyncState so the callback can close it. ShowDialog
             // blocks this handler until that close happens on the UI thread.
-            actionHandle.BeginInvoke(daliDeviceParameter, UpdateParameterCallback, _frm);
-            _frm.ShowDialog();
+            actionHandle.BeginInvoke(daliDeviceParameter, UpdateParameterCallback, progressForm);
+            progressForm.ShowDialog();
             Application.DoEvents();
         }
 
@@ -477,8 +475,8 @@ namespace SmartKeyTool
             }
             finally
             {
-                ProgressForm _frm = (ProgressForm)ir.AsyncState;
-                if (_frm != null)
+                ProgressForm progressForm = (ProgressForm)ir.AsyncState;
+                if (progressForm != null)
                 {
                     this.Invoke(new Action<Form>((Form frm) =>
                     {
@@ -486,7 +484,7 @@ namespace SmartKeyTool
                         {
                             frm.Close();
                         }
-                    }), _frm);
+                    }), progressForm);
                 }
                 // Refreshes the panel from daliDeviceParameter after both success and failure.
                 this.Invoke(new Action(UpdatePanelContent));
@@ -500,7 +498,7 @@ namespace SmartKeyTool
                 return;
             }
 
-            ProgressForm _frm = new ProgressForm("Save Scene");
+            ProgressForm progressForm = new ProgressForm("Save Scene");
 
             Action<DaliDeviceParameter, int> actionHandle = daliProtocolImplement.SaveAllScene;
             int check = 0;
@@ -527,8 +525,8 @@ namespace SmartKeyTool
                 }
                 index += 1;
             }
-            actionHandle.BeginInvoke(daliDeviceParameter, check, WriteSceneCallback, _frm);
-            _frm.ShowDialog();
+            actionHandle.BeginInvoke(daliDeviceParameter, check, WriteSceneCallback, progressForm);
+            progressForm.ShowDialog();
             Application.DoEvents();
         }
 
@@ -581,8 +579,8 @@ namespace SmartKeyTool
             }
             finally
             {
-                ProgressForm _frm = (ProgressForm)ir.AsyncState;
-                if (_frm != null)
+                ProgressForm progressForm = (ProgressForm)ir.AsyncState;
+                if (progressForm != null)
                 {
                     this.Invoke(new Action<Form>((Form frm) =>
                     {
@@ -590,7 +588,7 @@ namespace SmartKeyTool
                         {
                             frm.Close();
                         }
-                    }), _frm);
+                    }), progressForm);
                 }
                 this.Invoke(new Action(UpdatePanelContent));
             }
@@ -627,10 +625,10 @@ namespace SmartKeyTool
             {
                 daliDeviceParameter.DaliBusPowerSupplyState = 0xff;
             }
-            ProgressForm _frm = new ProgressForm("Save Current");
+            ProgressForm progressForm = new ProgressForm("Save Current");
             Action<DaliDeviceParameter, string[]> actionHandle = daliProtocolImplement.WriteDeivceCurrent;
-            actionHandle.BeginInvoke(daliDeviceParameter,current, WriteCurrentCallback, _frm);
-            _frm.ShowDialog();
+            actionHandle.BeginInvoke(daliDeviceParameter,current, WriteCurrentCallback, progressForm);
+            progressForm.ShowDialog();
             Application.DoEvents();
 
         }
@@ -642,11 +640,11 @@ namespace SmartKeyTool
             {
                 return;
             }
-            ProgressForm _frm = new ProgressForm("Read Group");
+            ProgressForm progressForm = new ProgressForm("Read Group");
 
             Action<DaliDeviceParameter> actionHandle = daliProtocolImplement.ReadDaliDeviceGroup;
-            actionHandle.BeginInvoke(daliDeviceParameter, UpdateParameterCallback, _frm);
-            _frm.ShowDialog();
+            actionHandle.BeginInvoke(daliDeviceParameter, UpdateParameterCallback, progressForm);
+            progressForm.ShowDialog();
             Application.DoEvents();
         }
 
@@ -670,10 +668,10 @@ namespace SmartKeyTool
             daliDeviceParameter.GroupH = (byte)(groupMask >> 8);
             daliDeviceParameter.GroupL = (byte)(groupMask);
 
-            ProgressForm _frm = new ProgressForm("Write Group");
+            ProgressForm progressForm = new ProgressForm("Write Group");
             Action<DaliDeviceParameter> actionHandle = daliProtocolImplement.SetDaliGroup;
-            actionHandle.BeginInvoke(daliDeviceParameter, UpdateParameterCallback, _frm);
-            _frm.ShowDialog();
+            actionHandle.BeginInvoke(daliDeviceParameter, UpdateParameterCallback, progressForm);
+            progressForm.ShowDialog();
             Application.DoEvents();
         }
 
@@ -684,11 +682,11 @@ namespace SmartKeyTool
                 return;
             }
 
-            ProgressForm _frm = new ProgressForm("Read Parameter");
+            ProgressForm progressForm = new ProgressForm("Read Parameter");
 
             Action<DaliDeviceParameter> actionHandle = daliProtocolImplement.ReadBasicParameter;
-            actionHandle.BeginInvoke(daliDeviceParameter, UpdateParameterCallback, _frm);
-            _frm.ShowDialog();
+            actionHandle.BeginInvoke(daliDeviceParameter, UpdateParameterCallback, progressForm);
+            progressForm.ShowDialog();
             Application.DoEvents();
         }
  
@@ -702,62 +700,62 @@ namespace SmartKeyTool
             {
                 return;
             }
-            int mirekValue = 0; ;
+            int kelvinValue = 0;
             if (physicalWarmCheckBox.Checked)
             {
                 // The text boxes hold kelvin, and the device parameters receive mirek.
-                mirekValue = Convert.ToInt32(PhysicalWarmTextBox.Text);
-                if (mirekValue > 10000)
+                kelvinValue = Convert.ToInt32(PhysicalWarmTextBox.Text);
+                if (kelvinValue > 10000)
                 {
                     throw new ArgumentException("Wrong mirek value");
                 }
-                daliDeviceParameter.TCPhysicalWarmValue = CalculateMirekValue(mirekValue);
+                daliDeviceParameter.TCPhysicalWarmValue = CalculateMirekValue(kelvinValue);
             }
 
             if (physicalCoolCheckBox.Checked)
             {
-                mirekValue = Convert.ToInt32(PhysicalCoolTextBox.Text);
-                if (mirekValue > 10000)
+                kelvinValue = Convert.ToInt32(PhysicalCoolTextBox.Text);
+                if (kelvinValue > 10000)
                 {
                     throw new ArgumentException("Wrong mirek value");
                 }
-                daliDeviceParameter.TCPhysicalCoolValue = CalculateMirekValue(mirekValue);
+                daliDeviceParameter.TCPhysicalCoolValue = CalculateMirekValue(kelvinValue);
             }
 
             if (warmestCheckBox.Checked)
             {
-                mirekValue = Convert.ToInt32(warmestTextBox.Text);
-                if (mirekValue > 10000)
+                kelvinValue = Convert.ToInt32(warmestTextBox.Text);
+                if (kelvinValue > 10000)
                 {
                     throw new ArgumentException("Wrong mirek value");
                 }
-                daliDeviceParameter.TCWarmValue = CalculateMirekValue(mirekValue);
+                daliDeviceParameter.TCWarmValue = CalculateMirekValue(kelvinValue);
             }
 
             if (coolesetCheckBox.Checked)
             {
-                mirekValue = Convert.ToInt32(coolestTextBox.Text);
-                if (mirekValue > 10000)
+                kelvinValue = Convert.ToInt32(coolestTextBox.Text);
+                if (kelvinValue > 10000)
                 {
                     throw new ArgumentException("Wrong mirek value");
                 }
-                daliDeviceParameter.TCCoolValue = CalculateMirekValue(mirekValue);
+                daliDeviceParameter.TCCoolValue = CalculateMirekValue(kelvinValue);
             }
 
             if (powerOnTCCheckBox.Checked)
             {
-                mirekValue = Convert.ToInt32(powerONTCTextBox.Text);
-                daliDeviceParameter.TCPowerOnValue = CalculateMirekValue(mirekValue);
+                kelvinValue = Convert.ToInt32(powerONTCTextBox.Text);
+                daliDeviceParameter.TCPowerOnValue = CalculateMirekValue(kelvinValue);
             }
 
             if (systemTCFailCheckBox.Checked)
             {
-                mirekValue = Convert.ToInt32(systemFailTCTextBox.Text);
-                if (mirekValue > 10000)
+                kelvinValue = Convert.ToInt32(systemFailTCTextBox.Text);
+                if (kelvinValue > 10000)
                 {
                     throw new ArgumentException("Wrong mirek value");
                 }
-                daliDeviceParameter.TCSystemFailValue = CalculateMirekValue(mirekValue);
+                daliDeviceParameter.TCSystemFailValue = CalculateMirekValue(kelvinValue);
             }
         }
 
@@ -832,7 +830,7 @@ namespace SmartKeyTool
 
         private void parameterSaveButton_Click(object sender, EventArgs e)
         {
-            ProgressForm _frm = new ProgressForm("Write Parameter");
+            ProgressForm progressForm = new ProgressForm("Write Parameter");
 
             // Both update methods throw on invalid input before BeginInvoke runs, so a bad field
             // means nothing is written and no dialog is shown.
@@ -840,9 +838,9 @@ namespace SmartKeyTool
             UpdateDaliDeviceTCBasicParameter();
             
             Action<DaliDeviceParameter> actionHandle = daliProtocolImplement.WriteBasicParameter;
-            actionHandle.BeginInvoke(daliDeviceParameter, UpdateParameterCallback, _frm);
+            actionHandle.BeginInvoke(daliDeviceParameter, UpdateParameterCallback, progressForm);
 
-            _frm.ShowDialog();
+            progressForm.ShowDialog();
             Application.DoEvents();
         }
 
@@ -875,10 +873,10 @@ namespace SmartKeyTool
         /// </summary>
         private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ProgressForm _frm = new ProgressForm("Delete Short Address");
+            ProgressForm progressForm = new ProgressForm("Delete Short Address");
             Action<DaliDeviceParameter> actionHandle = device => daliProtocolImplement.ChangeDaliShortAddress(device, 0xFF);
-            actionHandle.BeginInvoke(deviceTreeSelectDeviceParameter, UpdateParameterCallback, _frm);
-            _frm.ShowDialog();
+            actionHandle.BeginInvoke(deviceTreeSelectDeviceParameter, UpdateParameterCallback, progressForm);
+            progressForm.ShowDialog();
             Application.DoEvents();
         }
 
@@ -913,8 +911,8 @@ namespace SmartKeyTool
             }
             finally
             {
-                ProgressForm _frm = (ProgressForm)ir.AsyncState;
-                if (_frm != null)
+                ProgressForm progressForm = (ProgressForm)ir.AsyncState;
+                if (progressForm != null)
                 {
                     this.Invoke(new Action<Form>((Form frm) =>
                     {
@@ -922,14 +920,14 @@ namespace SmartKeyTool
                         {
                             frm.Close();
                         }
-                    }), _frm);
+                    }), progressForm);
                 }
             }
         }
 
         private void resetButton_Click(object sender, EventArgs e)
         {
-            ProgressForm _frm = new ProgressForm("Reset Device");
+            ProgressForm progressForm = new ProgressForm("Reset Device");
 
             // The panel's level and fade settings are copied into daliDeviceParameter before the
             // reset is sent.
@@ -939,13 +937,13 @@ namespace SmartKeyTool
             // The flag tells ResetDaliDevice whether the delete option is checked.
             if (deleteCheckBox.Checked)
             {
-                actionHandle.BeginInvoke(daliDeviceParameter, true,ResetCallback, _frm);
+                actionHandle.BeginInvoke(daliDeviceParameter, true,ResetCallback, progressForm);
             }
             else
             {
-                actionHandle.BeginInvoke(daliDeviceParameter, false, ResetCallback, _frm);
+                actionHandle.BeginInvoke(daliDeviceParameter, false, ResetCallback, progressForm);
             }
-            _frm.ShowDialog();
+            progressForm.ShowDialog();
             Application.DoEvents();
         }
 
@@ -990,7 +988,7 @@ namespace SmartKeyTool
             {
                 AsyncResult result = ir as AsyncResult;
                 Func< DaliDeviceParameter,int, int> actionHandle = result.AsyncDelegate as Func<DaliDeviceParameter,int,int>;
-                int res = actionHandle.EndInvoke(ir);
+                actionHandle.EndInvoke(ir);
                 this.Invoke(new Action(() =>
                 {
                     if (updateStatusFunc != null)
@@ -1019,13 +1017,13 @@ namespace SmartKeyTool
         private void DirectDimmingCommand()
         {
             // Slider values are narrowed to a byte for the bus level.
-            byte ddimCmdLevel = (byte)daliDimmingSilder.Value;
+            byte level = (byte)daliDimmingSilder.Value;
 
             // Levels are queued rather than sent here, so the mouse handlers never wait on the
             // bus.
-            dimmimgQueue.Enqueue((byte)daliDimmingSilder.Value);
+            dimmingQueue.Enqueue(level);
 
-            lastPushLevel = ddimCmdLevel;
+            lastPushLevel = level;
         }
 
         private void SliderDimmingMouseDown(object sender, MouseEventArgs e)
@@ -1065,10 +1063,10 @@ namespace SmartKeyTool
         private void CTAdjustCommand()
         {
             // The slider works in kelvin, and the queued value is in mirek.
-            int tempMirek = CalculateMirekValue(ctAdjustSlider.Value);
+            int mirek = CalculateMirekValue(ctAdjustSlider.Value);
            
-            cdAdjustQueue.Enqueue(tempMirek);
-            Console.WriteLine("push queue" + tempMirek.ToString());
+            ctAdjustQueue.Enqueue(mirek);
+            Console.WriteLine("push queue" + mirek.ToString());
         }
 
         /// <summary>
@@ -1173,8 +1171,8 @@ namespace SmartKeyTool
             daliDeviceParameter.DaliCpClo = new CLO();
             for (int i = 1; i <= 16; i++)
             {
-                TextBox txtCLOLev = (TextBox)this.Controls.Find("txtCLOLev" + i, true)[0];
-                TextBox txtCLOHour = (TextBox)this.Controls.Find("txtCLOHour" + i, true)[0];
+                TextBox txtCLOLev = (TextBox)this.Controls.Find(PreTxtLevel + i, true)[0];
+                TextBox txtCLOHour = (TextBox)this.Controls.Find(PreTxtHour + i, true)[0];
                 daliDeviceParameter.DaliCpClo.CLOLevelList.Add(Convert.ToByte(txtCLOLev.Text));
                 // Hours are stored as one byte in steps of 500, e.g. 25000 h is stored as 50.
                 // LoadCLO multiplies by 500 to show them again. ValidateCLOHour keeps the hours at
@@ -1186,7 +1184,6 @@ namespace SmartKeyTool
 
         private void txtCLOLev_Leave(object sender, EventArgs e)
         {
-            TextBox txtCloLev = (TextBox)sender;
             string message = string.Format("Invalid input: CLO dim percentage is out of range. Valid range is {0}% to {1}%", CloPMin, CloPMax);
             // Passing true checks all rows, so every out-of-range box is marked, not just the
             // first one.
@@ -1211,9 +1208,8 @@ namespace SmartKeyTool
 
         private void txtCLOHour_Leave(object sender, EventArgs e)
         {
-            TextBox txtCloLev = (TextBox)sender;
             // This message states the hour range.
-            string message = string.Format("Invalid input: CLO working hours is out of range. Valid range is 0hrs-127500hrs.");
+            string message = "Invalid input: CLO working hours is out of range. Valid range is 0hrs-127500hrs.";
             if (!ValidateCLOHour(true))
             {
                 MessageBox.Show(message);
@@ -1231,20 +1227,20 @@ namespace SmartKeyTool
             if (!string.IsNullOrEmpty(txtSetModule.Text.Trim()))
             {
                 string[] SplitStr = txtSetModule.Text.Trim().Split(',');
-                double num = 0;
+                double moduleValue = 0;
                 if (SplitStr.Length > 1)
                 {
-                    num = Convert.ToDouble(SplitStr[0] + "." + SplitStr[1]);
+                    moduleValue = Convert.ToDouble(SplitStr[0] + "." + SplitStr[1]);
                 }
                 else
                 {
-                    num = Convert.ToDouble(txtSetModule.Text.Trim());
+                    moduleValue = Convert.ToDouble(txtSetModule.Text.Trim());
                 }
-                if (num > 999999)
+                if (moduleValue > 999999)
                 {
                     txtSetModule.Text = "999999.0";
                 }
-                if (num < 0)
+                if (moduleValue < 0)
                 {
                     txtSetModule.Text = "0.0";
                 }
@@ -1294,11 +1290,9 @@ namespace SmartKeyTool
                 // Reverses the * 60 scaling done in GetMemoryBank19, e.g. an MSB of 750 is shown
                 // as "12.50".
                 txtSetModule.Text = ((double)daliDeviceParameter.DaliCpCheckAll.MSB / 60).ToString("0.00");
-                CLO cLO = daliDeviceParameter.DaliCpClo;
-
                 // Loading the boxes raises their TextChanged handlers. InitCLO then redraws the
                 // chart from the loaded values.
-                LoadCLO(cLO);
+                LoadCLO(daliDeviceParameter.DaliCpClo);
                 InitCLO();
 
             }
@@ -1329,14 +1323,13 @@ namespace SmartKeyTool
         {
             // The chart is redrawn only when the current inputs pass validation. Otherwise it
             // keeps its last points.
-            bool flag = ValidateCLO();
-            if (flag)
+            if (ValidateCLO())
             {
                 List<PointF> clovalues = new List<PointF>();
                 for (int i = 1; i <= 16; i++)
                 {
-                    TextBox txtCLOLev = (TextBox)this.Controls.Find("txtCLOLev" + i, true)[0];
-                    TextBox txtCLOHour = (TextBox)this.Controls.Find("txtCLOHour" + i, true)[0];
+                    TextBox txtCLOLev = (TextBox)this.Controls.Find(PreTxtLevel + i, true)[0];
+                    TextBox txtCLOHour = (TextBox)this.Controls.Find(PreTxtHour + i, true)[0];
                     // Each point is hours on X and level on Y.
                     clovalues.Add(new PointF(
                         Convert.ToSingle(txtCLOHour.Text),
@@ -1371,16 +1364,14 @@ namespace SmartKeyTool
         /// <returns></returns>
         public  bool ValidateCLOLevel(bool isAllLoop)
         {
-            int minPerc = CloPMin;
-            int maxPerc = CloPMax;
             bool result = true;
             for (int i = 1; i <= 16; i++)
             {
                 // For row 1 the name txtCLOLev0 is looked up. When no such control exists the
                 // previous row is null, and likewise the next row past row 16.
-                Control[] textBoxLastRows = this.Controls.Find("txtCLOLev" + (i - 1), true);
+                Control[] textBoxLastRows = this.Controls.Find(PreTxtLevel + (i - 1), true);
                 TextBox textBoxLastRow = (textBoxLastRows.Count() > 0 ? (TextBox)textBoxLastRows[0] : null);
-                TextBox textBoxCurrentRow = (TextBox)this.Controls.Find("txtCLOLev" + i, true)[0];
+                TextBox textBoxCurrentRow = (TextBox)this.Controls.Find(PreTxtLevel + i, true)[0];
                 if (textBoxCurrentRow != null)
                 {
                     // The colour is reset to black before validation, so a box that was flagged
@@ -1388,11 +1379,11 @@ namespace SmartKeyTool
                     textBoxCurrentRow.ForeColor = Color.Black;
                 }
 
-                Control[] textBoxNextRows = this.Controls.Find("txtCLOLev" + (i + 1), true);
+                Control[] textBoxNextRows = this.Controls.Find(PreTxtLevel + (i + 1), true);
                 TextBox textBoxNextRow = (textBoxNextRows.Count() > 0 ? (TextBox)textBoxNextRows[0] : null);
 
-                bool isCurrent = DaliCpCommon.ValidateNumber(true, true, minPerc, maxPerc, textBoxCurrentRow, textBoxLastRow, ">=", 0);
-                bool isNext = DaliCpCommon.ValidateNumber(true, true, minPerc, maxPerc, textBoxCurrentRow, textBoxNextRow, "<=", 0);
+                bool isCurrent = DaliCpCommon.ValidateNumber(true, true, CloPMin, CloPMax, textBoxCurrentRow, textBoxLastRow, ">=", 0);
+                bool isNext = DaliCpCommon.ValidateNumber(true, true, CloPMin, CloPMax, textBoxCurrentRow, textBoxNextRow, "<=", 0);
                 // Rows failing either neighbour check fail the whole schedule.
                 if (!isCurrent || !isNext)
                 {
@@ -1407,5 +1398,3 @@ namespace SmartKeyTool
         }
     }       
 }
-
-#endregion
