@@ -61,7 +61,7 @@ namespace SmartKeyTool
             {
                 this.searchProgressBar.Maximum = maxStep;
                 this.searchProgressBar.Value = p + 1;
-                this.addressLabel.Text = "Query Addressed Devices " + searchDeviceNum.ToString() + " / 64"; ;
+                this.addressLabel.Text = "Query Addressed Devices " + searchDeviceNum.ToString() + " / 64";
 
             }), step);
 
@@ -88,7 +88,7 @@ namespace SmartKeyTool
                 // addressing.
                 Invoke(new Action<int>((p) =>
                 {
-                    this.addressLabel.Text = "Addressed Devices " + searchDeviceNum.ToString() + " / 64"; ;
+                    this.addressLabel.Text = "Addressed Devices " + searchDeviceNum.ToString() + " / 64";
 
                 }), daliDeviceParameter.ShortAddress);
             }
@@ -107,7 +107,7 @@ namespace SmartKeyTool
                 this.searchProgressBar.Maximum = maxStep;
                 this.searchProgressBar.Value = p + 1;
                 // The label shows the raw step, not step + 1 as the bar does.
-                this.addressLabel.Text = "Delete Addressed Devices " + p; ;
+                this.addressLabel.Text = "Delete Addressed Devices " + p;
 
             }), step);
 
@@ -136,7 +136,7 @@ namespace SmartKeyTool
                     searchButton.Text = "Search";
                     MessageBox.Show("Find " + searchDeviceNum.ToString() + " Devices", "Message");
 
-                }), (Boolean)false);
+                }), false);
 
                 // progressStep is written from the worker thread after the UI call returns; the
                 // timer is already off so it does not race the tick.
@@ -228,7 +228,7 @@ namespace SmartKeyTool
                         searchButton.Text = "Search";
                         Init();
                     }
-                }), (Boolean)true);
+                }), true);
                 // Keeping existing addresses passes false to AutoAddressDevices; the clear-all
                 // path passes true. The chain is delete, then query, then auto address, each
                 // started from the previous callback.
@@ -294,8 +294,8 @@ namespace SmartKeyTool
 
                 if (!abort)
                 {
-                    Action<Func<DaliDeviceParameter, Int32, Int32, Boolean>> autoAddressDelegate = new Action<Func<DaliDeviceParameter, Int32, Int32, Boolean>>(daliProtocolImplement.QueryAddressedDevices);
-                    autoAddressDelegate.BeginInvoke(QueryAddressedDeviceProcess, QueryAddressedCallback, null);
+                    Action<Func<DaliDeviceParameter, Int32, Int32, Boolean>> queryAddressedDelegate = new Action<Func<DaliDeviceParameter, Int32, Int32, Boolean>>(daliProtocolImplement.QueryAddressedDevices);
+                    queryAddressedDelegate.BeginInvoke(QueryAddressedDeviceProcess, QueryAddressedCallback, null);
                 }
 
 
@@ -389,7 +389,7 @@ namespace SmartKeyTool
             this.processBarTimer.Enabled = false;
         }
 
-        private void CLoseEventHandle(object sender, FormClosingEventArgs e)
+        private void CloseEventHandle(object sender, FormClosingEventArgs e)
         {
             // Closing is refused while a run is active, since worker callbacks would Invoke on a
             // disposed form.
@@ -495,7 +495,7 @@ namespace SmartKeyTool
             this.Name = "DaliAddressDialog";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "DALI Addressing";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CLoseEventHandle);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CloseEventHandle);
             this.ResumeLayout(false);
             this.PerformLayout();
 

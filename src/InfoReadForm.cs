@@ -61,12 +61,8 @@ namespace SmartKeyTool
 
             foreach (VersionInfo item in ListVersionInfo)
             {
-                ListViewItem lvItem;
-
-                VersionInfo version = item;
-
-                lvItem = new ListViewItem(new String[] { version.ShortAdress.ToString() });
-                lvItem.SubItems.Add(version.Version);
+                ListViewItem lvItem = new ListViewItem(new String[] { item.ShortAdress.ToString() });
+                lvItem.SubItems.Add(item.Version);
 
                 lvVersion.Items.Add(lvItem);
             }

@@ -15,7 +15,7 @@ namespace SmartKeyTool
 
     {
 
-        private byte target;
+        private byte shortAddress;
 
 
 
@@ -33,9 +33,9 @@ namespace SmartKeyTool
 
         {
 
-            get { return target; }
+            get { return shortAddress; }
 
-            set { target = value; }
+            set { shortAddress = value; }
 
         }
 

@@ -108,8 +108,7 @@ namespace SmartKeyTool.Help
                 // 最大值最小值有效的时候才做检查
                 if (max > min)
                 {
-                    float curr = Convert.ToSingle(currentTextBox.Text);
-                    if (curr < min || curr > max)
+                    if (currValue < min || currValue > max)
                     {
 
                         //输入的数字不允许设置亮度，提示不正确的数值
@@ -412,7 +411,7 @@ namespace SmartKeyTool.Help
         public string IntToHourMinute(int value)
         {
             string beginTime = DateTime.Today.ToString(YearFormat) + BeginTime;
-            DateTime selectTime = Convert.ToDateTime(beginTime).AddMinutes(double.Parse(value.ToString()));
+            DateTime selectTime = Convert.ToDateTime(beginTime).AddMinutes(value);
             return selectTime.ToString(HourFormat);
         }
 

@@ -80,7 +80,7 @@ namespace ElriMex.Controls
 
 
             // Draw coordinate
-            PointF OriginPoint = new PointF(40, (float)(height - 40));
+            PointF OriginPoint = new PointF(40, height - 40);
             // The arrowhead is 15 px long and 16 px wide, with its tip at the axis end.
             PointF[] XArrowPath = new PointF[]{new PointF(width - 40, OriginPoint.Y),
                 new PointF(width - 40 - 15, OriginPoint.Y - 8),
@@ -145,7 +145,6 @@ namespace ElriMex.Controls
                     if (CLOValues != null && CLOValues.Count() > 0)
                     {
                         float scalerXLength2 = scalerXLength - 15 - 70;
-                        float scalerYHeight2 = scalerYHeight;
 
                         int numberAllCLO = CLOValues.Count();
                         PointF[] CLODataPoints = new PointF[numberAllCLO];
@@ -159,9 +158,9 @@ namespace ElriMex.Controls
                             // Calculate corresponding point coordinate
                             float xLen = xValue / 127500 * scalerXLength2 + OriginPoint.X;
                             // Y maps so 130 lands on the top tick (13 × 10). With a height of 300,
-                            // the origin Y is 260 and scalerYHeight2 is 225, so Y = 65 plots at
+                            // the origin Y is 260 and scalerYHeight is 225, so Y = 65 plots at
                             // 260 − 112.5 = 147.5.
-                            float yLen = OriginPoint.Y - yValue / 130 * scalerYHeight2;
+                            float yLen = OriginPoint.Y - yValue / 130 * scalerYHeight;
 
                             CLODataPoints[i].X = xLen;
                             CLODataPoints[i].Y = yLen;
