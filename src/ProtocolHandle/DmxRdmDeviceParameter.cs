@@ -636,8 +636,7 @@ namespace SmartKeyTool.ProtocolHandle
             // through, after earlier bytes were already written.
             for (int i = 0; i < address.Length; i = i + 2)
             {
-                byte b = Convert.ToByte(address.Substring(i, 2), 16);
-                RdmUid[j++] = b;
+                RdmUid[j++] = Convert.ToByte(address.Substring(i, 2), 16);
                 if (j == RdmUid.Length)
                 {
                     return;

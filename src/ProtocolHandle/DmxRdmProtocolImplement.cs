@@ -836,10 +836,10 @@ namespace SmartKeyTool.ProtocolHandle
             // Slot 0 is the DMX start code, so startAddress is used directly as the 1-based
             // channel index.
             dmx512Frame[0] = 0;
-            int num = startAddress + dimmingValue.Length;
+            int endAddress = startAddress + dimmingValue.Length;
             // For example, startAddress 510 with 4 values gives 514 and is rejected. A negative
             // startAddress is not caught here, and Array.Copy throws.
-            if (num > 513)
+            if (endAddress > 513)
             {
                 throw new ArgumentException("wrong dimming paramter");
             }
@@ -1103,9 +1103,9 @@ namespace SmartKeyTool.ProtocolHandle
                 // The extra zero byte becomes a trailing '\0' character in the label string. The
                 // device label, device description, 1788 version and personality description reads
                 // keep the same trailing character.
-                byte[] tempBuff = new byte[content.Length + 1];
-                Array.Copy(content, 0, tempBuff, 0, content.Length);
-                dmxRdmDeviceParameter.ManufacturerLabel = Encoding.ASCII.GetString(tempBuff);
+                byte[] textBytes = new byte[content.Length + 1];
+                Array.Copy(content, 0, textBytes, 0, content.Length);
+                dmxRdmDeviceParameter.ManufacturerLabel = Encoding.ASCII.GetString(textBytes);
             }
 
         }
@@ -1261,9 +1261,9 @@ namespace SmartKeyTool.ProtocolHandle
                 return null;
             }
 
-            byte[] tempBuff = new byte[content.Length + 1];
-            Array.Copy(content, 0, tempBuff, 0, content.Length);
-            return Encoding.ASCII.GetString(tempBuff);
+            byte[] textBytes = new byte[content.Length + 1];
+            Array.Copy(content, 0, textBytes, 0, content.Length);
+            return Encoding.ASCII.GetString(textBytes);
 
         }
 
@@ -1298,17 +1298,17 @@ namespace SmartKeyTool.ProtocolHandle
                     }
                 }
                 int validLength = i;
-                byte[] tempBuff = new byte[validLength];
-                Array.Copy(content, 0, tempBuff, 0, validLength);
-                string version = Encoding.ASCII.GetString(tempBuff);
+                byte[] textBytes = new byte[validLength];
+                Array.Copy(content, 0, textBytes, 0, validLength);
+                string version = Encoding.ASCII.GetString(textBytes);
                 // A failed 1788 read still leaves the main version. MainChipVersion always holds
                 // only the main part, which CheckDownloadFile compares.
                 try
                 {
-                    string temp = Read1788Version(dmxRdmDeviceParameter);
-                    if (temp != null)
+                    string version1788 = Read1788Version(dmxRdmDeviceParameter);
+                    if (version1788 != null)
                     {
-                        dmxRdmDeviceParameter.Version = string.Format(version + " " + temp);
+                        dmxRdmDeviceParameter.Version = string.Format(version + " " + version1788);
                     }
                     else
                     {
@@ -1552,7 +1552,7 @@ namespace SmartKeyTool.ProtocolHandle
                 dmxRdmDeviceParameter.CurveDescriptionArray = new CurveDescription[dmxRdmDeviceParameter.CurveCount];
                 for (int i = 0; i < dmxRdmDeviceParameter.CurveCount; i++)
                 {
-                    int curveNumer = i + 1;
+                    int curveNumber = i + 1;
                     sendFrame = BuildRdmFrame(dmxRdmDeviceParameter, GET_COMMAND, CURVE_DESCRIPTION, new byte[] { (byte)(i + 1) }, 0xcc, 0);
                     receivePackage = SendOrReceivePackage(sendFrame, NORMAL_COMMAND_TIMEOUT, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, RDM_DEFAULT_RETRY_NUM);
                     dmxRdmDeviceParameter.CurveDescriptionArray[i] = new CurveDescription();
@@ -1561,14 +1561,14 @@ namespace SmartKeyTool.ProtocolHandle
                         // A missing description falls back to the zero-based index as text, while
                         // CurveNumber stays one-based.
                         dmxRdmDeviceParameter.CurveDescriptionArray[i].Description = i.ToString();
-                        dmxRdmDeviceParameter.CurveDescriptionArray[i].CurveNumber = curveNumer;
+                        dmxRdmDeviceParameter.CurveDescriptionArray[i].CurveNumber = curveNumber;
                         continue;
                     }
                     content = AnalyseRdmResponseFrame(receivePackage.Package, CURVE_DESCRIPTION, out sourceUid, 0xcc, 0);
                     if (content == null)
                     {
                         dmxRdmDeviceParameter.CurveDescriptionArray[i].Description = i.ToString();
-                        dmxRdmDeviceParameter.CurveDescriptionArray[i].CurveNumber = curveNumer;
+                        dmxRdmDeviceParameter.CurveDescriptionArray[i].CurveNumber = curveNumber;
                     }
                     else
                     {
@@ -1576,7 +1576,7 @@ namespace SmartKeyTool.ProtocolHandle
                         byte[] desByte = new byte[desLength + 1];
                         Array.Copy(content, 1, desByte, 0, desLength);
                         dmxRdmDeviceParameter.CurveDescriptionArray[i].Description = Encoding.ASCII.GetString(desByte);
-                        dmxRdmDeviceParameter.CurveDescriptionArray[i].CurveNumber = curveNumer;
+                        dmxRdmDeviceParameter.CurveDescriptionArray[i].CurveNumber = curveNumber;
                     }
 
                 }
@@ -1673,9 +1673,9 @@ namespace SmartKeyTool.ProtocolHandle
             }
             else
             {
-                byte[] tempBuff = new byte[content.Length + 1];
-                Array.Copy(content, 0, tempBuff, 0, content.Length);
-                dmxRdmDeviceParameter.DeviceModelDescription = Encoding.ASCII.GetString(tempBuff);
+                byte[] textBytes = new byte[content.Length + 1];
+                Array.Copy(content, 0, textBytes, 0, content.Length);
+                dmxRdmDeviceParameter.DeviceModelDescription = Encoding.ASCII.GetString(textBytes);
             }
         }
 
@@ -1699,9 +1699,9 @@ namespace SmartKeyTool.ProtocolHandle
             }
             else
             {
-                byte[] tempBuff = new byte[content.Length + 1];
-                Array.Copy(content, 0, tempBuff, 0, content.Length);
-                dmxRdmDeviceParameter.DeviceLabel = Encoding.ASCII.GetString(tempBuff);
+                byte[] textBytes = new byte[content.Length + 1];
+                Array.Copy(content, 0, textBytes, 0, content.Length);
+                dmxRdmDeviceParameter.DeviceLabel = Encoding.ASCII.GetString(textBytes);
             }
         }
 
@@ -1832,11 +1832,11 @@ namespace SmartKeyTool.ProtocolHandle
                     dmxRdmDeviceParameter.PersonalityDescription[i - 1] = i.ToString();
                     continue;
                 }
-                byte[] tempBuff = new byte[content.Length + 1];
+                byte[] textBytes = new byte[content.Length + 1];
                 // The first 3 bytes of each description reply (personality number and 2-byte
                 // footprint) are skipped.
-                Array.Copy(content, 3, tempBuff, 0, content.Length - 3);
-                dmxRdmDeviceParameter.PersonalityDescription[i - 1] = Encoding.ASCII.GetString(tempBuff);
+                Array.Copy(content, 3, textBytes, 0, content.Length - 3);
+                dmxRdmDeviceParameter.PersonalityDescription[i - 1] = Encoding.ASCII.GetString(textBytes);
             }
         }
 
@@ -1866,12 +1866,12 @@ namespace SmartKeyTool.ProtocolHandle
              // Byte 0 is the channel count and byte 1 the device type. One big-endian max current
              // at bytes 2 and 3 is copied to every channel. ReadCurrent and ReadSystemFailureLevel
              // depend on these values.
-             byte channelNumberr = content[0];
-             dmxRdmDeviceParameter.ChannelNum = Convert.ToInt16( channelNumberr);
+             byte channelNumber = content[0];
+             dmxRdmDeviceParameter.ChannelNum = Convert.ToInt16( channelNumber);
              dmxRdmDeviceParameter.DeviceType = content[1];
-             dmxRdmDeviceParameter.MaxCurrent = new int[channelNumberr];
+             dmxRdmDeviceParameter.MaxCurrent = new int[channelNumber];
              short curVal = IPAddress.NetworkToHostOrder(BitConverter.ToInt16(content, 2));
-             for (int i = 0; i < channelNumberr; i++)
+             for (int i = 0; i < channelNumber; i++)
               {
                   dmxRdmDeviceParameter.MaxCurrent[i] = curVal;
               }
@@ -1931,9 +1931,9 @@ namespace SmartKeyTool.ProtocolHandle
                 return;
             }
 
-            int channelNumer = dmxRdmDeviceParameter.MaxCurrent.Length;
-            dmxRdmDeviceParameter.Current = new int[channelNumer];
-            for (int i = 0; i < channelNumer; i++)
+            int channelNumber = dmxRdmDeviceParameter.MaxCurrent.Length;
+            dmxRdmDeviceParameter.Current = new int[channelNumber];
+            for (int i = 0; i < channelNumber; i++)
             {
                 byte[] sendFrame = BuildRdmFrame(dmxRdmDeviceParameter, GET_COMMAND, CURRENT_SETTING_OUTPUT, new byte[] { (byte)i }, 0xcc, 0);
                 ReceiveAppPackage receivePackage = SendOrReceivePackage(sendFrame, NORMAL_COMMAND_TIMEOUT, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, RDM_DEFAULT_RETRY_NUM);
@@ -2048,20 +2048,20 @@ namespace SmartKeyTool.ProtocolHandle
                     continue;
                 }
                 int type = content[1];
-                int sensorunit = content[2];
-                int prewix = content[3];
-                int currencyValue = content[4];
-                currencyValue <<= 8;
-                currencyValue |= content[5];
-                int tempValue = content[6];
-                tempValue <<= 8;
-                tempValue |= content[7];
-                int deltaTime = content[8];
-                deltaTime <<= 8;
-                deltaTime |= content[9];
-                int refNumber = content[10];
-                refNumber <<= 8;
-                refNumber |= content[11];
+                int unit = content[2];
+                int prefix = content[3];
+                int rangeMinimum = content[4];
+                rangeMinimum <<= 8;
+                rangeMinimum |= content[5];
+                int rangeMaximum = content[6];
+                rangeMaximum <<= 8;
+                rangeMaximum |= content[7];
+                int normalMinimum = content[8];
+                normalMinimum <<= 8;
+                normalMinimum |= content[9];
+                int normalMaximum = content[10];
+                normalMaximum <<= 8;
+                normalMaximum |= content[11];
                 string description = null;
                 if (bufferLength == 0)
                 {
@@ -2089,15 +2089,14 @@ namespace SmartKeyTool.ProtocolHandle
                 int presentValue = content[1];
                 presentValue <<= 8;
                 presentValue |= content[2];
-                int minValue = content[3];
-                minValue <<= 8;
-                minValue |= content[4];
-                int maxValue = content[5];
-                maxValue <<= 8;
-                maxValue |= content[6];
+                int lowestValue = content[3];
+                lowestValue <<= 8;
+                lowestValue |= content[4];
+                int highestValue = content[5];
+                highestValue <<= 8;
+                highestValue |= content[6];
 
-                RdmSensor sensor = null;
-                sensor = new RdmSensor(description, type, sensorunit, prewix, presentValue, refNumber, deltaTime, maxValue, minValue);
+                RdmSensor sensor = new RdmSensor(description, type, unit, prefix, presentValue, normalMaximum, normalMinimum, highestValue, lowestValue);
 
                 dmxRdmDeviceParameter.RdmSensorArray[i] = sensor;
             }
@@ -2129,9 +2128,8 @@ namespace SmartKeyTool.ProtocolHandle
                 // Bytes 2 and 3 hold the big-endian delay, and byte 6 the level.
                 // WriteILossOfSignalDelayAndLevle fills the other bytes with fixed values.
                 int highByte = content[2];
-                int lowBytea = content[3];
-                int tempValue = highByte << 8 | lowBytea;
-                dmxRdmDeviceParameter.LossOfSignalDelay = tempValue;
+                int lowByte = content[3];
+                dmxRdmDeviceParameter.LossOfSignalDelay = highByte << 8 | lowByte;
                 dmxRdmDeviceParameter.LossOfSignalLevel = content[6];
             }
         }
@@ -2302,30 +2300,30 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="dmxRdmDeviceParameter"></param>
         public void WriteDeviceLabel(DmxRdmDeviceParameter dmxRdmDeviceParameter)
         {
-            string tempStr = dmxRdmDeviceParameter.DeviceLabel;
-            byte[] tempBuff = null;
+            string label = dmxRdmDeviceParameter.DeviceLabel;
+            byte[] textBytes = null;
             // A null label is sent as a single space. Labels are cut to 32 ASCII bytes, and one
             // longer than 16 bytes waits an extra 100 ms after the write.
-            if (tempStr == null)
+            if (label == null)
             {
-                tempBuff = new byte[] { 0x20 };
+                textBytes = new byte[] { 0x20 };
             }
             else
             {
-                tempBuff = Encoding.ASCII.GetBytes(tempStr);
+                textBytes = Encoding.ASCII.GetBytes(label);
             }
             byte[] content = null;
             int validLength = 0;
-            if (tempBuff.Length > 32)
+            if (textBytes.Length > 32)
             {
                 validLength = 32;
             }
             else
             {
-                validLength = tempBuff.Length;
+                validLength = textBytes.Length;
             }
             content = new byte[validLength];
-            Array.Copy(tempBuff, 0, content, 0, validLength);
+            Array.Copy(textBytes, 0, content, 0, validLength);
             byte[] sendFrame = BuildRdmFrame(dmxRdmDeviceParameter, SET_COMMAND, DEVICE_LABEL, content, 0xcc, 0);
             ReceiveAppPackage receivePackage = WriteParameter(sendFrame, DEVICE_LABEL);
             if (validLength > 16)
@@ -2435,8 +2433,8 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="dmxRdmDeviceParameter"></param>
         public void WriteSlaveCount(DmxRdmDeviceParameter dmxRdmDeviceParameter)
         {
-            int pomotDaisyChainSlaveCount = dmxRdmDeviceParameter.SlaveCount;
-            byte[] sendFrame = BuildRdmFrame(dmxRdmDeviceParameter, SET_COMMAND, DAISYCHAIN_CLUSTER_MODE2_SLAVE_COUNT, new byte[] { (byte)pomotDaisyChainSlaveCount }, 0xcc, 0);
+            int slaveCount = dmxRdmDeviceParameter.SlaveCount;
+            byte[] sendFrame = BuildRdmFrame(dmxRdmDeviceParameter, SET_COMMAND, DAISYCHAIN_CLUSTER_MODE2_SLAVE_COUNT, new byte[] { (byte)slaveCount }, 0xcc, 0);
             ReceiveAppPackage receivePackage = WriteParameter(sendFrame, DAISYCHAIN_CLUSTER_MODE2_SLAVE_COUNT);
         }
 
@@ -2502,8 +2500,8 @@ namespace SmartKeyTool.ProtocolHandle
         public void WriteFadeTime(DmxRdmDeviceParameter dmxRdmDeviceParameter)
         {
             // Convert.ToByte throws OverflowException if DmxFadeTime + 1 is outside 0..255.
-            byte tempMode = Convert.ToByte(dmxRdmDeviceParameter.DmxFadeTime + 1);
-            byte[] sendFrame = BuildRdmFrame(dmxRdmDeviceParameter, SET_COMMAND, FADE_TIME, new byte[] { tempMode }, 0xcc, 0);
+            byte fadeTime = Convert.ToByte(dmxRdmDeviceParameter.DmxFadeTime + 1);
+            byte[] sendFrame = BuildRdmFrame(dmxRdmDeviceParameter, SET_COMMAND, FADE_TIME, new byte[] { fadeTime }, 0xcc, 0);
             ReceiveAppPackage receivePackage = WriteParameter(sendFrame, FADE_TIME);
         }
 
@@ -2632,8 +2630,8 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="dmxRdmDeviceParameter"></param>
         public void WriteCurve(DmxRdmDeviceParameter dmxRdmDeviceParameter)
         {
-            int curveNumer = dmxRdmDeviceParameter.CurrentCurve;
-            byte[] sendFrame = BuildRdmFrame(dmxRdmDeviceParameter, SET_COMMAND, CURVE, new byte[] { (byte)curveNumer }, 0xcc, 0);
+            int curveNumber = dmxRdmDeviceParameter.CurrentCurve;
+            byte[] sendFrame = BuildRdmFrame(dmxRdmDeviceParameter, SET_COMMAND, CURVE, new byte[] { (byte)curveNumber }, 0xcc, 0);
             WriteParameter(sendFrame, CURVE);
         }
 
@@ -2667,9 +2665,9 @@ namespace SmartKeyTool.ProtocolHandle
             byte[] content = new byte[2];
             // The voltage is stored in units of 100, so 48 is sent as 4800, high byte first.
             int value = dmxRdmDeviceParameter.MinVBusVol * 100;
-            byte[] vbustemp = BitConverter.GetBytes((Int16)value);
-            content[0] = vbustemp[1];
-            content[1] = vbustemp[0];
+            byte[] valueBytes = BitConverter.GetBytes((Int16)value);
+            content[0] = valueBytes[1];
+            content[1] = valueBytes[0];
 
             byte[] sendFrame = BuildRdmFrame(dmxRdmDeviceParameter, SET_COMMAND, SETTING_MIN_VBUS_VOL, content, 0xcc, 0);
             WriteParameter(sendFrame, SETTING_MIN_VBUS_VOL);
@@ -2824,7 +2822,7 @@ namespace SmartKeyTool.ProtocolHandle
         public ReceiveAppPackage SendDiscoverDeviceCommand(DmxRdmDeviceParameter dmxRdmDeviceParameter, ulong upperAddress, ulong lowerAddress)
         {
 
-            byte[] tempContent = new byte[12];
+            byte[] uidRange = new byte[12];
             // UIDs are 48-bit. The little-endian ulong is reversed to big-endian, and its top two
             // zero bytes are dropped. For example, 0x0000123456789ABC becomes 12 34 56 78 9A BC.
             // The data is the lower bound followed by the upper bound.
@@ -2832,10 +2830,10 @@ namespace SmartKeyTool.ProtocolHandle
             byte[] upperValue = BitConverter.GetBytes(upperAddress);
             Array.Reverse(lowerValue);
             Array.Reverse(upperValue);
-            Array.Copy(lowerValue, 2, tempContent, 0, 6);
-            Array.Copy(upperValue, 2, tempContent, 6, 6);
+            Array.Copy(lowerValue, 2, uidRange, 0, 6);
+            Array.Copy(upperValue, 2, uidRange, 6, 6);
 
-            byte[] sendFrame = BuildRdmFrame(dmxRdmDeviceParameter, DISCOVERY_COMMAND, DISC_UNIQUE_BRANCH, tempContent, 0xcc, 0);
+            byte[] sendFrame = BuildRdmFrame(dmxRdmDeviceParameter, DISCOVERY_COMMAND, DISC_UNIQUE_BRANCH, uidRange, 0xcc, 0);
             // Discovery uses the search frame type with no repeat, because the search loop handles
             // its own retries.
             ReceiveAppPackage receivePackage = SendOrReceivePackage(sendFrame, NORMAL_COMMAND_TIMEOUT, MacProtocolFrameImplement.MacFrameType.RDMSearchCmd, 0);
@@ -2865,7 +2863,7 @@ namespace SmartKeyTool.ProtocolHandle
         {
             // The search works by binary splitting of the 48-bit UID space. The throwaway
             // parameter with a null UID is only used as the destination of the discovery frames.
-            DmxRdmDeviceParameter tempDmxRdmDeviceParam = new DmxRdmDeviceParameter(null);
+            DmxRdmDeviceParameter discoveryDevice = new DmxRdmDeviceParameter(null);
             DmxRdmDeviceParameter newDevice = null;
             bool ret = false;
             int retryCount = 3;
@@ -2885,7 +2883,7 @@ namespace SmartKeyTool.ProtocolHandle
                 {
                     throw new Exception("Abort Search Address");
                 }
-                ReceiveAppPackage receivePackage = SendDiscoverDeviceCommand(tempDmxRdmDeviceParam, upperAddress, lowerAddress);
+                ReceiveAppPackage receivePackage = SendDiscoverDeviceCommand(discoveryDevice, upperAddress, lowerAddress);
                 if (receivePackage == null || receivePackage.AckCode == ReceiveAppPackage.PackageAck.PackageNull)
                 {
                     retryCount--;
@@ -2967,9 +2965,9 @@ namespace SmartKeyTool.ProtocolHandle
 
         private bool SearchingRdmDevice(ulong upperAddress, ulong lowerAddress, out DmxRdmDeviceParameter newDmxRdmDeviceParameter)
         {
-            DmxRdmDeviceParameter tempDmxRdmDeviceParam = new DmxRdmDeviceParameter(null);
+            DmxRdmDeviceParameter discoveryDevice = new DmxRdmDeviceParameter(null);
             newDmxRdmDeviceParameter = null;
-            ReceiveAppPackage receivePackage = SendDiscoverDeviceCommand(tempDmxRdmDeviceParam, upperAddress, lowerAddress);
+            ReceiveAppPackage receivePackage = SendDiscoverDeviceCommand(discoveryDevice, upperAddress, lowerAddress);
             if (receivePackage == null || receivePackage.AckCode == ReceiveAppPackage.PackageAck.PackageNull)
             {
                 return false;
@@ -3186,15 +3184,15 @@ namespace SmartKeyTool.ProtocolHandle
             for (int i = 0; i < fileArray.Length; i++)
             {
                 string file = fileArray[i];
-                byte[] testByte = File.ReadAllBytes(file);
+                byte[] fileBytes = File.ReadAllBytes(file);
                 // Byte 2 of each file tells the two image kinds apart. A file shorter than 3 bytes
                 // throws IndexOutOfRangeException.
-                if (testByte[2] == 0x88)
+                if (fileBytes[2] == 0x88)
                 {
                     isSingleDate = true;
                     singleDayIndex = i;
                 }
-                if (testByte[2] == 0x18)
+                if (fileBytes[2] == 0x18)
                 {
                     isSingleTime = true;
                     singleTimeIndex = i;
@@ -3267,8 +3265,8 @@ namespace SmartKeyTool.ProtocolHandle
             byte[] data = BitConverter.GetBytes(baud);
             // The value is sent high byte first. 0xF4 matches CHANGE_RDM_TIMEOUT_CMD, and the
             // reply is not checked.
-            byte[] TimeContent = PackApplicationPackage(0xFF, 0xF4, new byte[] { data[1], data[0] });
-            ReceiveAppPackage receivePackage = SendOrReceivePackage(TimeContent, NORMAL_COMMAND_TIMEOUT, MacProtocolFrameImplement.MacFrameType.LEDCodeCmd, 1);
+            byte[] timeFrame = PackApplicationPackage(0xFF, 0xF4, new byte[] { data[1], data[0] });
+            ReceiveAppPackage receivePackage = SendOrReceivePackage(timeFrame, NORMAL_COMMAND_TIMEOUT, MacProtocolFrameImplement.MacFrameType.LEDCodeCmd, 1);
         }
 
         /// <summary>
