@@ -12,16 +12,16 @@ namespace SmartKeyTool
         {
             // Both values must be DmxRdmDeviceParameter; any other type or null makes the "as"
             // yield null and DmxStartAddress throws.
-            DmxRdmDeviceParameter r1 = x.Value as DmxRdmDeviceParameter;
-            DmxRdmDeviceParameter r2 = y.Value as DmxRdmDeviceParameter;
-            int i_result_tmp = r1.DmxStartAddress;
-            int i_other_tmp = r2.DmxStartAddress;
+            DmxRdmDeviceParameter device1 = x.Value as DmxRdmDeviceParameter;
+            DmxRdmDeviceParameter device2 = y.Value as DmxRdmDeviceParameter;
+            int address1 = device1.DmxStartAddress;
+            int address2 = device2.DmxStartAddress;
 
-            if (i_result_tmp > i_other_tmp)
+            if (address1 > address2)
             {
                 return 1;
             }
-            if (i_result_tmp < i_other_tmp)
+            if (address1 < address2)
             {
                 return -1;
             }

@@ -242,7 +242,7 @@ namespace SmartKeyTool
         /// </summary>
         private void DimmingThread()
         {
-            int sendcounter = 0;
+            int sendCounter = 0;
             while (true)
             {
                 // Any exception in a pass is swallowed and the loop continues. This includes
@@ -293,39 +293,39 @@ namespace SmartKeyTool
                         channel++;
 
                         // 调光值预处理
-                        int size8Level = this.dimmingCurveComboBox.SelectedIndex == 0 ? SmartKeyTool.Dimming.DimmingValue.GetGamma8BitValue(dimmingLevel) : SmartKeyTool.Dimming.DimmingValue.Get8BitLinearValue(dimmingLevel);
+                        int level8Bit = this.dimmingCurveComboBox.SelectedIndex == 0 ? SmartKeyTool.Dimming.DimmingValue.GetGamma8BitValue(dimmingLevel) : SmartKeyTool.Dimming.DimmingValue.Get8BitLinearValue(dimmingLevel);
 
                         // Label updates must run on the UI thread, so they go through Invoke. This
                         // label shows the 8-bit level (0 to 255), not a percentage.
-                        this.Invoke(new Action(() => dimmingLabel.Text = size8Level.ToString()));
+                        this.Invoke(new Action(() => dimmingLabel.Text = level8Bit.ToString()));
 
                         // 当前数值与发送数值不同时必须发送
-                        if (this.dmxRdmProtocolImplement.GetDmx512ChannelLevel(startAddress) != (byte)size8Level)
+                        if (this.dmxRdmProtocolImplement.GetDmx512ChannelLevel(startAddress) != (byte)level8Bit)
                         {
                             changeFlag = true;
                         }
 
                         // 合成发射帧
-                        this.dmxRdmProtocolImplement.BuildDmx512DimmingFrame(startAddress, new[] { (byte)size8Level });
+                        this.dmxRdmProtocolImplement.BuildDmx512DimmingFrame(startAddress, new[] { (byte)level8Bit });
                     }
 
                     // A frame goes out at once when any slot changed. When nothing changed, it is
                     // still resent whenever the countdown reaches zero. That happens after 10 idle
                     // passes of about 20 ms each, so a steady level is repeated roughly every 200
                     // ms.
-                    if (changeFlag || sendcounter == 0)
+                    if (changeFlag || sendCounter == 0)
                     {
                         this.dmxRdmProtocolImplement.SendDmx512DimmingFrame();
                         // The countdown is reloaded after every send, so the repeat interval
                         // always restarts from the last frame actually sent.
-                        sendcounter = (10);
+                        sendCounter = 10;
                     }
                     else
                     {
                         // This sleep runs only on idle passes. Passes that send a changed frame go
                         // straight round again, so dragging a slider is sent with no added delay.
                         Thread.Sleep(20);
-                        sendcounter--;
+                        sendCounter--;
                     }
                 }
                 catch (Exception)
@@ -1183,14 +1183,14 @@ namespace SmartKeyTool
                     return;
                 }
 
-                int currentout;
+                int current;
                 // Each channel accepts 200 mA up to that channel's MaxCurrent.
-                if (!Help.InputValueValidCheck.CheckTextBoxValueValid(this.currentTextBox[i], this.dmxRdmDeviceParameter.MaxCurrent[i], 200, out currentout))
+                if (!Help.InputValueValidCheck.CheckTextBoxValueValid(this.currentTextBox[i], this.dmxRdmDeviceParameter.MaxCurrent[i], 200, out current))
                 {
                     throw new ArgumentException("Channel " + (i + 1).ToString() + " Current Value Wrong");
                 }
 
-                this.dmxRdmDeviceParameter.Current[i] = currentout;
+                this.dmxRdmDeviceParameter.Current[i] = current;
             }
 
             // One write covers all channels.
@@ -1767,9 +1767,9 @@ namespace SmartKeyTool
         public override void SaveAllParameter()
         {
             Queue<Action<DmxRdmDeviceParameter>> pushQueue = new Queue<Action<DmxRdmDeviceParameter>>();
-            bool Finish = this.SaveDeviceParameter(pushQueue);
+            bool saved = this.SaveDeviceParameter(pushQueue);
             // Nothing is sent when validation failed or no row produced a write.
-            if (pushQueue.Count == 0 || !Finish)
+            if (pushQueue.Count == 0 || !saved)
             {
                 return;
             }
@@ -1817,23 +1817,23 @@ namespace SmartKeyTool
             int currentAddress = Convert.ToInt32(this.dmxAddressNumericUpDown.Value);
 
             // Dimming优化处理
-            int size8Level;
+            int level8Bit;
             // Index 0 is "Gamma" and index 1 is "Linear", in the order the constructor adds them.
             if (this.dimmingCurveComboBox.SelectedIndex == 0)
             {
                 // Gamma = 2.2
-                size8Level = SmartKeyTool.Dimming.DimmingValue.GetGamma8BitValue(dimming);
+                level8Bit = SmartKeyTool.Dimming.DimmingValue.GetGamma8BitValue(dimming);
             }
             else
             {
-                size8Level = SmartKeyTool.Dimming.DimmingValue.Get8BitLinearValue(dimming);
+                level8Bit = SmartKeyTool.Dimming.DimmingValue.Get8BitLinearValue(dimming);
             }
 
             // The label shows the percentage here, while DimmingThread writes the 8-bit level into
             // the same label.
             dimmingLabel.Text = dimming + "%";
 
-            this.dmxRdmProtocolImplement.BuildDmx512DimmingFrame(currentAddress, new[] { (byte)size8Level });
+            this.dmxRdmProtocolImplement.BuildDmx512DimmingFrame(currentAddress, new[] { (byte)level8Bit });
             // The timer is not restarted while a previous dimming send is still marked as running.
             if (!this.sendDimming)
             {
@@ -1998,8 +1998,8 @@ namespace SmartKeyTool
                 }
 
                 // 输出电流检查
-                int currentout;
-                Help.InputValueValidCheck.CheckTextBoxValueValid(this.currentTextBox[i], this.dmxRdmDeviceParameter.MaxCurrent[i], 200, out currentout);
+                int current;
+                Help.InputValueValidCheck.CheckTextBoxValueValid(this.currentTextBox[i], this.dmxRdmDeviceParameter.MaxCurrent[i], 200, out current);
             }
         }
 

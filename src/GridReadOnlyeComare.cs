@@ -11,16 +11,16 @@ namespace SmartKeyTool
         {
             // Each argument must be a DataGridViewRow with a "dmxAddressCBText" cell, otherwise
             // the cell access throws.
-            DataGridViewRow r1 = x as DataGridViewRow;
-            DataGridViewRow r2 = y as DataGridViewRow;
-            int i_result_tmp = Convert.ToInt32(r1.Cells["dmxAddressCBText"].Value);
-            int i_other_tmp = Convert.ToInt32(r2.Cells["dmxAddressCBText"].Value);
+            DataGridViewRow row1 = x as DataGridViewRow;
+            DataGridViewRow row2 = y as DataGridViewRow;
+            int address1 = Convert.ToInt32(row1.Cells["dmxAddressCBText"].Value);
+            int address2 = Convert.ToInt32(row2.Cells["dmxAddressCBText"].Value);
 
-            if (i_result_tmp > i_other_tmp)
+            if (address1 > address2)
             {
                 return 1;
             }
-            if (i_result_tmp < i_other_tmp)
+            if (address1 < address2)
             {
                 return -1;
             }
