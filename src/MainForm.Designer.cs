@@ -30,7 +30,7 @@ namespace SmartKeyTool
             this.firmwareUpgrade = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.about = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
+            this.sendCommandButton = new System.Windows.Forms.ToolStripButton();
             this.checkSmartKeyTimer = new System.Windows.Forms.Timer(this.components);
             this.deviceInfoPanel = new System.Windows.Forms.Panel();
             this.daliContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -83,7 +83,7 @@ namespace SmartKeyTool
             this.firmwareUpgrade,
             this.toolStripSeparator5,
             this.about,
-            this.toolStripButton1});
+            this.sendCommandButton});
             this.toolStrip2.Location = new System.Drawing.Point(0, 0);
             this.toolStrip2.Name = "toolStrip2";
             this.toolStrip2.Size = new System.Drawing.Size(934, 70);
@@ -178,16 +178,16 @@ namespace SmartKeyTool
             this.about.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.about.Click += new System.EventHandler(this.AboutButton_Click);
             // 
-            // toolStripButton1
+            // sendCommandButton
             // 
-            this.toolStripButton1.Image = global::SmartKeyTool.Properties.Resources.Connection;
-            this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Size = new System.Drawing.Size(105, 67);
-            this.toolStripButton1.Text = "Send Command";
-            this.toolStripButton1.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.toolStripButton1.Visible = false;
-            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.sendCommandButton.Image = global::SmartKeyTool.Properties.Resources.Connection;
+            this.sendCommandButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.sendCommandButton.Name = "sendCommandButton";
+            this.sendCommandButton.Size = new System.Drawing.Size(105, 67);
+            this.sendCommandButton.Text = "Send Command";
+            this.sendCommandButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.sendCommandButton.Visible = false;
+            this.sendCommandButton.Click += new System.EventHandler(this.sendCommandButton_Click);
             // 
             // checkSmartKeyTimer
             // 
@@ -295,6 +295,6 @@ namespace SmartKeyTool
         private System.Windows.Forms.ToolStripStatusLabel ComStatusLabel;
         private System.Windows.Forms.ToolStripStatusLabel smartKeyStatusLabel;
         private System.Windows.Forms.ToolStripStatusLabel HandleStatusLabel;
-        private System.Windows.Forms.ToolStripButton toolStripButton1;
+        private System.Windows.Forms.ToolStripButton sendCommandButton;
     }
 }

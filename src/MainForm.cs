@@ -41,7 +41,7 @@ namespace SmartKeyTool
                 string toolName = configure.GetToolName();
                 if (toolName == null)
                 {
-                    return ("Smart Key");
+                    return "Smart Key";
                 }
                 else
                 {
@@ -56,8 +56,7 @@ namespace SmartKeyTool
         public MainForm()
         {
             InitializeComponent();
-            string str = String.Format("{0} Network {1}",ToolName, version);
-            this.Text = str;
+            this.Text = String.Format("{0} Network {1}",ToolName, version);
 
             smartKeyStatusLabel.Text = ToolName + ":";
 
@@ -224,7 +223,7 @@ namespace SmartKeyTool
 
                 Configure configure = new Configure();
                 // Send Command (OneWireCommandDlg) talks to the one-wire driver.
-                toolStripButton1.Visible = configure.GetCommunicationProtocol() == Configure.CommunicationProtocol.OneWireProtocol;
+                sendCommandButton.Visible = configure.GetCommunicationProtocol() == Configure.CommunicationProtocol.OneWireProtocol;
                 if (configure.GetCommunicationProtocol() == Configure.CommunicationProtocol.OneWireProtocol)
                 {
                     dmxDevicePanel.Enabled = false;
@@ -545,7 +544,7 @@ namespace SmartKeyTool
             }
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void sendCommandButton_Click(object sender, EventArgs e)
         {
             OneWireCommandDlg dlg = new OneWireCommandDlg(OneWireProtocolImplement);
             dlg.ShowDialog();

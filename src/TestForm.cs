@@ -316,7 +316,7 @@ namespace SmartKeyTool
             System.Windows.Forms.Application.DoEvents();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void refreshButton_Click(object sender, EventArgs e)
         {
              InitCom();
          }
@@ -345,7 +345,7 @@ namespace SmartKeyTool
             groupBox2 = new System.Windows.Forms.GroupBox();
             resultTextBox = new System.Windows.Forms.TextBox();
             autoCheckBox = new System.Windows.Forms.CheckBox();
-            button1 = new System.Windows.Forms.Button();
+            refreshButton = new System.Windows.Forms.Button();
             groupBox1.SuspendLayout();
             groupBox2.SuspendLayout();
             SuspendLayout();
@@ -353,7 +353,7 @@ namespace SmartKeyTool
             // groupBox1
             // 
             groupBox1.Controls.Add(autoCheckBox);
-            groupBox1.Controls.Add(button1);
+            groupBox1.Controls.Add(refreshButton);
             groupBox1.Controls.Add(testButton);
             groupBox1.Controls.Add(serialPortComboBox);
             groupBox1.Controls.Add(oneWireCheckBox);
@@ -472,15 +472,15 @@ namespace SmartKeyTool
             autoCheckBox.Text = "串口自动检测";
             autoCheckBox.UseVisualStyleBackColor = true;
             // 
-            // button1
+            // refreshButton
             // 
-            button1.Location = new System.Drawing.Point(289, 29);
-            button1.Name = "button1";
-            button1.Size = new System.Drawing.Size(101, 23);
-            button1.TabIndex = 7;
-            button1.Text = " 刷新";
-            button1.UseVisualStyleBackColor = true;
-            button1.Click += button1_Click;
+            refreshButton.Location = new System.Drawing.Point(289, 29);
+            refreshButton.Name = "refreshButton";
+            refreshButton.Size = new System.Drawing.Size(101, 23);
+            refreshButton.TabIndex = 7;
+            refreshButton.Text = " 刷新";
+            refreshButton.UseVisualStyleBackColor = true;
+            refreshButton.Click += refreshButton_Click;
             // 
             // TestForm
             // 
@@ -511,7 +511,7 @@ namespace SmartKeyTool
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.TextBox resultTextBox;
         private System.Windows.Forms.CheckBox autoCheckBox;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button refreshButton;
 
         #endregion
     }

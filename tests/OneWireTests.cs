@@ -111,7 +111,7 @@ namespace SmartKeyTool.Tests
             {
                 List<string> shown = MainWindow.Run(box, Configure.CommunicationProtocol.OneWireProtocol, window =>
                 {
-                    ToolStripButton sendCommand = MainWindow.Field<ToolStripButton>(window, "toolStripButton1");
+                    ToolStripButton sendCommand = MainWindow.Field<ToolStripButton>(window, "sendCommandButton");
                     Assert.True(sendCommand.Available);
                     sendCommand.PerformClick();
                 }, (dialog, messages) =>

@@ -17,11 +17,11 @@ namespace SmartKeyTool.Help
         /// </summary>
         public static bool CheckUpDownDomainValid(DomainUpDown domainUpDown, int maxValue, int minValue, out int value)
         {
-            String str = domainUpDown.Text.Trim();
+            String text = domainUpDown.Text.Trim();
             value = minValue;
             try
             {
-                value = Convert.ToInt32(str);
+                value = Convert.ToInt32(text);
                 if (value > maxValue || value < minValue)
                 {
                     domainUpDown.ForeColor = Color.Red;
@@ -40,11 +40,11 @@ namespace SmartKeyTool.Help
 
         public static bool CheckUpDownDomainValid(DomainUpDown domainUpDown, double maxValue, double minValue, out double value)
         {
-            String str = domainUpDown.Text.Trim();
+            String text = domainUpDown.Text.Trim();
             value = minValue;
             try
             {
-                value = Convert.ToDouble(str);
+                value = Convert.ToDouble(text);
                 if (value > maxValue || value < minValue)
                 {
                     domainUpDown.ForeColor = Color.Red;
@@ -68,12 +68,12 @@ namespace SmartKeyTool.Help
         public static bool CheckTextBoxValueValid(TextBox textBox, int maxValue, int minValue, out int value)
         {
             value = minValue;
-            String str = textBox.Text.Trim();
+            String text = textBox.Text.Trim();
             bool rslt = false;
 
             try
             {
-                value = Convert.ToInt32(str);
+                value = Convert.ToInt32(text);
                 if (value > maxValue || value < minValue)
                 {
                     rslt = false;
@@ -107,12 +107,12 @@ namespace SmartKeyTool.Help
         public static bool CheckTextBoxValueValid(TextBox textBox, double maxValue, double minValue, out double value)
         {
             value = minValue;
-            String str = textBox.Text.Trim();
+            String text = textBox.Text.Trim();
             bool rslt = false;
 
             try
             {
-                value = Convert.ToDouble(str);
+                value = Convert.ToDouble(text);
                 if (value > maxValue || value < minValue)
                 {
                     rslt = false;
@@ -333,12 +333,12 @@ namespace SmartKeyTool.Help
         public static bool CheckComboBoxValueValid(ComboBox comboBox, double maxValue, double minValue, out double value)
         {
             value = minValue;
-            String str = comboBox.Text.Trim();
+            String text = comboBox.Text.Trim();
             bool rslt = false;
 
             try
             {
-                value = Convert.ToDouble(str);
+                value = Convert.ToDouble(text);
                 if (value > maxValue || value < minValue)
                 {
                     rslt = false;
@@ -371,12 +371,12 @@ namespace SmartKeyTool.Help
         public static bool CheckComboBoxValueValid(ComboBox comboBox, int maxValue, int minValue, out int value)
         {
             value = minValue;
-            String str = comboBox.Text.Trim();
+            String text = comboBox.Text.Trim();
             bool rslt = false;
 
             try
             {
-                value = Convert.ToInt32(str);
+                value = Convert.ToInt32(text);
                 if (value > maxValue || value < minValue)
                 {
                     rslt = false;

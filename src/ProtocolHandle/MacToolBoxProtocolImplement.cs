@@ -96,15 +96,15 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="handle"></param>
         public override void Connect(object handle)
         {
-            SerialPort tempPort = (SerialPort)handle;
+            SerialPort serialPort = (SerialPort)handle;
             if (communicationPort == null)
             {
-                communicationPort = tempPort;
+                communicationPort = serialPort;
             }
-            else if (!string.Equals(communicationPort.PortName, tempPort.PortName))
+            else if (!string.Equals(communicationPort.PortName, serialPort.PortName))
             {
                 Disconnect(communicationPort);
-                communicationPort = tempPort;
+                communicationPort = serialPort;
             }
 
             if (!(CheckConnect(communicationPort)))
@@ -167,12 +167,12 @@ namespace SmartKeyTool.ProtocolHandle
         public override bool SendProtocolFrame(byte[] content, MacFrameType macFrameType)
         {
             Byte[] sendFrame;
-            Thread th = Thread.CurrentThread;
+            Thread thread = Thread.CurrentThread;
 
             //线程优先级设置为最高优先级；
-            if (th.Priority != ThreadPriority.Highest)
+            if (thread.Priority != ThreadPriority.Highest)
             {
-                th.Priority = ThreadPriority.Highest;
+                thread.Priority = ThreadPriority.Highest;
             }
             switch (macFrameType)
             {
@@ -268,12 +268,12 @@ namespace SmartKeyTool.ProtocolHandle
         public override bool SendProtocolFrame(byte[] content, MacFrameType macFrameType, byte breakLength)
         {
             Byte[] sendFrame;
-            Thread th = Thread.CurrentThread;
+            Thread thread = Thread.CurrentThread;
 
             //线程优先级设置为最高优先级；
-            if (th.Priority != ThreadPriority.Highest)
+            if (thread.Priority != ThreadPriority.Highest)
             {
-                th.Priority = ThreadPriority.Highest;
+                thread.Priority = ThreadPriority.Highest;
             }
             switch (macFrameType)
             {
