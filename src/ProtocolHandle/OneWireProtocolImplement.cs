@@ -19,7 +19,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// <summary>
         ///  1-wire protocol target address default value
         /// </summary>
-        private const byte TRARGET_ADDRESS = 0;
+        private const byte TARGET_ADDRESS = 0;
 
         /// <summary>
         ///  1-wire normal command timeout : ms
@@ -349,7 +349,7 @@ namespace SmartKeyTool.ProtocolHandle
                 enableVoltage = 0x00;
             }
 
-            byte[] package = PackApplicationPackage(TRARGET_ADDRESS, VOLTAGE_ENABLE_CMD, new byte[] { enableVoltage });
+            byte[] package = PackApplicationPackage(TARGET_ADDRESS, VOLTAGE_ENABLE_CMD, new byte[] { enableVoltage });
             ReceiveAppPackage receivePackage = SendOrReceivePackage(package, NORMAL_CMD_TIMEOUT, MacProtocolFrameImplement.MacFrameType.LEDCodeCmd, DEFAULT_RETRY_NUM);
             if ((receivePackage == null) || (receivePackage.AckCode != ReceiveAppPackage.PackageAck.PackageValid))
             {
@@ -367,11 +367,11 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="baud">The baud rate of the data transmission</param>
         public void ChangeBaudRate(ushort baud)
         {
-            // BitConverter gives little-endian bytes on Windows, so b[1] is the high byte.
+            // BitConverter gives little-endian bytes on Windows, so baudBytes[1] is the high byte.
             // Swapping puts the high byte first. 1200 = 0x04B0 is sent as 04 B0, and 19200 =
             // 0x4B00 as 4B 00.
-            byte[] b = BitConverter.GetBytes(baud);
-            byte[] package = PackApplicationPackage(TRARGET_ADDRESS, CHANGE_BAUD_CMD, new byte[] { b[1], b[0] });
+            byte[] baudBytes = BitConverter.GetBytes(baud);
+            byte[] package = PackApplicationPackage(TARGET_ADDRESS, CHANGE_BAUD_CMD, new byte[] { baudBytes[1], baudBytes[0] });
             // The reply is never inspected, so a failed baud change does not stop the caller.
             ReceiveAppPackage receivePackage = SendOrReceivePackage(package, NORMAL_CMD_TIMEOUT, MacProtocolFrameImplement.MacFrameType.LEDCodeCmd, DEFAULT_RETRY_NUM);
 
@@ -401,7 +401,7 @@ namespace SmartKeyTool.ProtocolHandle
         {
             // The sniff carries two zero content bytes. Its reply fills ChannleNumber, DeviceType,
             // MaxCurrent and DimmingCurve, which later reads rely on.
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = SNIFF_DRIVER_CMD;
             byte[] content = new byte[2];
             byte[] package = PackApplicationPackage(address, command, content);
@@ -472,7 +472,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="oneWireDeviceParameter"> 1-wire device parameters</param>>
         public void ReadIntensityRadio(OneWireDeviceParameter oneWireDeviceParameter)
         {
-            byte[] package = PackApplicationPackage(TRARGET_ADDRESS, READ_INTENSITY_RADIO /*215*/, null);
+            byte[] package = PackApplicationPackage(TARGET_ADDRESS, READ_INTENSITY_RADIO /*215*/, null);
 
             ReceiveAppPackage receivePackage = SendOrReceivePackage(package, NORMAL_CMD_TIMEOUT, MacProtocolFrameImplement.MacFrameType.LEDCodeCmd, DEFAULT_RETRY_NUM);
             if ((receivePackage == null) || (receivePackage.AckCode != ReceiveAppPackage.PackageAck.PackageValid))
@@ -498,7 +498,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="oneWireDeviceParameter">1 - wire device parameters</param>>
         public void ReadPowerOnLevel(OneWireDeviceParameter oneWireDeviceParameter)
         {
-            byte[] package = PackApplicationPackage(TRARGET_ADDRESS, READ_POWER_ON_LEVEL, null);
+            byte[] package = PackApplicationPackage(TARGET_ADDRESS, READ_POWER_ON_LEVEL, null);
 
             ReceiveAppPackage receivePackage = SendOrReceivePackage(package, NORMAL_CMD_TIMEOUT, MacProtocolFrameImplement.MacFrameType.LEDCodeCmd, DEFAULT_RETRY_NUM);
             if ((receivePackage == null) || (receivePackage.AckCode != ReceiveAppPackage.PackageAck.PackageValid))
@@ -519,7 +519,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="oneWireDeviceParameter">1 - wire device parameters</param>>
         public void ReadFailureLevel(OneWireDeviceParameter oneWireDeviceParameter)
         {
-            byte[] package = PackApplicationPackage(TRARGET_ADDRESS, READ_FAILURE_LEVEL, null);
+            byte[] package = PackApplicationPackage(TARGET_ADDRESS, READ_FAILURE_LEVEL, null);
 
             ReceiveAppPackage receivePackage = SendOrReceivePackage(package, NORMAL_CMD_TIMEOUT, MacProtocolFrameImplement.MacFrameType.LEDCodeCmd, DEFAULT_RETRY_NUM);
             if ((receivePackage == null) || (receivePackage.AckCode != ReceiveAppPackage.PackageAck.PackageValid))
@@ -554,7 +554,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="oneWireDeviceParameter">1 - wire device parameters</param>>
         public void ReadDMXAddress(OneWireDeviceParameter oneWireDeviceParameter)
         {
-            byte[] package = PackApplicationPackage(TRARGET_ADDRESS, READ_DMX_ADDRESS_CMD, null);
+            byte[] package = PackApplicationPackage(TARGET_ADDRESS, READ_DMX_ADDRESS_CMD, null);
 
             ReceiveAppPackage receivePackage = SendOrReceivePackage(package, NORMAL_CMD_TIMEOUT, MacProtocolFrameImplement.MacFrameType.LEDCodeCmd, DEFAULT_RETRY_NUM);
             if ((receivePackage == null) || (receivePackage.AckCode != ReceiveAppPackage.PackageAck.PackageValid))
@@ -574,7 +574,7 @@ namespace SmartKeyTool.ProtocolHandle
         {
             //00 01 02 03 04 05 06 07 08 09 0a 0b
             //red x y ；green x y; blue x y
-            byte[] package = PackApplicationPackage(TRARGET_ADDRESS, READ_CIE_XY_TRIANGLE, null);
+            byte[] package = PackApplicationPackage(TARGET_ADDRESS, READ_CIE_XY_TRIANGLE, null);
 
             ReceiveAppPackage receivePackage = SendOrReceivePackage(package, NORMAL_CMD_TIMEOUT, MacProtocolFrameImplement.MacFrameType.LEDCodeCmd, DEFAULT_RETRY_NUM);
             if ((receivePackage == null) || (receivePackage.AckCode != ReceiveAppPackage.PackageAck.PackageValid))
@@ -607,7 +607,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="oneWireDeviceParameter">1 - wire device parameters</param>>
         public void ReadPowerEnable(OneWireDeviceParameter oneWireDeviceParameter)
         {
-            byte[] package = PackApplicationPackage(TRARGET_ADDRESS, READ_POWER_OUTPUT_ENABLE, null);
+            byte[] package = PackApplicationPackage(TARGET_ADDRESS, READ_POWER_OUTPUT_ENABLE, null);
 
             ReceiveAppPackage receivePackage = SendOrReceivePackage(package, NORMAL_CMD_TIMEOUT, MacProtocolFrameImplement.MacFrameType.LEDCodeCmd, DEFAULT_RETRY_NUM);
             if ((receivePackage == null) || (receivePackage.AckCode != ReceiveAppPackage.PackageAck.PackageValid))
@@ -629,7 +629,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="oneWireDeviceParameter">1 - wire device parameters</param>>
         public void ReadAuxEnable(OneWireDeviceParameter oneWireDeviceParameter)
         {
-            byte[] package = PackApplicationPackage(TRARGET_ADDRESS, READ_AUX_ENABLE, null);
+            byte[] package = PackApplicationPackage(TARGET_ADDRESS, READ_AUX_ENABLE, null);
 
             ReceiveAppPackage receivePackage = SendOrReceivePackage(package, NORMAL_CMD_TIMEOUT, MacProtocolFrameImplement.MacFrameType.LEDCodeCmd, DEFAULT_RETRY_NUM);
             if ((receivePackage == null) || (receivePackage.AckCode != ReceiveAppPackage.PackageAck.PackageValid))
@@ -651,7 +651,7 @@ namespace SmartKeyTool.ProtocolHandle
         ///  <param name="oneWireDeviceParameter">1 - wire device parameters</param>
         public void ReadDmxFadeTime(OneWireDeviceParameter oneWireDeviceParameter)
         {
-            byte[] package = PackApplicationPackage(TRARGET_ADDRESS, READ_DMX_FADE_TIME, null);
+            byte[] package = PackApplicationPackage(TARGET_ADDRESS, READ_DMX_FADE_TIME, null);
 
             ReceiveAppPackage receivePackage = SendOrReceivePackage(package, NORMAL_CMD_TIMEOUT, MacProtocolFrameImplement.MacFrameType.LEDCodeCmd, DEFAULT_RETRY_NUM);
             if ((receivePackage == null) || (receivePackage.AckCode != ReceiveAppPackage.PackageAck.PackageValid))
@@ -696,7 +696,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="oneWireDeviceParameter">device parameters, used to communicate with hardware parameter storage</param>
         public void ReadFadeTimeCmd(OneWireDeviceParameter oneWireDeviceParameter)
         {
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = READ_FADE_TIME_CMD;
 
             byte[] package = PackApplicationPackage(address, command, null);
@@ -730,7 +730,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="oneWireDeviceParameter">device parameters, used to communicate with hardware parameter storage</param>
         public void ReadLevelCmd(OneWireDeviceParameter oneWireDeviceParameter)
         {
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = READ_LEVEL_CMD;
 
             byte[] package = PackApplicationPackage(address, command, null);
@@ -754,7 +754,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="oneWireDeviceParameter">device parameters, used to communicate with hardware parameter storage</param>
         public void ReadMinLevelNewCmd(OneWireDeviceParameter oneWireDeviceParameter)
         {
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = READ_MIN_LEVEL_NEW_CMD;
 
             byte[] package = PackApplicationPackage(address, command, null);
@@ -778,7 +778,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="oneWireDeviceParameter">device parameters, used to communicate with hardware parameter storage</param>
         public void ReadMinLevelCmd(OneWireDeviceParameter oneWireDeviceParameter)
         {
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = READ_MIN_LEVEL_CMD;
 
             byte[] package = PackApplicationPackage(address, command, null);
@@ -800,7 +800,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="oneWireDeviceParameter">device parameters, used to communicate with hardware parameter storage</param>
         public void ReadCurveCmd(OneWireDeviceParameter oneWireDeviceParameter)
         {
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = READ_CURVE_CMD;
 
             byte[] package = PackApplicationPackage(address, command, null);
@@ -819,7 +819,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="oneWireDeviceParameter">device parameters, used to communicate with hardware parameter storage</param>
         public void ReadNTCCmd(OneWireDeviceParameter oneWireDeviceParameter)
         {
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = READ_NTC_CMD;
 
             byte[] package = PackApplicationPackage(address, command, null);
@@ -839,7 +839,7 @@ namespace SmartKeyTool.ProtocolHandle
         public void ReadDaliDriverType(OneWireDeviceParameter oneWireDeviceParameter)
         {
 
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             // Uses the address-number command. The first reply byte holds the DALI driver type.
             byte command = READ_ADDRESS_NUM_CMD;
 
@@ -868,7 +868,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="oneWireDeviceParameter">device parameters, used to communicate with hardware parameter storage</param>
         public void ReadDriverType(OneWireDeviceParameter oneWireDeviceParameter)
         {
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = READ_DRIVER_TYPE;
 
             byte[] package = PackApplicationPackage(address, command, null);
@@ -915,7 +915,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="oneWireDeviceParameter">device parameters, used to communicate with hardware parameter storage</param>
         public void ReadVersion(OneWireDeviceParameter oneWireDeviceParameter)
         {
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = READ_DRIVER_VERSION;
 
             byte[] package = PackApplicationPackage(address, command, null);
@@ -965,7 +965,7 @@ namespace SmartKeyTool.ProtocolHandle
         public void ReadAddressNumCmd(OneWireDeviceParameter oneWireDeviceParameter)
         {
 
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = READ_ADDRESS_NUM_CMD;
 
             byte[] package = PackApplicationPackage(address, command, null);
@@ -985,7 +985,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="oneWireDeviceParameter">device parameters, used to communicate with hardware parameter storage</param>
         public void Read0To10VLimitValueCmd(OneWireDeviceParameter oneWireDeviceParameter)
         {
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = READ_0_10_V_LIMIT_CMD;
 
             byte[] package = PackApplicationPackage(address, command, null);
@@ -1009,7 +1009,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="oneWireDeviceParameter">device parameters, used to communicate with hardware parameter storage</param>
         public void ReadPhyWarmestAndPhyCoolest(OneWireDeviceParameter oneWireDeviceParameter)
         {
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = READ_WARM_AND_COLD_READ;
 
             byte[] package = PackApplicationPackage(address, command, null);
@@ -1046,7 +1046,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="oneWireDeviceParameter">device parameters, used to communicate with hardware parameter storage</param>
         public void ReadLogicWarmestAndLogicCoolest(OneWireDeviceParameter oneWireDeviceParameter)
         {
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = READ_LOGIC_WARM_AND_COLD_READ;
 
             byte[] package = PackApplicationPackage(address, command, null);
@@ -1085,7 +1085,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="oneWireDeviceParameter">device parameters, used to communicate with hardware parameter storage</param>
         public void ReadWarmestAndCoolestLevel(OneWireDeviceParameter oneWireDeviceParameter)
         {
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = READ_WARM_AND_COLD_LEVEL_READ;
 
             byte[] package = PackApplicationPackage(address, command, null);
@@ -1133,9 +1133,9 @@ namespace SmartKeyTool.ProtocolHandle
             byte[] current = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((Int16)oneWireDeviceParameter.Current[channel]));
 
             // Channel addresses are 1-based, matching ReadCurrentCmd.
-            byte send_address = (byte)(channel + 1);
+            byte channelAddress = (byte)(channel + 1);
             byte command = WRITE_CHANNEL_CURRENT;
-            byte[] package = PackApplicationPackage(send_address, command, current);
+            byte[] package = PackApplicationPackage(channelAddress, command, current);
 
             ReceiveAppPackage receivePackage = SendOrReceivePackage(
                 package, NORMAL_CMD_TIMEOUT, MacProtocolFrameImplement.MacFrameType.LEDCodeCmd, DEFAULT_RETRY_NUM);
@@ -1152,25 +1152,25 @@ namespace SmartKeyTool.ProtocolHandle
         {
             // Each coordinate becomes two bytes from CIE1931RGBAttr. The layout matches
             // ReadCIETriangle: red x/y, green x/y, blue x/y at offsets 0 to 10.
-            byte[] r1 = oneWireDeviceParameter.CIE1931RValue.GetUShortArrayValueFromXCoordinate();
-            byte[] r2 = oneWireDeviceParameter.CIE1931RValue.GetUShortArrayValueFromYCoordinate();
+            byte[] redX = oneWireDeviceParameter.CIE1931RValue.GetUShortArrayValueFromXCoordinate();
+            byte[] redY = oneWireDeviceParameter.CIE1931RValue.GetUShortArrayValueFromYCoordinate();
 
-            byte[] g1 = oneWireDeviceParameter.CIE1931GValue.GetUShortArrayValueFromXCoordinate();
-            byte[] g2 = oneWireDeviceParameter.CIE1931GValue.GetUShortArrayValueFromYCoordinate();
+            byte[] greenX = oneWireDeviceParameter.CIE1931GValue.GetUShortArrayValueFromXCoordinate();
+            byte[] greenY = oneWireDeviceParameter.CIE1931GValue.GetUShortArrayValueFromYCoordinate();
 
-            byte[] b1 = oneWireDeviceParameter.CIE1931BValue.GetUShortArrayValueFromXCoordinate();
-            byte[] b2 = oneWireDeviceParameter.CIE1931BValue.GetUShortArrayValueFromYCoordinate();
+            byte[] blueX = oneWireDeviceParameter.CIE1931BValue.GetUShortArrayValueFromXCoordinate();
+            byte[] blueY = oneWireDeviceParameter.CIE1931BValue.GetUShortArrayValueFromYCoordinate();
             byte[] sendBytes = new byte[12];
-            Array.Copy(r1, 0, sendBytes, 0, r1.Length);
-            Array.Copy(r2, 0, sendBytes, 2, r2.Length);
-            Array.Copy(g1, 0, sendBytes, 4, g1.Length);
-            Array.Copy(g2, 0, sendBytes, 6, g2.Length);
-            Array.Copy(b1, 0, sendBytes, 8, b1.Length);
-            Array.Copy(b2, 0, sendBytes, 10, b2.Length);
+            Array.Copy(redX, 0, sendBytes, 0, redX.Length);
+            Array.Copy(redY, 0, sendBytes, 2, redY.Length);
+            Array.Copy(greenX, 0, sendBytes, 4, greenX.Length);
+            Array.Copy(greenY, 0, sendBytes, 6, greenY.Length);
+            Array.Copy(blueX, 0, sendBytes, 8, blueX.Length);
+            Array.Copy(blueY, 0, sendBytes, 10, blueY.Length);
 
-            byte send_address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = WRITE_CIE_XY_TRIANGLE;
-            byte[] package = PackApplicationPackage(send_address, command, sendBytes);
+            byte[] package = PackApplicationPackage(address, command, sendBytes);
 
             ReceiveAppPackage receivePackage = SendOrReceivePackage(
                 package, NORMAL_CMD_TIMEOUT, MacProtocolFrameImplement.MacFrameType.LEDCodeCmd, DEFAULT_RETRY_NUM);
@@ -1223,9 +1223,9 @@ namespace SmartKeyTool.ProtocolHandle
             {
                 throw new ArgumentException("Invalid Radio Parameter");
             }
-            byte send_address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = WRITE_INTENSITY_RADIO;
-            byte[] package = PackApplicationPackage(send_address, command, new byte[] { (byte)percent });
+            byte[] package = PackApplicationPackage(address, command, new byte[] { (byte)percent });
 
             ReceiveAppPackage receivePackage = SendOrReceivePackage(
                 package, NORMAL_CMD_TIMEOUT, MacProtocolFrameImplement.MacFrameType.LEDCodeCmd, DEFAULT_RETRY_NUM);
@@ -1257,7 +1257,7 @@ namespace SmartKeyTool.ProtocolHandle
             {
                 enable = 0x01;
             }
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = WRITE_POWER_OUTPUT_ENABLE;
 
             byte[] package = PackApplicationPackage(address, command, new byte[] { enable });
@@ -1284,7 +1284,7 @@ namespace SmartKeyTool.ProtocolHandle
             // failure marker.
             byte enable = Convert.ToByte(oneWireDeviceParameter.DmxFadeTime);
 
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = WRITE_DMX_FADE_TIME;
 
             byte[] package = PackApplicationPackage(address, command, new byte[] { enable });
@@ -1316,7 +1316,7 @@ namespace SmartKeyTool.ProtocolHandle
             {
                 enable = 0x01;
             }
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = WRITE_AUX_ENABLE;
 
             byte[] package = PackApplicationPackage(address, command, new byte[] { enable });
@@ -1336,7 +1336,7 @@ namespace SmartKeyTool.ProtocolHandle
         {
             // The curve value is cut to its low byte.
             byte level = (byte)oneWireDeviceParameter.DimmingCurve;
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = WRITE_DIMMING_CURVE;
             byte[] package = PackApplicationPackage(address, command, new byte[] { level });
 
@@ -1361,31 +1361,31 @@ namespace SmartKeyTool.ProtocolHandle
             }
 
             byte[] package;
-            int drivertype;
+            int driverType;
             // This device type stores its type through the address-number command, 1-based,
             // matching ReadDaliDriverType.
             if (oneWireDeviceParameter.DeviceType == DeviceTypeConstant.LOGIC_TRIANGLE_SMART_KEY)
             {
-                drivertype = oneWireDeviceParameter.DriverType + 1;
-                package = PackApplicationPackage(TRARGET_ADDRESS, WRITE_ADDRESS_NUM_CMD, new byte[] { (byte)(drivertype) });
+                driverType = oneWireDeviceParameter.DriverType + 1;
+                package = PackApplicationPackage(TARGET_ADDRESS, WRITE_ADDRESS_NUM_CMD, new byte[] { (byte)driverType });
             }
             else if (oneWireDeviceParameter.DeviceType == DeviceTypeConstant.MIXER_SMART_KEY_6V_12V)
             {
                 // The first content byte is fixed for this device type. The type is sent 1-based.
-                drivertype = oneWireDeviceParameter.DriverType + 1;
-                package = PackApplicationPackage(TRARGET_ADDRESS, WRITE_DRIVER_TYPE, new byte[] { 0x20, (byte)(drivertype) });
+                driverType = oneWireDeviceParameter.DriverType + 1;
+                package = PackApplicationPackage(TARGET_ADDRESS, WRITE_DRIVER_TYPE, new byte[] { 0x20, (byte)driverType });
             }
             else if (oneWireDeviceParameter.DeviceType == DeviceTypeConstant.MASTER_RGBW_SMART_KEY_IC)
             {
                 // Sends back the first byte from ReadDriverType unchanged, with the type 1-based.
-                drivertype = oneWireDeviceParameter.DriverType + 1;
-                package = PackApplicationPackage(TRARGET_ADDRESS, WRITE_DRIVER_TYPE, new byte[] { (byte)oneWireDeviceParameter.OldDeviceType, (byte)(drivertype) });
+                driverType = oneWireDeviceParameter.DriverType + 1;
+                package = PackApplicationPackage(TARGET_ADDRESS, WRITE_DRIVER_TYPE, new byte[] { (byte)oneWireDeviceParameter.OldDeviceType, (byte)driverType });
             }
             else
             {
                 // Other types send the type 0-based, matching how ReadDriverType decodes it.
-                drivertype = oneWireDeviceParameter.DriverType;
-                package = PackApplicationPackage(TRARGET_ADDRESS, WRITE_DRIVER_TYPE, new byte[] { (byte)oneWireDeviceParameter.OldDeviceType, (byte)(drivertype) });
+                driverType = oneWireDeviceParameter.DriverType;
+                package = PackApplicationPackage(TARGET_ADDRESS, WRITE_DRIVER_TYPE, new byte[] { (byte)oneWireDeviceParameter.OldDeviceType, (byte)driverType });
             }
 
             ReceiveAppPackage receivePackage = SendOrReceivePackage(package, NORMAL_CMD_TIMEOUT, MacProtocolFrameImplement.MacFrameType.LEDCodeCmd, DEFAULT_RETRY_NUM);
@@ -1410,7 +1410,7 @@ namespace SmartKeyTool.ProtocolHandle
             }
             // Only the low byte is sent. Values above 255 wrap.
             byte level = (byte)oneWireDeviceParameter.MinLevel;
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = WRITE_MIN_LEVEL;
             byte[] package = PackApplicationPackage(address, command, new byte[] { level });
 
@@ -1428,13 +1428,13 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="oneWireDeviceParameter">1 - wire device parameters</param>>
         public void WriteDmxAddress(OneWireDeviceParameter oneWireDeviceParameter)
         {
-            byte[] address = new byte[2];
+            byte[] dmxAddress = new byte[2];
             // Big-endian. For example, 300 is sent as 01 2C.
-            address[0] = (byte)(oneWireDeviceParameter.DmxAddress >> 8); address[1] = (byte)(oneWireDeviceParameter.DmxAddress);
+            dmxAddress[0] = (byte)(oneWireDeviceParameter.DmxAddress >> 8); dmxAddress[1] = (byte)(oneWireDeviceParameter.DmxAddress);
 
-            byte slave_address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = WRITE_DMX_ADDRESS_CMD;
-            byte[] package = PackApplicationPackage(slave_address, command, address);
+            byte[] package = PackApplicationPackage(address, command, dmxAddress);
 
             ReceiveAppPackage receivePackage = SendOrReceivePackage(package, NORMAL_CMD_TIMEOUT, MacProtocolFrameImplement.MacFrameType.LEDCodeCmd, DEFAULT_RETRY_NUM);
             if ((receivePackage == null) || (receivePackage.AckCode != ReceiveAppPackage.PackageAck.PackageValid))
@@ -1451,7 +1451,7 @@ namespace SmartKeyTool.ProtocolHandle
         {
             // Tells the driver to store the parameters written so far in EEPROM. WriteAllParameter
             // sends it only for device types not listed there.
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = SYNC_WRITE_EE;
 
             byte[] package = PackApplicationPackage(address, command, null);
@@ -1470,7 +1470,7 @@ namespace SmartKeyTool.ProtocolHandle
         public void WriteMinLevelNewCmd(OneWireDeviceParameter oneWireDeviceParameter)
         {
             int minLevel = oneWireDeviceParameter.MinLevel;
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = WRITE_MIN_LEVEL_NEW_CMD;
             // Big-endian two bytes, the same order ReadMinLevelNewCmd decodes.
             byte[] package = PackApplicationPackage(address, command, new byte[] { (byte)(minLevel >> 8), (byte)(minLevel) });
@@ -1497,9 +1497,9 @@ namespace SmartKeyTool.ProtocolHandle
                 sendBytes[i] = (byte)oneWireDeviceParameter.PowerOnLevel[i];
             }
 
-            byte slave_address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = WRITE_POWER_ON_LEVEL;
-            byte[] package = PackApplicationPackage(slave_address, command, sendBytes);
+            byte[] package = PackApplicationPackage(address, command, sendBytes);
 
             ReceiveAppPackage receivePackage = SendOrReceivePackage(package, NORMAL_CMD_TIMEOUT, MacProtocolFrameImplement.MacFrameType.LEDCodeCmd, DEFAULT_RETRY_NUM);
             if ((receivePackage == null) || (receivePackage.AckCode != ReceiveAppPackage.PackageAck.PackageValid))
@@ -1537,9 +1537,9 @@ namespace SmartKeyTool.ProtocolHandle
             // Wait time big-endian. For example, 600 is sent as 02 58.
             sendBytes[offset++] = (byte)(oneWireDeviceParameter.SystemFailureLevelSetting.WaitTime >> 8);
             sendBytes[offset++] = (byte)(oneWireDeviceParameter.SystemFailureLevelSetting.WaitTime);
-            byte slave_address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = WRITE_FAILURE_LEVEL;
-            byte[] package = PackApplicationPackage(slave_address, command, sendBytes);
+            byte[] package = PackApplicationPackage(address, command, sendBytes);
 
             ReceiveAppPackage receivePackage = SendOrReceivePackage(package, NORMAL_CMD_TIMEOUT, MacProtocolFrameImplement.MacFrameType.LEDCodeCmd, DEFAULT_RETRY_NUM);
             if ((receivePackage == null) || (receivePackage.AckCode != ReceiveAppPackage.PackageAck.PackageValid))
@@ -1562,7 +1562,7 @@ namespace SmartKeyTool.ProtocolHandle
                 return;
             }
 
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = WRITE_FADE_TIME_CMD;
             byte[] package = PackApplicationPackage(address, command,
                 new byte[] { (byte)oneWireDeviceParameter.FadeTime[0], (byte)oneWireDeviceParameter.FadeTime[1] });
@@ -1598,7 +1598,7 @@ namespace SmartKeyTool.ProtocolHandle
             sendBytes[1] = (byte)(oneWireDeviceParameter.CCTAttr.PhysicalCoolest);
             sendBytes[2] = (byte)(oneWireDeviceParameter.CCTAttr.PhysicalWarmest >> 8);
             sendBytes[3] = (byte)(oneWireDeviceParameter.CCTAttr.PhysicalWarmest);
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = WRITE_CCT_VALUE;
             byte[] package = PackApplicationPackage(address, command, sendBytes);
 
@@ -1632,7 +1632,7 @@ namespace SmartKeyTool.ProtocolHandle
             sendBytes[1] = (byte)(oneWireDeviceParameter.CCTAttr.LogicCoolest);
             sendBytes[2] = (byte)(oneWireDeviceParameter.CCTAttr.LogicWarmest >> 8);
             sendBytes[3] = (byte)(oneWireDeviceParameter.CCTAttr.LogicWarmest);
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = WRITE_CCT_LOGIC_VALUE;
             byte[] package = PackApplicationPackage(address, command, sendBytes);
 
@@ -1665,7 +1665,7 @@ namespace SmartKeyTool.ProtocolHandle
             sendBytes[1] = (byte)(oneWireDeviceParameter.CCTAttr.WarmestLevel);
             sendBytes[2] = (byte)(oneWireDeviceParameter.CCTAttr.CoolestLevel >> 8);
             sendBytes[3] = (byte)(oneWireDeviceParameter.CCTAttr.CoolestLevel);
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = WRITE_DIM_TO_WARM_LEVEL;
             byte[] package = PackApplicationPackage(address, command, sendBytes);
 
@@ -1687,21 +1687,21 @@ namespace SmartKeyTool.ProtocolHandle
             // fit a byte.
             byte ntc = (byte)oneWireDeviceParameter.NTCValue;
 
-            byte[] sendbytes = new byte[3];
-            sendbytes[0] = ntc;
-            var start = ntc;
-            var v1 = (byte)(DimmingValue.GetNtcVMapByT(start) / 4);
+            byte[] sendBytes = new byte[3];
+            sendBytes[0] = ntc;
+            var setTemperature = ntc;
+            var setValue = (byte)(DimmingValue.GetNtcVMapByT(setTemperature) / 4);
             // The lower temperature is the set value minus a seventh of it (10/70), in integer
             // arithmetic. 70 gives 60, 85 gives 73 (850 / 70 = 12) and 100 gives 86.
-            var end = ntc - VALUE_10 * ntc / VALUE_70;
-            var v2 = (byte)(DimmingValue.GetNtcVMapByT(end) / 4);
+            var lowerTemperature = ntc - VALUE_10 * ntc / VALUE_70;
+            var lowerValue = (byte)(DimmingValue.GetNtcVMapByT(lowerTemperature) / 4);
 
-            sendbytes[1] = v2;
-            sendbytes[2] = v1;
+            sendBytes[1] = lowerValue;
+            sendBytes[2] = setValue;
 
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = WRITE_NTC_TEMPERATURE;
-            byte[] package = PackApplicationPackage(address, command, sendbytes);
+            byte[] package = PackApplicationPackage(address, command, sendBytes);
 
             ReceiveAppPackage receivePackage = SendOrReceivePackage(package, NORMAL_CMD_TIMEOUT, MacProtocolFrameImplement.MacFrameType.LEDCodeCmd, DEFAULT_RETRY_NUM);
             if ((receivePackage == null) || (receivePackage.AckCode != ReceiveAppPackage.PackageAck.PackageValid))
@@ -1716,22 +1716,22 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="oneWireDeviceParameter">device parameters, used to communicate with hardware parameter storage</param>
         public void Write0_10VVoltageLimit(OneWireDeviceParameter oneWireDeviceParameter)
         {
-            byte[] sendbytes = new byte[4];
+            byte[] sendBytes = new byte[4];
             int i = 0;
 
             // Lower then upper limit, each cut to 16 bits and sent big-endian, the same layout
             // Read0To10VLimitValueCmd decodes.
             byte[] lowerADC = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)(oneWireDeviceParameter.LowerVoltageADCLimit)));
-            sendbytes[i++] = lowerADC[0];
-            sendbytes[i++] = lowerADC[1];
+            sendBytes[i++] = lowerADC[0];
+            sendBytes[i++] = lowerADC[1];
 
-            byte[] uadc = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)(oneWireDeviceParameter.UpperVoltageADCLimit)));
-            sendbytes[i++] = uadc[0];
-            sendbytes[i++] = uadc[1];
+            byte[] upperADC = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)(oneWireDeviceParameter.UpperVoltageADCLimit)));
+            sendBytes[i++] = upperADC[0];
+            sendBytes[i++] = upperADC[1];
 
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = WRITE_0_10V_VOLT_VALUE;
-            byte[] package = PackApplicationPackage(address, command, sendbytes);
+            byte[] package = PackApplicationPackage(address, command, sendBytes);
 
             ReceiveAppPackage receivePackage = SendOrReceivePackage(package, NORMAL_CMD_TIMEOUT, MacProtocolFrameImplement.MacFrameType.LEDCodeCmd, DEFAULT_RETRY_NUM);
             if ((receivePackage == null) || (receivePackage.AckCode != ReceiveAppPackage.PackageAck.PackageValid))
@@ -1964,7 +1964,7 @@ namespace SmartKeyTool.ProtocolHandle
                 }
                 enterUpgradeModeRetryNum--;
 
-                byte address = TRARGET_ADDRESS;
+                byte address = TARGET_ADDRESS;
                 byte command = UPDATA_RESET;
 
                 byte[] package = PackApplicationPackage(address, command, null);
@@ -1988,7 +1988,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="repeat">retry count</param>
         public override void SendDownloadFirmwareInfor(DeviceParameter downloadDevice, byte[] firmwareInfor, int timeout, int repeat = 0)
         {
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = WRITE_FIRMWARE_INFO_CMD;
 
             byte[] package = PackApplicationPackage(address, command, firmwareInfor);
@@ -2012,7 +2012,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// <param name="repeat">retry count</param>
         public override void ExitDownloadFirmwareMode(DeviceParameter downloadDevice, int timeout, int repeat = 0)
         {
-            byte address = TRARGET_ADDRESS;
+            byte address = TARGET_ADDRESS;
             byte command = EXIT_UPGRADE_MODE;
 
             byte[] package = PackApplicationPackage(address, command, null);
@@ -2102,7 +2102,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// <returns>dialog box is consistent with the return value</returns>
         public override ReceiveAppPackage SendUpgradeFirmwareFrame(DeviceParameter downloadDevice, int frameNum, byte[] content, int timeout, int repeat = 0)
         {
-            byte[] package = PackApplicationPackage(TRARGET_ADDRESS, WRITE_FIRMWARE_CONTENT_CMD, content);
+            byte[] package = PackApplicationPackage(TARGET_ADDRESS, WRITE_FIRMWARE_CONTENT_CMD, content);
 
             // The first content frame gets 2000 ms, which overrides the caller's timeout for that
             // frame. Later frames use the given timeout.
