@@ -1089,7 +1089,7 @@ namespace SmartKeyTool
             this.powerOnLevelTextBox.Name = "powerOnLevelTextBox";
             this.powerOnLevelTextBox.Size = new System.Drawing.Size(159, 21);
             this.powerOnLevelTextBox.TabIndex = 1;
-            this.powerOnLevelTextBox.TextChanged += new System.EventHandler(this.PowrOnTextChange);
+            this.powerOnLevelTextBox.TextChanged += new System.EventHandler(this.PowerOnTextChange);
             // 
             // powerOnCTTableLayoutPanel
             // 
@@ -1123,7 +1123,7 @@ namespace SmartKeyTool
             this.PowerOnCTText.Name = "PowerOnCTText";
             this.PowerOnCTText.Size = new System.Drawing.Size(159, 21);
             this.PowerOnCTText.TabIndex = 1;
-            this.PowerOnCTText.TextChanged += new System.EventHandler(this.PowrOnTextChange);
+            this.PowerOnCTText.TextChanged += new System.EventHandler(this.PowerOnTextChange);
             // 
             // failureLevelTableLayoutPanel
             // 

@@ -1910,7 +1910,7 @@ namespace SmartKeyTool
         /// </summary>
         /// <param name="sender"> sender </param>
         /// <param name="e"> event </param>
-        private void PowrOnTextChange(object sender, EventArgs e)
+        private void PowerOnTextChange(object sender, EventArgs e)
         {
             // 功率
             if (this.dmxRdmDeviceParameter.ChannelNum == 1 && this.dmxRdmDeviceParameter.DeviceType == 48)

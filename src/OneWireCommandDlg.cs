@@ -29,21 +29,21 @@ namespace SmartKeyTool
         /// </summary>
         private byte GetCommandFromTextBox()
         {
-            String str = this.commandTextBox.Text.Trim();
+            String text = this.commandTextBox.Text.Trim();
 
-            byte command = Convert.ToByte(str, 16);
+            byte command = Convert.ToByte(text, 16);
 
             return command;
         }
 
         private byte GetAddressFromTextBox()
         {
-            String str = this.addressTextBox.Text.Trim();
+            String text = this.addressTextBox.Text.Trim();
             // A blank address field sends address 0.
-            if (str == null || str.Length == 0 || str == String.Empty)
+            if (text == null || text.Length == 0 || text == String.Empty)
                 return 0;
             else
-                return Convert.ToByte(str, 16);
+                return Convert.ToByte(text, 16);
         }
 
         /// <summary>
@@ -52,24 +52,24 @@ namespace SmartKeyTool
         /// </summary>
         private byte[] GetContentFromTextBox()
         {
-            String str = this.contentTextBox.Text.Trim();
-            if (str == null || str.Length == 0 || str == String.Empty)
+            String text = this.contentTextBox.Text.Trim();
+            if (text == null || text.Length == 0 || text == String.Empty)
                 return null;
 
-            String[] str2sArray = str.Split(' ');
+            String[] byteTexts = text.Split(' ');
             List<byte> buffers = new List<byte>();
-            foreach (String str2s in str2sArray)
+            foreach (String byteText in byteTexts)
             {
                 // Each group must hold whole bytes. Runs of spaces yield empty groups, which are
                 // even-length and add no bytes.
-                if (str2s.Length % 2 != 0)
+                if (byteText.Length % 2 != 0)
                 {
                     throw new Exception("Wrong Content Format");
                 }
 
-                for (int i = 0; i < str2s.Length; i += 2)
+                for (int i = 0; i < byteText.Length; i += 2)
                 {
-                    byte buffer = Convert.ToByte(str2s.Substring(i, 2), 16);
+                    byte buffer = Convert.ToByte(byteText.Substring(i, 2), 16);
                     buffers.Add(buffer);
                 }
             }            

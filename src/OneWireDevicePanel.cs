@@ -457,7 +457,7 @@ namespace SmartKeyTool
             this.powerOnTextBox.Name = "powerOnTextBox";
             this.powerOnTextBox.Size = new System.Drawing.Size(169, 21);
             this.powerOnTextBox.TabIndex = 16;
-            this.powerOnTextBox.TextChanged += new System.EventHandler(this.PowrOnTextChange);
+            this.powerOnTextBox.TextChanged += new System.EventHandler(this.PowerOnTextChange);
             // 
             // label34
             // 
@@ -494,7 +494,7 @@ namespace SmartKeyTool
             this.powerONCTTextBox.Name = "powerONCTTextBox";
             this.powerONCTTextBox.Size = new System.Drawing.Size(169, 21);
             this.powerONCTTextBox.TabIndex = 16;
-            this.powerONCTTextBox.TextChanged += new System.EventHandler(this.PowrOnTextChange);
+            this.powerONCTTextBox.TextChanged += new System.EventHandler(this.PowerOnTextChange);
             // 
             // label35
             // 
@@ -609,7 +609,7 @@ namespace SmartKeyTool
             this.delayTimeTextBox.Name = "delayTimeTextBox";
             this.delayTimeTextBox.Size = new System.Drawing.Size(169, 21);
             this.delayTimeTextBox.TabIndex = 16;
-            this.delayTimeTextBox.TextChanged += new System.EventHandler(this.delayTtmeTextBox_TextChanged);
+            this.delayTimeTextBox.TextChanged += new System.EventHandler(this.delayTimeTextBox_TextChanged);
             // 
             // label41
             // 
@@ -1800,8 +1800,8 @@ namespace SmartKeyTool
                 coolestUpDown.SelectedItem = coolestPercent.ToString("0.0");
             }
 
-            var intensity_radio = oneWireDeviceParameter.CCTAttr.IntensityRadio;
-            intensityRadioUpDown.SelectedItem = intensity_radio.ToString();
+            var intensityRadio = oneWireDeviceParameter.CCTAttr.IntensityRadio;
+            intensityRadioUpDown.SelectedItem = intensityRadio.ToString();
             if (oneWireDeviceParameter.DeviceType == 0x21)
             {
                 dimToWarmGroupBox.Visible = true;
@@ -2283,8 +2283,8 @@ namespace SmartKeyTool
                 // The callback runs on a thread-pool thread. The AsyncResult cast recovers the
                 // delegate so EndInvoke can be called, and EndInvoke rethrows any exception from
                 // InitOneWireDeviceParameter into the catch below.
-                var asy = (AsyncResult)ir;
-                var action = (Action<OneWireDeviceParameter>)asy.AsyncDelegate;
+                var asyncResult = (AsyncResult)ir;
+                var action = (Action<OneWireDeviceParameter>)asyncResult.AsyncDelegate;
                 action.EndInvoke(ir);
                 ProgressForm form = (ProgressForm)ir.AsyncState;
                 // Controls may only be touched on the UI thread, so the panel refresh is
@@ -2728,10 +2728,10 @@ namespace SmartKeyTool
                 }
                 // The write is queued only if at least one visible channel returns true from
                 // SetFadeTimeValue.
-                bool ret = oneWireDeviceParameter.SetFadeTimeValue(i, upDown.Text);
-                if (ret)
+                bool valid = oneWireDeviceParameter.SetFadeTimeValue(i, upDown.Text);
+                if (valid)
                 {
-                    levelEnable = ret;
+                    levelEnable = valid;
                 }
             }
             if (levelEnable)
@@ -2975,8 +2975,8 @@ namespace SmartKeyTool
         {
             try
             {
-                var asy = (AsyncResult)ir;
-                var action = (Action<OneWireDeviceParameter, Queue<Action<OneWireDeviceParameter>>>)asy.AsyncDelegate;
+                var asyncResult = (AsyncResult)ir;
+                var action = (Action<OneWireDeviceParameter, Queue<Action<OneWireDeviceParameter>>>)asyncResult.AsyncDelegate;
                 action.EndInvoke(ir);
                 ProgressForm form = (ProgressForm)ir.AsyncState;
                 this.Invoke(new Action(() =>
@@ -3023,7 +3023,7 @@ namespace SmartKeyTool
         public override void SaveAllParameter()
         {
             Queue<Action<OneWireDeviceParameter>> pushQueue = new Queue<Action<OneWireDeviceParameter>>();
-            var ret = SaveDeviceParameter(pushQueue);
+            var saved = SaveDeviceParameter(pushQueue);
             // An empty queue returns here before any write starts. The existing note says passing
             // an empty queue crashes.
             if (pushQueue.Count == 0)
@@ -3031,7 +3031,7 @@ namespace SmartKeyTool
                 return;
                 //  传空进去会导致crash
             }
-            if (!ret)
+            if (!saved)
             {
                 return;
             }
@@ -3128,18 +3128,18 @@ namespace SmartKeyTool
             double[,] m_t = new double[RGB_DATA_ARR_LEN, RGB_DATA_ARR_LEN];
             double ch = 0;
             double cw = 0;
-            double tempd = 0;
-            double z_pos = 1.0;
-            double d_all = 0;
+            double scaleValue = 0;
+            double pixelsPerStep = 1.0;
+            double chartSize = 0;
             Rectangle r;
             r = cie1931Panel.ClientRectangle;
             // The chart keeps 20 px on the left, 10 px on the right and top, and 30 px at the
             // bottom. The square side is the smaller free span. For the designer size 442x491 this
-            // is min(412, 451) = 412, so z_pos = 412 / 800 = 0.515 px per grid step.
-            d_all = Math.Min(r.Width - 20 - 10, r.Height - 10 - 30);
-            z_pos = (double)Math.Min(r.Width - 20 - 10, r.Height - 10 - 30) / RGB_DATA_ARR_LEN;
+            // is min(412, 451) = 412, so pixelsPerStep = 412 / 800 = 0.515 px per grid step.
+            chartSize = Math.Min(r.Width - 20 - 10, r.Height - 10 - 30);
+            pixelsPerStep = (double)Math.Min(r.Width - 20 - 10, r.Height - 10 - 30) / RGB_DATA_ARR_LEN;
             // The bitmap is as tall as the panel, since its pixels are placed in panel coordinates.
-            img_RGB = new Bitmap((int)d_all + 20 + 10 + 1, r.Bottom);
+            img_RGB = new Bitmap((int)chartSize + 20 + 10 + 1, r.Bottom);
             Font f0 = new Font("Serif", 9, System.Drawing.FontStyle.Regular);
             Color myColorRGB = Color.FromArgb(0, 0, 0);
             int m_nLeft = 20;
@@ -3178,10 +3178,10 @@ namespace SmartKeyTool
                     if (pint >= 0 && pint < 256 && rint >= 0 && rint < 256 && tint >= 0 && tint < 256)
                     {
                         myColorRGB = System.Drawing.Color.FromArgb(pint, rint, tint);
-                        int wz_x = m_nLeft + (int)(i * z_pos);
+                        int wz_x = m_nLeft + (int)(i * pixelsPerStep);
                         // Screen y grows downward, so chart y is measured up from the bottom
                         // margin.
-                        int wz_y = r.Bottom - m_nBottoum - (int)(k * z_pos);
+                        int wz_y = r.Bottom - m_nBottoum - (int)(k * pixelsPerStep);
                         if (wz_x < img_RGB.Width && wz_y < img_RGB.Height)
                             img_RGB.SetPixel(wz_x, wz_y, myColorRGB);
                     }
@@ -3203,9 +3203,9 @@ namespace SmartKeyTool
             double[,] m_t = new double[RGB_DATA_ARR_LEN, RGB_DATA_ARR_LEN];
             float ch = 0;
             float cw = 0;
-            double tempd = 0;
-            double z_pos = 1.0;
-            double d_all = 0;
+            double scaleValue = 0;
+            double pixelsPerStep = 1.0;
+            double chartSize = 0;
             Rectangle r;
             Graphics g;
             Color myColorRGB = Color.FromArgb(0, 0, 0);
@@ -3221,11 +3221,11 @@ namespace SmartKeyTool
             double m_dYEnd = 1;
             double dx, dy, dz, dx_pos, dy_pos;
             int gx, gy, k, i;
-            string myStr = "";
+            string scaleText = "";
             int sx = -8;
             r = cie1931Panel.ClientRectangle;
-            d_all = Math.Min(r.Width - 20 - 10, r.Height - 10 - 30);
-            z_pos = (double)Math.Min(r.Width - 20 - 10, r.Height - 10 - 30) / RGB_DATA_ARR_LEN;
+            chartSize = Math.Min(r.Width - 20 - 10, r.Height - 10 - 30);
+            pixelsPerStep = (double)Math.Min(r.Width - 20 - 10, r.Height - 10 - 30) / RGB_DATA_ARR_LEN;
             g = Graphics.FromImage(img_RGB);
             g.SmoothingMode = SmoothingMode.HighQuality;
             Font f0 = new Font("Serif", 9, System.Drawing.FontStyle.Regular);
@@ -3243,8 +3243,8 @@ namespace SmartKeyTool
             {
                 // Eighty-one spectral points are scaled like the pixel grid, and the polygon is
                 // the outline of the spectral locus.
-                p[k] = new System.Drawing.Point(m_nLeft + (int)(m_classColorSpace.spectral_chromaticity[k, 0] * RGB_DATA_ARR_LEN * z_pos),
-                        r.Bottom - m_nBottoum - (int)(m_classColorSpace.spectral_chromaticity[k, 1] * RGB_DATA_ARR_LEN * z_pos));
+                p[k] = new System.Drawing.Point(m_nLeft + (int)(m_classColorSpace.spectral_chromaticity[k, 0] * RGB_DATA_ARR_LEN * pixelsPerStep),
+                        r.Bottom - m_nBottoum - (int)(m_classColorSpace.spectral_chromaticity[k, 1] * RGB_DATA_ARR_LEN * pixelsPerStep));
             }
             p1.Color = Color.Blue;
             g.DrawPolygon(p1, p);
@@ -3260,7 +3260,7 @@ namespace SmartKeyTool
             SolidBrush mySolidBrush = new SolidBrush(Color.Black);
             if (m_nFillOutsideTongue == 1)
             {
-                mGraphics.FillRectangle(mySolidBrush, new Rectangle(0, r.Bottom - m_nBottoum - m_nTop - (int)d_all, (int)d_all + m_nLeft + m_nRight, (int)d_all + m_nBottoum + m_nTop));
+                mGraphics.FillRectangle(mySolidBrush, new Rectangle(0, r.Bottom - m_nBottoum - m_nTop - (int)chartSize, (int)chartSize + m_nLeft + m_nRight, (int)chartSize + m_nBottoum + m_nTop));
             }
             // The clip is reset so the axes and labels can draw over the whole bitmap.
             mGraphics.ResetClip();
@@ -3284,13 +3284,13 @@ namespace SmartKeyTool
                     p1.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
                 }
 
-                tempd = m_dXStart + (xValueInterval) * k / 10;
-                myStr = tempd.ToString("f1");
-                ch = (int)d_all * k / 10;
-                SizeF sz0 = g.MeasureString(myStr, f0);
-                g.DrawLine(p1, r.Left + m_nLeft + ch, r.Bottom - m_nBottoum, r.Left + m_nLeft + ch, r.Bottom - m_nBottoum - (int)d_all);
+                scaleValue = m_dXStart + (xValueInterval) * k / 10;
+                scaleText = scaleValue.ToString("f1");
+                ch = (int)chartSize * k / 10;
+                SizeF sz0 = g.MeasureString(scaleText, f0);
+                g.DrawLine(p1, r.Left + m_nLeft + ch, r.Bottom - m_nBottoum, r.Left + m_nLeft + ch, r.Bottom - m_nBottoum - (int)chartSize);
                 PointF pf = new PointF(r.Left + m_nLeft + ch - sz0.Width / 2, r.Bottom - m_nBottoum + fHeigh);
-                g.DrawString(myStr, f0, System.Drawing.Brushes.Gray, pf);
+                g.DrawString(scaleText, f0, System.Drawing.Brushes.Gray, pf);
 
             }
             for (k = 0; k <= 10; k++)
@@ -3304,13 +3304,13 @@ namespace SmartKeyTool
                     p1.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
                 }
 
-                tempd = m_dYStart + (yValueInterval) * k / 10;
-                myStr = tempd.ToString("f1");
-                cw = (int)d_all * k / 10;
-                SizeF sz0 = g.MeasureString(myStr, f0);
-                g.DrawLine(p1, r.Left + m_nLeft, r.Bottom - m_nBottoum - cw, r.Left + m_nLeft + (int)d_all, r.Bottom - m_nBottoum - cw);
+                scaleValue = m_dYStart + (yValueInterval) * k / 10;
+                scaleText = scaleValue.ToString("f1");
+                cw = (int)chartSize * k / 10;
+                SizeF sz0 = g.MeasureString(scaleText, f0);
+                g.DrawLine(p1, r.Left + m_nLeft, r.Bottom - m_nBottoum - cw, r.Left + m_nLeft + (int)chartSize, r.Bottom - m_nBottoum - cw);
                 PointF pf = new PointF(r.Left + m_nLeft - sz0.Width, r.Bottom - m_nBottoum - cw - sz0.Height / 2);
-                g.DrawString(myStr, f0, System.Drawing.Brushes.Gray, pf);
+                g.DrawString(scaleText, f0, System.Drawing.Brushes.Gray, pf);
 
             }
 
@@ -3347,9 +3347,9 @@ namespace SmartKeyTool
                         {
                             // Point k is labelled 380 + 5k, and only even indices 16..50 get a
                             // label.
-                            myStr = (380 + k * 5).ToString("000");
+                            scaleText = (380 + k * 5).ToString("000");
                             PointF pf = new PointF(p[k].X + fHeigh + 0, p[k].Y + sx);
-                            g.DrawString(myStr, f0, System.Drawing.Brushes.White, pf);
+                            g.DrawString(scaleText, f0, System.Drawing.Brushes.White, pf);
                         }
                     }
                 }
@@ -3359,17 +3359,17 @@ namespace SmartKeyTool
             if (m_nShowRGBW == 1)
             {
                 p1.Color = Color.Gray;
-                int gx1 = m_nLeft + (int)(0.735 * RGB_DATA_ARR_LEN * z_pos);
-                int gy1 = r.Bottom - m_nBottoum - (int)(0.264 * RGB_DATA_ARR_LEN * z_pos);
+                int gx1 = m_nLeft + (int)(0.735 * RGB_DATA_ARR_LEN * pixelsPerStep);
+                int gy1 = r.Bottom - m_nBottoum - (int)(0.264 * RGB_DATA_ARR_LEN * pixelsPerStep);
                 g.DrawRectangle(p1, gx1 - 2, gy1 - 2, 4, 4);
-                gx1 = m_nLeft + (int)(0.265 * RGB_DATA_ARR_LEN * z_pos);
-                gy1 = r.Bottom - m_nBottoum - (int)(0.724 * RGB_DATA_ARR_LEN * z_pos);
+                gx1 = m_nLeft + (int)(0.265 * RGB_DATA_ARR_LEN * pixelsPerStep);
+                gy1 = r.Bottom - m_nBottoum - (int)(0.724 * RGB_DATA_ARR_LEN * pixelsPerStep);
                 g.DrawRectangle(p1, gx1 - 2, gy1 - 2, 4, 4);
-                gx1 = m_nLeft + (int)(0.166 * RGB_DATA_ARR_LEN * z_pos);
-                gy1 = r.Bottom - m_nBottoum - (int)(0.008 * RGB_DATA_ARR_LEN * z_pos);
+                gx1 = m_nLeft + (int)(0.166 * RGB_DATA_ARR_LEN * pixelsPerStep);
+                gy1 = r.Bottom - m_nBottoum - (int)(0.008 * RGB_DATA_ARR_LEN * pixelsPerStep);
                 g.DrawRectangle(p1, gx1 - 2, gy1 - 2, 4, 4);
-                gx1 = m_nLeft + (int)(m_classColorSpace.xW_E * RGB_DATA_ARR_LEN * z_pos);
-                gy1 = r.Bottom - m_nBottoum - (int)(m_classColorSpace.yW_E * RGB_DATA_ARR_LEN * z_pos);
+                gx1 = m_nLeft + (int)(m_classColorSpace.xW_E * RGB_DATA_ARR_LEN * pixelsPerStep);
+                gy1 = r.Bottom - m_nBottoum - (int)(m_classColorSpace.yW_E * RGB_DATA_ARR_LEN * pixelsPerStep);
                 g.DrawRectangle(p1, gx1 - 2, gy1 - 2, 4, 4);
 
             }
@@ -3395,14 +3395,14 @@ namespace SmartKeyTool
             double blueX = Convert.ToDouble(blueXDomainUpDown.Text.Trim());
             double blueY = Convert.ToDouble(blueYDomainUpDown.Text.Trim());
 
-            gx = m_nLeft + (int)(redX * RGB_DATA_ARR_LEN * z_pos);
-            gy = r.Bottom - m_nBottoum - (int)(redY * RGB_DATA_ARR_LEN * z_pos);
+            gx = m_nLeft + (int)(redX * RGB_DATA_ARR_LEN * pixelsPerStep);
+            gy = r.Bottom - m_nBottoum - (int)(redY * RGB_DATA_ARR_LEN * pixelsPerStep);
             Point rgbPointRG = new Point(gx, gy);
-            gx = m_nLeft + (int)(greenX * RGB_DATA_ARR_LEN * z_pos);
-            gy = r.Bottom - m_nBottoum - (int)(greenY * RGB_DATA_ARR_LEN * z_pos);
+            gx = m_nLeft + (int)(greenX * RGB_DATA_ARR_LEN * pixelsPerStep);
+            gy = r.Bottom - m_nBottoum - (int)(greenY * RGB_DATA_ARR_LEN * pixelsPerStep);
             Point rgbPointGB = new Point(gx, gy);
-            gx = m_nLeft + (int)(blueX * RGB_DATA_ARR_LEN * z_pos);
-            gy = r.Bottom - m_nBottoum - (int)(blueY * RGB_DATA_ARR_LEN * z_pos);
+            gx = m_nLeft + (int)(blueX * RGB_DATA_ARR_LEN * pixelsPerStep);
+            gy = r.Bottom - m_nBottoum - (int)(blueY * RGB_DATA_ARR_LEN * pixelsPerStep);
             Point rgbPointBR = new Point(gx, gy);
             p1.Color = Color.Black;
             g.DrawLine(p1, rgbPointRG, rgbPointGB);
@@ -3442,13 +3442,13 @@ namespace SmartKeyTool
             DrawCIE1931();
         }
 
-        private void delayTtmeTextBox_TextChanged(object sender, EventArgs e)
+        private void delayTimeTextBox_TextChanged(object sender, EventArgs e)
         {
-            var ret = 1000;
-            InputValueValidCheck.CheckTextBoxValueValid(delayTimeTextBox, 65535, 1, out ret);
+            int delayTime;
+            InputValueValidCheck.CheckTextBoxValueValid(delayTimeTextBox, 65535, 1, out delayTime);
         }
 
-        private void PowrOnTextChange(object sender, EventArgs e)
+        private void PowerOnTextChange(object sender, EventArgs e)
         {
             // The other checks are skipped while the minimum level itself is invalid.
             if (!InputValueValidCheck.CheckUpDownDomainValid(minLevelDomainUpDown, DIM_LEVEL_MAX, DIM_LEVEL_MIN, out double minLevel))

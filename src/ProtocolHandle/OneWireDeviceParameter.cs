@@ -778,8 +778,8 @@ namespace SmartKeyTool.ProtocolHandle
                     // Integer division truncates, so "175" gives 3 and is accepted as 150 ms.
                     // Accepted input runs from 150 to 1649 ms, the range GetFadeTimeValue shows. A
                     // string that is not a number throws FormatException.
-                    int valueTmp = Convert.ToInt32(value)/50;
-                    if (valueTmp >= 0x03 && valueTmp <= 0x20)
+                    int fadeTimeStep = Convert.ToInt32(value)/50;
+                    if (fadeTimeStep >= 0x03 && fadeTimeStep <= 0x20)
                     {
                         return true;
                     }
@@ -795,7 +795,7 @@ namespace SmartKeyTool.ProtocolHandle
             // The check also guards the array write below, by making sure FadeTime is not null and
             // ch is in range.
             bool checkResult = CheckFadeTimeValue(ch, value);
-            if (checkResult == true)
+            if (checkResult)
             {
                 FadeTime[ch] = Convert.ToInt32(value) / 50;
             }

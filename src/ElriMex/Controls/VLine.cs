@@ -84,18 +84,18 @@ namespace ElriMex.Controls
                 // Width left for the X axis after the 40 px left margin and the right margin and
                 // arrow. With W=400, xDis=310 and xItv=310/12=25.
                 int xDis = W - 40 - 20 - 10 - 20;
-                int xIntervalCount = xUnit[1] / 1;
+                int xIntervalCount = xUnit[1];
                 int xItv = xDis / xIntervalCount;
                 for (int i = 0; i <= xIntervalCount; i++)
                 {
-                    int di = i * xItv + 40;
-                    String tspp = Convert.ToString(i);
-                    int tdp = H - 20;
+                    int labelX = i * xItv + 40;
+                    String labelText = Convert.ToString(i);
+                    int labelY = H - 20;
                     if (i == 10)
-                        tspp += "V";
+                        labelText += "V";
                     // Ticks 11 and 12 get no label, so the axis passes 10 V before the arrow.
                     if (i < 11)
-                        g.DrawString(tspp, font, b, di, tdp);
+                        g.DrawString(labelText, font, b, labelX, labelY);
                 }
                 g.DrawLine(p, 40, H - 20, 40, 10);
                 points = new PointF[3] { new PointF(35, 20), new PointF(45, 20), new PointF(40, 10) };
@@ -109,16 +109,16 @@ namespace ElriMex.Controls
                 int yItv = yDis / yIntervalCount;
                 for (int i = 1; i <= yIntervalCount; i++)
                 {
-                    String tspp = Convert.ToString(i * 10) + "%";
-                    int tdp = H - 20 - i * yItv - 8;
-                    float mh;
-                    using (Graphics mg = CreateGraphics())
+                    String labelText = Convert.ToString(i * 10) + "%";
+                    int labelY = H - 20 - i * yItv - 8;
+                    float labelWidth;
+                    using (Graphics measureGraphics = CreateGraphics())
                     {
-                        mh = mg.MeasureString(tspp, font).Width;
+                        labelWidth = measureGraphics.MeasureString(labelText, font).Width;
                     }
                     // Subtracting the measured text width right-aligns each label against the Y
                     // axis at x=40.
-                    g.DrawString(tspp, font, b, 40 - mh, tdp);
+                    g.DrawString(labelText, font, b, 40 - labelWidth, labelY);
                 }
                 // Connects each point to the next one, so n points give n-1 segments. Fewer than
                 // two points draw nothing.

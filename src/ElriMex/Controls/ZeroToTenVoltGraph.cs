@@ -141,22 +141,22 @@ namespace ElriMex.Controls
                     // Plot height leaves room for the margins and the arrow head; a 200 px control
                     // gives 140 px, so each volt step is 14 px.
                     int valuesHeight = height - 20 - 10 - 10 - 20;
-                    int alllines = heightValues[1] / 1;
+                    int lineCount = heightValues[1];
                     // Integer division, so leftover pixels are dropped and labels can drift from
                     // the plotted points by a few pixels.
-                    int eachStep = valuesHeight / alllines;
-                    for (int i = 1; i <= alllines; i++)
+                    int eachStep = valuesHeight / lineCount;
+                    for (int i = 1; i <= lineCount; i++)
                     {
-                        string s = Convert.ToString(i) + "V";
+                        string labelText = Convert.ToString(i) + "V";
                         // The 8 px offset roughly centres the 8-point label text on its tick
                         // height.
                         int y = height - 20 - i * eachStep - 8;
                         SizeF size;
-                        using (Graphics tempg = this.CreateGraphics())
+                        using (Graphics measureGraphics = this.CreateGraphics())
                         {
-                            size = tempg.MeasureString(s, font);
+                            size = measureGraphics.MeasureString(labelText, font);
                         }
-                        g.DrawString(s, font, brush, 40 - size.Width - 2, y);
+                        g.DrawString(labelText, font, brush, 40 - size.Width - 2, y);
                     }
 
 
