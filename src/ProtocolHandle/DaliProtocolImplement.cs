@@ -1094,26 +1094,26 @@ namespace SmartKeyTool.ProtocolHandle
 
         #region 设置dali设备基本特性(包括设定强度,淡入淡出时间等)
 
-        public void SetDeviceOperateMode(DaliDeviceParameter daliDeviceParamete, byte operateMode)
+        public void SetDeviceOperateMode(DaliDeviceParameter daliDeviceParameter, byte operateMode)
         {
             SetDTRValue(operateMode);
-            var frame = BuildNormalCommandPackage((byte) daliDeviceParamete.ShortAddress, SET_OP_MODE,
+            var frame = BuildNormalCommandPackage((byte) daliDeviceParameter.ShortAddress, SET_OP_MODE,
                 ControlMode.UnicastMode);
             SendNoRespondPackage(frame, FORWARD_FRAME_TIME_INTERVAL);
             Thread.Sleep(FORWARD_FRAME_TIME_INTERVAL/2);
             SendNoRespondPackage(frame, FORWARD_FRAME_TIME_INTERVAL);
         }
 
-        public void SavePersistMode(DaliDeviceParameter daliDeviceParamete)
+        public void SavePersistMode(DaliDeviceParameter daliDeviceParameter)
         {
-            var frame = BuildNormalCommandPackage((byte) daliDeviceParamete.ShortAddress, SAVE_PERSIST_VARIABLE,
+            var frame = BuildNormalCommandPackage((byte) daliDeviceParameter.ShortAddress, SAVE_PERSIST_VARIABLE,
                 ControlMode.UnicastMode);
             SendNoRespondPackage(frame, FORWARD_FRAME_TIME_INTERVAL);
             Thread.Sleep(FORWARD_FRAME_TIME_INTERVAL/2);
             SendNoRespondPackage(frame, FORWARD_FRAME_TIME_INTERVAL);
         }
 
-        public void SetDaliScene(DaliDeviceParameter daliDeviceParamete, byte sceneNum, byte level)
+        public void SetDaliScene(DaliDeviceParameter daliDeviceParameter, byte sceneNum, byte level)
         {
             SetDTRValue(level);
             // The scene number is added to the base opcode: scene 5 gives 0x45. The range check
@@ -1123,21 +1123,21 @@ namespace SmartKeyTool.ProtocolHandle
             {
                 throw new ArgumentException("wrong scene number");
             }
-            var frame = BuildNormalCommandPackage((byte) daliDeviceParamete.ShortAddress, (byte) cmd,
+            var frame = BuildNormalCommandPackage((byte) daliDeviceParameter.ShortAddress, (byte) cmd,
                 ControlMode.UnicastMode);
             SendNoRespondPackage(frame, FORWARD_FRAME_TIME_INTERVAL);
             Thread.Sleep(FORWARD_FRAME_TIME_INTERVAL/2);
             SendNoRespondPackage(frame, FORWARD_FRAME_TIME_INTERVAL);
         }
 
-        public void RemoveScene(DaliDeviceParameter daliDeviceParamete, byte sceneNum)
+        public void RemoveScene(DaliDeviceParameter daliDeviceParameter, byte sceneNum)
         {
             var cmd = REMOVE_SCENE + sceneNum;
             if (sceneNum > 0x0f)
             {
                 throw new ArgumentException("wrong scene number");
             }
-            var frame = BuildNormalCommandPackage((byte) daliDeviceParamete.ShortAddress, (byte) cmd,
+            var frame = BuildNormalCommandPackage((byte) daliDeviceParameter.ShortAddress, (byte) cmd,
                 ControlMode.UnicastMode);
             SendNoRespondPackage(frame, FORWARD_FRAME_TIME_INTERVAL);
             Thread.Sleep(FORWARD_FRAME_TIME_INTERVAL/2);
@@ -1148,7 +1148,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// Bit i of sceneMask selects scene i. A stored level of 0xFF means "not in scene" and is
         /// sent as Remove From Scene rather than as a level.
         /// </summary>
-        public void SaveAllScene(DaliDeviceParameter daliDeviceParamete, int sceneMask = 0xFFFF)
+        public void SaveAllScene(DaliDeviceParameter daliDeviceParameter, int sceneMask = 0xFFFF)
         {
             for (var i = 0; i < 16; i++)
             {
@@ -1156,14 +1156,14 @@ namespace SmartKeyTool.ProtocolHandle
                 {
                     continue;
                 }
-                var val = daliDeviceParamete.GetScene(i);
-                if (val == 0xFF)
+                var sceneLevel = daliDeviceParameter.GetScene(i);
+                if (sceneLevel == 0xFF)
                 {
-                    RemoveScene(daliDeviceParamete, (byte) i);
+                    RemoveScene(daliDeviceParameter, (byte) i);
                 }
                 else
                 {
-                    SetDaliScene(daliDeviceParamete, (byte) i, daliDeviceParamete.GetScene(i));
+                    SetDaliScene(daliDeviceParameter, (byte) i, daliDeviceParameter.GetScene(i));
                 }
             }
         }
@@ -1173,16 +1173,16 @@ namespace SmartKeyTool.ProtocolHandle
         /// GroupH 0x01 and GroupL 0x05 give 0x0105 = groups 0, 2 and 8. Every group gets an
         /// explicit add or remove, so the device ends up exactly matching the mask.
         /// </summary>
-        public void SetDaliGroup(DaliDeviceParameter daliDeviceParamete)
+        public void SetDaliGroup(DaliDeviceParameter daliDeviceParameter)
         {
             byte[] frame;
             var cmd = 0;
-            int val = daliDeviceParamete.GroupH;
-            val <<= 8;
-            val |= daliDeviceParamete.GroupL;
+            int groupMask = daliDeviceParameter.GroupH;
+            groupMask <<= 8;
+            groupMask |= daliDeviceParameter.GroupL;
             for (var i = 0; i < 16; i++)
             {
-                if (((val >> i) & 0x01) == 0x00)
+                if (((groupMask >> i) & 0x01) == 0x00)
                 {
                     cmd = REMOVE_GROUP + i;
                 }
@@ -1190,7 +1190,7 @@ namespace SmartKeyTool.ProtocolHandle
                 {
                     cmd = ADD_TO_GROUP + i;
                 }
-                frame = BuildNormalCommandPackage((byte) daliDeviceParamete.ShortAddress, (byte) cmd,
+                frame = BuildNormalCommandPackage((byte) daliDeviceParameter.ShortAddress, (byte) cmd,
                     ControlMode.UnicastMode);
                 SendNoRespondPackage(frame, FORWARD_FRAME_TIME_INTERVAL);
                 Thread.Sleep(FORWARD_FRAME_TIME_INTERVAL/2);
@@ -1198,60 +1198,60 @@ namespace SmartKeyTool.ProtocolHandle
             }
         }
 
-        public void StoreMaxLevel(DaliDeviceParameter daliDeviceParamete)
+        public void StoreMaxLevel(DaliDeviceParameter daliDeviceParameter)
         {
-            SetDTRValue(daliDeviceParamete.MaxLevel);
-            var frame = BuildNormalCommandPackage((byte) daliDeviceParamete.ShortAddress, STORE_MAX,
+            SetDTRValue(daliDeviceParameter.MaxLevel);
+            var frame = BuildNormalCommandPackage((byte) daliDeviceParameter.ShortAddress, STORE_MAX,
                 ControlMode.UnicastMode);
             SendNoRespondPackage(frame, FORWARD_FRAME_TIME_INTERVAL);
             Thread.Sleep(FORWARD_FRAME_TIME_INTERVAL/2);
             SendNoRespondPackage(frame, FORWARD_FRAME_TIME_INTERVAL);
         }
 
-        public void StoreMinLevel(DaliDeviceParameter daliDeviceParamete)
+        public void StoreMinLevel(DaliDeviceParameter daliDeviceParameter)
         {
-            SetDTRValue(daliDeviceParamete.MinLevel);
-            var frame = BuildNormalCommandPackage((byte) daliDeviceParamete.ShortAddress, STORE_MIN,
+            SetDTRValue(daliDeviceParameter.MinLevel);
+            var frame = BuildNormalCommandPackage((byte) daliDeviceParameter.ShortAddress, STORE_MIN,
                 ControlMode.UnicastMode);
             SendNoRespondPackage(frame, FORWARD_FRAME_TIME_INTERVAL);
             Thread.Sleep(FORWARD_FRAME_TIME_INTERVAL/2);
             SendNoRespondPackage(frame, FORWARD_FRAME_TIME_INTERVAL);
         }
 
-        public void StoreFailureLevel(DaliDeviceParameter daliDeviceParamete)
+        public void StoreFailureLevel(DaliDeviceParameter daliDeviceParameter)
         {
-            SetDTRValue(daliDeviceParamete.SystemFailLevel);
-            var frame = BuildNormalCommandPackage((byte) daliDeviceParamete.ShortAddress, STORE_FAILURE,
+            SetDTRValue(daliDeviceParameter.SystemFailLevel);
+            var frame = BuildNormalCommandPackage((byte) daliDeviceParameter.ShortAddress, STORE_FAILURE,
                 ControlMode.UnicastMode);
             SendNoRespondPackage(frame, FORWARD_FRAME_TIME_INTERVAL);
             Thread.Sleep(FORWARD_FRAME_TIME_INTERVAL/2);
             SendNoRespondPackage(frame, FORWARD_FRAME_TIME_INTERVAL);
         }
 
-        public void StorePowerOnLevel(DaliDeviceParameter daliDeviceParamete)
+        public void StorePowerOnLevel(DaliDeviceParameter daliDeviceParameter)
         {
-            SetDTRValue(daliDeviceParamete.PowerOnLevel);
-            var frame = BuildNormalCommandPackage((byte) daliDeviceParamete.ShortAddress, STORE_POWER_ON,
+            SetDTRValue(daliDeviceParameter.PowerOnLevel);
+            var frame = BuildNormalCommandPackage((byte) daliDeviceParameter.ShortAddress, STORE_POWER_ON,
                 ControlMode.UnicastMode);
             SendNoRespondPackage(frame, FORWARD_FRAME_TIME_INTERVAL);
             Thread.Sleep(FORWARD_FRAME_TIME_INTERVAL/2);
             SendNoRespondPackage(frame, FORWARD_FRAME_TIME_INTERVAL);
         }
 
-        public void StoreFadeTime(DaliDeviceParameter daliDeviceParamete)
+        public void StoreFadeTime(DaliDeviceParameter daliDeviceParameter)
         {
-            SetDTRValue(daliDeviceParamete.FadeTime);
-            var frame = BuildNormalCommandPackage((byte) daliDeviceParamete.ShortAddress, STORE_FADE_TIME,
+            SetDTRValue(daliDeviceParameter.FadeTime);
+            var frame = BuildNormalCommandPackage((byte) daliDeviceParameter.ShortAddress, STORE_FADE_TIME,
                 ControlMode.UnicastMode);
             SendNoRespondPackage(frame, FORWARD_FRAME_TIME_INTERVAL);
             Thread.Sleep(FORWARD_FRAME_TIME_INTERVAL/2);
             SendNoRespondPackage(frame, FORWARD_FRAME_TIME_INTERVAL);
         }
 
-        public void StoreFadeRate(DaliDeviceParameter daliDeviceParamete)
+        public void StoreFadeRate(DaliDeviceParameter daliDeviceParameter)
         {
-            SetDTRValue(daliDeviceParamete.FadeRate);
-            var frame = BuildNormalCommandPackage((byte) daliDeviceParamete.ShortAddress, STORE_FADE_RATE,
+            SetDTRValue(daliDeviceParameter.FadeRate);
+            var frame = BuildNormalCommandPackage((byte) daliDeviceParameter.ShortAddress, STORE_FADE_RATE,
                 ControlMode.UnicastMode);
             SendNoRespondPackage(frame, FORWARD_FRAME_TIME_INTERVAL);
             Thread.Sleep(FORWARD_FRAME_TIME_INTERVAL/2);
@@ -1262,9 +1262,9 @@ namespace SmartKeyTool.ProtocolHandle
         /// The 500 ms pause gives the gear time to finish the reset before the short address is
         /// cleared.
         /// </summary>
-        public void ResetDaliDevice(DaliDeviceParameter daliDeviceParamete, bool deleteShortAddress)
+        public void ResetDaliDevice(DaliDeviceParameter daliDeviceParameter, bool deleteShortAddress)
         {
-            var frame = BuildNormalCommandPackage((byte) daliDeviceParamete.ShortAddress, CMD_RESET,
+            var frame = BuildNormalCommandPackage((byte) daliDeviceParameter.ShortAddress, CMD_RESET,
                 ControlMode.UnicastMode);
             SendNoRespondPackage(frame, FORWARD_FRAME_TIME_INTERVAL);
             Thread.Sleep(FORWARD_FRAME_TIME_INTERVAL/2);
@@ -1272,14 +1272,14 @@ namespace SmartKeyTool.ProtocolHandle
             Thread.Sleep(500);
             if (deleteShortAddress)
             {
-                ChangeDaliShortAddress(daliDeviceParamete, 0xff);
+                ChangeDaliShortAddress(daliDeviceParameter, 0xff);
             }
         }
 
-        public void ChangeDaliShortAddress(DaliDeviceParameter daliDeviceParamete, byte changeAddress)
+        public void ChangeDaliShortAddress(DaliDeviceParameter daliDeviceParameter, byte changeAddress)
         {
             SetDTRValue(changeAddress);
-            var frame = BuildNormalCommandPackage((byte) daliDeviceParamete.ShortAddress, STORE_SHORT_ADD,
+            var frame = BuildNormalCommandPackage((byte) daliDeviceParameter.ShortAddress, STORE_SHORT_ADD,
                 ControlMode.UnicastMode);
             SendNoRespondPackage(frame, FORWARD_FRAME_TIME_INTERVAL);
             Thread.Sleep(FORWARD_FRAME_TIME_INTERVAL/2);
@@ -1291,10 +1291,10 @@ namespace SmartKeyTool.ProtocolHandle
         /// the bytes one at a time. Each write answers with the byte written. For unicast, a
         /// mismatch throws; with address 0xFF several answers may mix, so a mismatch is tolerated.
         /// </summary>
-        public void WriteMemBank(DaliDeviceParameter daliDeviceParamete, byte bankNum, byte bankOffset, byte[] content,
+        public void WriteMemBank(DaliDeviceParameter daliDeviceParameter, byte bankNum, byte bankOffset, byte[] content,
             int offset, int length)
         {
-            var frame = BuildNormalCommandPackage((byte) daliDeviceParamete.ShortAddress, ENABLE_WRITE_MEMORY,
+            var frame = BuildNormalCommandPackage((byte) daliDeviceParameter.ShortAddress, ENABLE_WRITE_MEMORY,
                 ControlMode.UnicastMode);
             SendNoRespondPackage(frame, FORWARD_FRAME_TIME_INTERVAL);
             Thread.Sleep(FORWARD_FRAME_TIME_INTERVAL/2);
@@ -1312,7 +1312,7 @@ namespace SmartKeyTool.ProtocolHandle
                 }
                 if (receivePackage.Package[0] != content[offset + i])
                 {
-                    if (daliDeviceParamete.ShortAddress != 0xFF)
+                    if (daliDeviceParameter.ShortAddress != 0xFF)
                     {
                         throw new CommunicationException("write membank error");
                     }
@@ -1345,13 +1345,13 @@ namespace SmartKeyTool.ProtocolHandle
         {
             // 0xFF means "not read" (see QueryFastFadeTime) and skips the store. Other values
             // above 27 throw.
-            byte fft = daliDeviceParameter.FastFadeTime;
-            if (fft == 0xFF) { return; }
-            if (fft > 27)
+            byte fastFadeTime = daliDeviceParameter.FastFadeTime;
+            if (fastFadeTime == 0xFF) { return; }
+            if (fastFadeTime > 27)
             {
                 throw new ArgumentOutOfRangeException("Fast fade time value out of range");
             }
-            SetDTRValue(fft);
+            SetDTRValue(fastFadeTime);
             EnableDeviceType(6);
             var command = BuildNormalCommandPackage((byte)daliDeviceParameter.ShortAddress, STORE_DTR_AS_FAST_FADE,
                 ControlMode.UnicastMode);
@@ -1807,12 +1807,12 @@ namespace SmartKeyTool.ProtocolHandle
             }
             try
             {
-                var membank = ReadMemoryBank((byte) shortAddress, 0x1A);
+                var memBank26 = ReadMemoryBank((byte) shortAddress, 0x1A);
                 // A bank too short to hold offset 39 records 0xFF, meaning "no supply state". Any
                 // exception reading bank 0x1A is treated the same way.
-                if (membank != null && membank.Length >= (39 + 1))
+                if (memBank26 != null && memBank26.Length >= (39 + 1))
                 {
-                    daliDeviceParameter.DaliBusPowerSupplyState = membank[39];
+                    daliDeviceParameter.DaliBusPowerSupplyState = memBank26[39];
                 }
                 else
                 {
@@ -1827,13 +1827,13 @@ namespace SmartKeyTool.ProtocolHandle
 
         #region 查询硬件参数
 
-        public void ReadFirmwareVersion(byte ShortAddress, out string Version)
+        public void ReadFirmwareVersion(byte shortAddress, out string version)
         {
-            var memBank0 = ReadMemoryBank(ShortAddress, 0);
-            Version = "";
+            var memBank0 = ReadMemoryBank(shortAddress, 0);
+            version = "";
             if (memBank0 != null)
             {
-                Version = memBank0[9] + "." + memBank0[10].ToString("D2");
+                version = memBank0[9] + "." + memBank0[10].ToString("D2");
             }
         }
         #endregion
@@ -2691,12 +2691,11 @@ namespace SmartKeyTool.ProtocolHandle
             {
                 ListVersion.Clear();
             }
-            var Version = "";
-            foreach (var shortaddress in ListShortAddress)
+            string version;
+            foreach (var shortAddress in ListShortAddress)
             {
-                Version = "";
-                ReadFirmwareVersion(shortaddress, out Version);
-                ListVersion.Add(Version);
+                ReadFirmwareVersion(shortAddress, out version);
+                ListVersion.Add(version);
             }
         }
         #endregion
@@ -2720,14 +2719,14 @@ namespace SmartKeyTool.ProtocolHandle
                 //0  锁定  1  温度控制   2 OLT  3   AST 4  FT  5 DIS 6  校验长度 
                 const byte bit = 0x1;
                 check.IsReadonly = memBank19[2] == 0x55; //只读
-                var bite = memBank19[3];
-                check.EnableMTP = (bite & bit) > 0;
-                check.EnableCLO = ((bite >> 1) & bit) > 0;
-                check.EnableOTL = ((bite >> 2) & bit) > 0;
-                check.EnableAST = ((bite >> 3) & bit) > 0;
-                check.EnableFT = ((bite >> 4) & bit) > 0;
+                var enableBits = memBank19[3];
+                check.EnableMTP = (enableBits & bit) > 0;
+                check.EnableCLO = ((enableBits >> 1) & bit) > 0;
+                check.EnableOTL = ((enableBits >> 2) & bit) > 0;
+                check.EnableAST = ((enableBits >> 3) & bit) > 0;
+                check.EnableFT = ((enableBits >> 4) & bit) > 0;
                 check.EnableDIS = true;
-                check.EnableCheckAll = bite > 0;
+                check.EnableCheckAll = enableBits > 0;
                 check.DIS = memBank19[4];
                 check.AST = memBank19[5];
                 check.FT = memBank19[6];
@@ -2782,8 +2781,8 @@ namespace SmartKeyTool.ProtocolHandle
                 WriteMemBank(daliDeviceParameter, 0x14, 3, daliDeviceParameter.DaliCpClo.GetBankBytes(), 0, 32);
                 SavePersistMode(daliDeviceParameter);
                 SetDeviceOperateMode(daliDeviceParameter, 0);
-                byte[] buff = daliDeviceParameter.DaliCpCheckAll.GetBankBytes();
-                WriteMemBank(daliDeviceParameter, 0x13, 3, buff, 0, 8);
+                byte[] bankBytes = daliDeviceParameter.DaliCpCheckAll.GetBankBytes();
+                WriteMemBank(daliDeviceParameter, 0x13, 3, bankBytes, 0, 8);
             }
             SavePersistMode(daliDeviceParameter);
             SetDeviceOperateMode(daliDeviceParameter, 0);
