@@ -19,43 +19,43 @@ namespace SmartKeyTool
 
             if (ListShortAddress != null && ListVersion != null)
             {
-                int dev_cnt = ListShortAddress.Count;
-                int ver_cnt = ListVersion.Count;
+                int deviceCount = ListShortAddress.Count;
+                int versionCount = ListVersion.Count;
                 int index = 0;
-                int max_cnt = 0;
+                int rowCount = 0;
                 // Mismatched counts are reported in the status bar but not rejected; the shorter
                 // list is padded below.
-                if(dev_cnt != ver_cnt)
+                if(deviceCount != versionCount)
                 {
-                     tsslStatus.Text = "Short Address count not equal to Version count: " + dev_cnt.ToString() + ", " + ver_cnt.ToString();
+                     tsslStatus.Text = "Short Address count not equal to Version count: " + deviceCount.ToString() + ", " + versionCount.ToString();
                 }
-                max_cnt = dev_cnt;
-                if(max_cnt < ver_cnt)
+                rowCount = deviceCount;
+                if(rowCount < versionCount)
                 {
-                    max_cnt = ver_cnt;
+                    rowCount = versionCount;
                 }
-                for (index = 0; index < max_cnt; index++)
+                for (index = 0; index < rowCount; index++)
                 {
-                    VersionInfo version_info = new VersionInfo();
-                    if(index < dev_cnt)
+                    VersionInfo versionInfo = new VersionInfo();
+                    if(index < deviceCount)
                     {
-                        version_info.ShortAdress = ListShortAddress[index];
+                        versionInfo.ShortAdress = ListShortAddress[index];
                     }
                     else
                     {
                         // Padding address 0xFF appears as 255 in the Address column, because it is
                         // written in decimal.
-                        version_info.ShortAdress = 0xFF;
+                        versionInfo.ShortAdress = 0xFF;
                     }
-                    if (index < ver_cnt)
+                    if (index < versionCount)
                     {
-                        version_info.Version = ListVersion[index];
+                        versionInfo.Version = ListVersion[index];
                     }
                     else
                     {
-                        version_info.Version = "N/A";
+                        versionInfo.Version = "N/A";
                     }
-                    ListVersionInfo.Add(version_info);
+                    ListVersionInfo.Add(versionInfo);
                 }
             }
 
