@@ -3172,18 +3172,18 @@ namespace SmartKeyTool
                     }
                     // Normalised channels are scaled to 0..255. Any value outside that range is
                     // reported instead of being painted.
-                    int pint = (Convert.ToInt32(m_p[i, k] * 255));
-                    int rint = (Convert.ToInt32(m_r[i, k] * 255));
-                    int tint = (Convert.ToInt32(m_t[i, k] * 255));
-                    if (pint >= 0 && pint < 256 && rint >= 0 && rint < 256 && tint >= 0 && tint < 256)
+                    int red = Convert.ToInt32(m_p[i, k] * 255);
+                    int green = Convert.ToInt32(m_r[i, k] * 255);
+                    int blue = Convert.ToInt32(m_t[i, k] * 255);
+                    if (red >= 0 && red < 256 && green >= 0 && green < 256 && blue >= 0 && blue < 256)
                     {
-                        myColorRGB = System.Drawing.Color.FromArgb(pint, rint, tint);
-                        int wz_x = m_nLeft + (int)(i * pixelsPerStep);
+                        myColorRGB = System.Drawing.Color.FromArgb(red, green, blue);
+                        int pixelX = m_nLeft + (int)(i * pixelsPerStep);
                         // Screen y grows downward, so chart y is measured up from the bottom
                         // margin.
-                        int wz_y = r.Bottom - m_nBottoum - (int)(k * pixelsPerStep);
-                        if (wz_x < img_RGB.Width && wz_y < img_RGB.Height)
-                            img_RGB.SetPixel(wz_x, wz_y, myColorRGB);
+                        int pixelY = r.Bottom - m_nBottoum - (int)(k * pixelsPerStep);
+                        if (pixelX < img_RGB.Width && pixelY < img_RGB.Height)
+                            img_RGB.SetPixel(pixelX, pixelY, myColorRGB);
                     }
                     else
                     {
