@@ -249,15 +249,15 @@ namespace SmartKeyTool.ProtocolHandle
             // BitConverter follows the host byte order, which is little-endian on the x86 Windows
             // this targets. Taking the bytes from index 3 down to 0 therefore writes MSB
             // big-endian. Example: 0x12345678 becomes 12 34 56 78.
-            byte[] bytes = BitConverter.GetBytes(MSB);
+            byte[] msbBytes = BitConverter.GetBytes(MSB);
 
-            bankBytes[4] = bytes[3];
+            bankBytes[4] = msbBytes[3];
 
-            bankBytes[5] = bytes[2];
+            bankBytes[5] = msbBytes[2];
 
-            bankBytes[6] = bytes[1];
+            bankBytes[6] = msbBytes[1];
 
-            bankBytes[7] = bytes[0];
+            bankBytes[7] = msbBytes[0];
 
             return bankBytes;
         }
@@ -333,18 +333,18 @@ namespace SmartKeyTool.ProtocolHandle
 
             // The combined count of both lists must not exceed 32. A 33rd entry throws
             // IndexOutOfRangeException. Fewer entries leave the rest zero-padded.
-            foreach (byte cloLevelTemp in CLOLevelList)
+            foreach (byte level in CLOLevelList)
             {
-                bankBytes[index] = cloLevelTemp;
+                bankBytes[index] = level;
 
                 index++;
             }
 
             // index carries on from where the levels stopped. Example: 8 levels put the first time
             // entry at byte 8.
-            foreach (byte cloTimeTemp in CLOTimeList)
+            foreach (byte time in CLOTimeList)
             {
-                bankBytes[index] = cloTimeTemp;
+                bankBytes[index] = time;
 
                 index++;
             }
